@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace VALRIVIA.Framework.Net.Mail
+{
+	/// <summary>
+	/// Empty placeholder type with no members.
+	/// </summary>
+	public class Pop
+	{
+		public Pop()
+		{
+		}
+    }
+}

@@ -1,0 +1,12 @@
+namespace VALRIVIA.Framework.Net.Mail
+{
+	/// <summary>
+	/// Empty placeholder type with no members.
+	/// </summary>
+	public class Smtp
+	{
+		public Smtp()
+		{
+		}
+	}
+}

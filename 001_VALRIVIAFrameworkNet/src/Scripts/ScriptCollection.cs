@@ -1,0 +1,12 @@
+using VALRIVIA.Framework.Collections;
+using VALRIVIA.Framework.Collections.Serialization;
+using System.Xml.Serialization;
+
+namespace VALRIVIA.Framework.Net.Scripts
+{
+	[XmlInclude(typeof(ScriptEntity))] 
+	public class ScriptCollection : GenericCollection<ScriptEntity>
+	{
+		public ScriptCollection():base() { }
+	}
+}

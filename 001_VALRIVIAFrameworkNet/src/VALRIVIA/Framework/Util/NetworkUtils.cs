@@ -1,0 +1,6 @@
+namespace VALRIVIA.Framework.Util
+{
+    public class NetworkUtils
+    {
+    }
+}

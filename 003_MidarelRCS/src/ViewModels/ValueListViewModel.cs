@@ -1,0 +1,4 @@
+namespace Midarel.RCS.ViewModels
+{
+    using RCS.Library.Core.DataProviders.Entities;
+}

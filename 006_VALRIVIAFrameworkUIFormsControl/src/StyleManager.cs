@@ -1,0 +1,80 @@
+using System.Windows.Forms;
+
+using Infragistics.Win.UltraWinGrid;
+
+using VALRIVIA.Framework.UI.Forms;
+
+namespace VALRIVIA.Framework.UI.Forms.Control
+{
+    /// <summary>
+    /// コントロールのスタイル設定を管理するクラスです。
+    /// </summary>
+    internal class StyleManager
+    {
+        /// <summary>
+        /// コントロールのスタイル設定収集クラスを取得または設定します。
+        /// </summary>
+        private StyleCollection _style = null;
+
+        /// <summary>
+        /// コントロールのスタイル設定収集クラスを取得または設定します。
+        /// </summary>
+        public StyleCollection Style
+        {
+            get { return this._style; }
+            set { this._style = value; }
+        }
+
+        /// <summary>
+        /// 初期化を行います。
+        /// </summary>
+        public StyleManager() : this(null) { }
+
+        /// <summary>
+        /// 指定された引数を利用して初期化を行います。
+        /// </summary>
+        /// <param name="style">Style（コントロールのスタイル設定収集クラス）をセットします。</param>
+        public StyleManager(StyleCollection style)
+        {
+            this._style = style;
+        }
+
+        /// <summary>
+        /// コントロールの設定を行います。
+        /// </summary>
+        public void Load(System.Windows.Forms.Control baseControl)
+        {
+            if (this.Style == null) { return; }
+
+            UltraGrid control = (UltraGrid)baseControl;
+            // The form's font family is used by default, while size, style, unit, charset and
+            // vertical flag come from the grid's own font, so only the family changes.
+            System.Drawing.Font font = new System.Drawing.Font(control.FindForm().Font.Name, control.Font.Size, control.Font.Style, control.Font.Unit, control.Font.GdiCharSet, control.Font.GdiVerticalFont);
+
+            StyleEntity styleEntity = this.Style.GetStyleEntity(new StyleEntity(control.FindForm().Name, control.Name));
+            // A stored font name, when present and not empty, overrides the form's font family.
+            // The grid keeps its size and style.
+            if (styleEntity != null && !string.IsNullOrEmpty(styleEntity.FontName))
+            {
+                font = new System.Drawing.Font(styleEntity.FontName, control.Font.Size, control.Font.Style, control.Font.Unit, control.Font.GdiCharSet, control.Font.GdiVerticalFont);
+            }
+            control.Font = font;
+        }
+
+        /// <summary>
+        /// コントロールの設定を行います。
+        /// </summary>
+        public void Save(System.Windows.Forms.Control baseControl)
+        {
+            UltraGrid control = (UltraGrid)baseControl;
+            StyleEntity styleEntity = new StyleEntity();
+            styleEntity.Window = control.FindForm().Name;
+            styleEntity.Control = control.Name;
+            // Only the font family name is saved, under the form name and grid name that Load
+            // looks up.
+            styleEntity.FontName = control.Font.Name;
+            // Save does not check for a null Style, unlike Load.
+            this.Style.Add(styleEntity);
+        }
+    }
+}

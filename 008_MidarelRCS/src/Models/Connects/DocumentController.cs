@@ -1,0 +1,107 @@
+using Midarel.Entity;
+using Midarel.Extensions;
+using Midarel.Manager;
+using Midarel.RCS.Database.Managers;
+using Midarel.RCS.Database.Records;
+using Midarel.RCS.Extensions;
+using Midarel.RCS.Models.Documents;
+using Midarel.RCS.Models.Documents.Data;
+using Midarel.RCS.Models.Histories;
+using Midarel.RCS.Models.Media;
+using Midarel.RCS.Models.Splits;
+using Midarel.RCS.Preferences;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Midarel.RCS.Models.Connects
+{
+	public class DocumentController
+	{
+		SystemSetting systemSetting = null;
+		string dataDirectory = null;
+		ServerStateToken state = null;
+
+		public DocumentController(SystemSetting systemSetting, string dataDirectory)
+		{
+			this.systemSetting = systemSetting;
+			this.dataDirectory = dataDirectory;
+			// The exception policy is read from the server state once, when the controller is
+			// built.
+			this.state = ServerState.GetState(this.systemSetting);
+		}
+
+		public void Output(MediaType mediaType, string destinationDirectory, IEnumerable<IOutputCondition> outputConditions, bool overwrite)
+		{
+			var dataCreator = new ListDataCreator();
+			var generator = GeneratorFactory.Create(mediaType);
+
+			// 出力設定を読み込む
+			var outputSetting = LoadOutputSetting();
+
+			// Each condition expands into one document per subject of the media type. Existing
+			// files are skipped unless overwrite is set, and list data is built lazily, only for
+			// documents that will be generated.
+			foreach (var detail in outputConditions.Where(condition => outputSetting.IsOutputable(mediaType, condition.Type))
+												   .SelectMany(condition => mediaType.CorrespondingSubject(), (condition, subjectType) => new { condition, subjectType })
+												   .Select(a => new { Detail = a, Path = DestinationPathCreator.Create(mediaType, a.subjectType, destinationDirectory, a.condition) })    // 生成パス取得
+												   .Where(a => overwrite || !File.Exists(a.Path))                               // 文書が存在しない、または上書きされる場合
+												   .Select(a => new { a.Detail, a.Path, ListData = dataCreator.Create(systemSetting, a.Detail.condition, dataDirectory) })  // 一覧データ取得
+												   .Select(a => new { a.Path, Subject = a.Detail.subjectType, Condition = a.Detail.condition, Data = a.ListData }))
+			{
+				try
+				{
+					detail.Condition.ThrowIfInvalidDateRange();    // 期間範囲のチェック
+					generator.Generate(detail.Path, detail.Subject, detail.Data, systemSetting);   // 検針票生成
+
+					Logger.Diagnosis(EventType.DiagnosisReportCreationSuccess, systemSetting.Name, Path.GetFileName(detail.Path));
+				}
+				catch (Exception exception)
+				{
+					// The failure is logged before the policy is applied, so it is recorded even
+					// when the exception is rethrown.
+					AddFailureLog(detail.Path, detail.Condition.Type, exception.Message);
+
+					// Strict stops the whole output; the default value collects the error and
+					// moves on; any other value only logs.
+					switch (state.CreationExceptionEvaluation)
+					{
+						case ExceptionEvaluation.Strict: throw new FileCreationException(detail.Path, detail.Condition.Type, exception.Message, exception);
+						case default(ExceptionEvaluation): state.AddCreationError(new CreationErrorToken(detail.Condition, exception)); break;
+					}
+				}
+
+			}
+		}
+
+		OutputSetting LoadOutputSetting()
+		{
+			var serializer = new OutputSettingSerializer();
+
+			return serializer.Read(systemSetting.ReportDirectory);
+		}
+
+		void AddFailureLog(string path, DocumentType type, string message)
+		{
+			Logger.Diagnosis(EventType.DiagnosisReportCreationFailure, systemSetting.Name, Path.GetFileName(path));
+
+			var eventType = GetFailureEventType(type);
+			// Document types with no failure event are written only to the diagnosis log.
+			if (eventType != EventType.None) Logger.Add(eventType, systemSetting.Name, Path.GetFileName(path), message);
+		}
+
+		static EventType GetFailureEventType(DocumentType type)
+		{
+			switch (type)
+			{
+				case DocumentType.Daily: return EventType.DailyReportFileCreationFailure;
+				case DocumentType.Scheduled:
+				case DocumentType.SufScheduled: return EventType.MonthlyReportFileCreationFailure;
+				case DocumentType.Manually: return EventType.ManuallyReportFileCreationFailure;
+				default: return EventType.None;
+			}
+		}
+	}
+}

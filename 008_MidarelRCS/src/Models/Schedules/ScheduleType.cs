@@ -1,0 +1,12 @@
+namespace Midarel.RCS.Models.Schedules
+{
+    /// <summary>
+    /// Schedule kinds; None is the default.
+    /// </summary>
+    public enum ScheduleType
+    {
+        None,
+
+        ChargeMasterSchedule,
+    }
+}

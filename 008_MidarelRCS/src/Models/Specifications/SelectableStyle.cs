@@ -1,0 +1,16 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+
+namespace Midarel.RCS.Models.Specifications
+{
+    /// <summary>
+    /// Flags: Valid and MeterReading can be combined.
+    /// </summary>
+    [Flags]
+    public enum SelectableStyle
+    {
+        None = 0,
+        Valid = 1,
+        MeterReading = 1 << 1,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Midarel.RCS.Preferences
+{
+    /// <summary>
+    /// How energy is divided among units, by capacity or by operation time.
+    /// </summary>
+    public enum DivideMethod
+    {
+        Capacity,
+        OperationTime,
+    }
+}

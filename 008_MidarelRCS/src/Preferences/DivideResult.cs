@@ -1,0 +1,12 @@
+namespace Midarel.RCS.Preferences
+{
+    /// <summary>
+    /// Whether results are shown as energy or as a rate.
+    /// </summary>
+    public enum DivideResult
+    {
+        Energy,
+
+        Rate,
+    }
+}
