@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -32,6 +32,7 @@ namespace VALRIVIA.Framework.Net.Ftp
 		/// single control reply read.
 		/// </summary>
 		private int _blockSize = 8192;
+		private string _pending = string.Empty;
 		private bool _allocate;
 		private bool _passive = true;
 		private bool _restart;
@@ -1123,14 +1124,26 @@ namespace VALRIVIA.Framework.Net.Ftp
 		}
 		protected string Receive()
 		{
-			string text = string.Empty;
-			byte[] buffer = new byte[_blockSize];
-			// This returns whatever a single Receive delivers, up to BlockSize bytes. A reply that
-			// the server sends in several segments can arrive split across calls.
-			int count = _socket.Receive(buffer, buffer.Length, SocketFlags.None);
-			if (count > 0)
+			string text = _pending;
+			_pending = string.Empty;
+			if (text.Length == 0)
 			{
-				text += _encoding.GetString(buffer, 0, count);
+				byte[] buffer = new byte[_blockSize];
+				// This returns whatever a single Receive delivers, up to BlockSize bytes. A reply
+				// that the server sends in several segments can arrive split across calls.
+				int count = _socket.Receive(buffer, buffer.Length, SocketFlags.None);
+				if (count > 0)
+				{
+					text += _encoding.GetString(buffer, 0, count);
+				}
+			}
+			// A fast server can send two replies in one segment, such as the 150 and 226 of a short
+			// transfer: the text after the first complete reply line is kept for the next call.
+			Match first = Regex.Match(text, @"^\d{3} [^\n]*\n");
+			if (first.Success && first.Length < text.Length)
+			{
+				_pending = text.Substring(first.Length);
+				text = first.Value;
 			}
 			return text;
 		}
@@ -1143,6 +1156,7 @@ namespace VALRIVIA.Framework.Net.Ftp
 		/// -----------------------------------------------------------------------------
 		public void Clear(int milliseconds)
 		{
+			_pending = string.Empty;
 			Thread.Sleep(milliseconds);
 			// Each loop sleeps the same interval before reading, so draining n pending chunks
 			// takes about (n + 1) × milliseconds. With the default of 500 and two chunks, that is

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Net.Sockets;
 using VALRIVIA.Framework.Collections;
-using VALRIVIA.Framework.Collections.Serialization;
 using System.Xml.Serialization;
 
 namespace VALRIVIA.Framework.Net.Scripts

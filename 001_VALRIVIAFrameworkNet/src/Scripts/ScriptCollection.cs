@@ -1,5 +1,4 @@
 using VALRIVIA.Framework.Collections;
-using VALRIVIA.Framework.Collections.Serialization;
 using System.Xml.Serialization;
 
 namespace VALRIVIA.Framework.Net.Scripts

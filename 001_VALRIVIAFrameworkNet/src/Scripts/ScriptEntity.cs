@@ -1,6 +1,5 @@
 using System.Net.Sockets;
 using VALRIVIA.Framework.Collections;
-using VALRIVIA.Framework.Collections.Serialization;
 using System.Xml.Serialization;
 
 namespace VALRIVIA.Framework.Net.Scripts

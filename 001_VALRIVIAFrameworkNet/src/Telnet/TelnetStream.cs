@@ -5,8 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 
-using VALRIVIA.Framework.Common.Environment;
-using VALRIVIA.Framework.Common.Utility;
 
 namespace VALRIVIA.Framework.Net.Telnet
 {

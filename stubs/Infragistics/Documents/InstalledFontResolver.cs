@@ -1,0 +1,254 @@
+// Stand-in for Infragistics.Documents.Reports (PDF report writer): the font resolver that PDFsharp 6 needs. It maps
+// every family name onto an installed TrueType/OpenType file, falling back to a Japanese-capable font.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using PdfSharp.Fonts;
+
+namespace Infragistics.Documents.Reports
+{
+    internal sealed class InstalledFontResolver : IFontResolver
+    {
+        private static readonly object Sync = new object();
+
+        /// <summary>Families tried, in order, when the asked family is not installed (CJK-capable first).</summary>
+        private static readonly string[] PreferredFallbacks =
+        {
+            "IPAPGothic", "IPAGothic", "IPAexGothic", "TakaoPGothic", "TakaoGothic", "VL PGothic", "VL Gothic",
+            "Noto Sans JP", "Source Han Sans JP", "Droid Sans Fallback", "DejaVu Sans", "Liberation Sans",
+        };
+
+        private static readonly string[] MinchoFallbacks =
+        {
+            "IPAPMincho", "IPAMincho", "IPAexMincho", "TakaoPMincho", "TakaoMincho",
+        };
+
+        private sealed class Face
+        {
+            public string Path;
+            public bool Bold;
+            public bool Italic;
+        }
+
+        // family name (lower case) -> faces of that family
+        private readonly Dictionary<string, List<Face>> _families = new Dictionary<string, List<Face>>();
+        private readonly Dictionary<string, byte[]> _data = new Dictionary<string, byte[]>();
+        private readonly List<Face> _fallback;
+        private readonly List<Face> _minchoFallback;
+
+        private InstalledFontResolver()
+        {
+            var dirs = new List<string> { "/usr/share/fonts", "/usr/local/share/fonts" };
+            string home = Environment.GetEnvironmentVariable("HOME");
+            if (!string.IsNullOrEmpty(home))
+            {
+                dirs.Add(Path.Combine(home, ".fonts"));
+                dirs.Add(Path.Combine(home, ".local/share/fonts"));
+            }
+            string windir = Environment.GetEnvironmentVariable("WINDIR");
+            if (!string.IsNullOrEmpty(windir))
+            {
+                dirs.Add(Path.Combine(windir, "Fonts"));
+            }
+            foreach (string dir in dirs.Where(Directory.Exists))
+            {
+                IEnumerable<string> files;
+                try
+                {
+                    files = Directory.EnumerateFiles(dir, "*.*", SearchOption.AllDirectories).ToList();
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+                // .ttc collections are left out: PDFsharp 6.2 reads only single-font files.
+                foreach (string file in files.Where(f => f.EndsWith(".ttf", StringComparison.OrdinalIgnoreCase)
+                                                       || f.EndsWith(".otf", StringComparison.OrdinalIgnoreCase)))
+                {
+                    AddFile(file);
+                }
+            }
+            _fallback = FirstInstalled(PreferredFallbacks) ?? _families.Values.FirstOrDefault();
+            _minchoFallback = FirstInstalled(MinchoFallbacks) ?? _fallback;
+        }
+
+        /// <summary>Family name given to MigraDoc's default style.</summary>
+        internal const string DefaultFamily = "Default";
+
+        /// <summary>Sets the resolver once per process, unless someone else already set one.</summary>
+        internal static void Install()
+        {
+            lock (Sync)
+            {
+                if (GlobalFontSettings.FontResolver == null)
+                {
+                    GlobalFontSettings.FontResolver = new InstalledFontResolver();
+                }
+            }
+        }
+
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        {
+            List<Face> faces;
+            string key = (familyName ?? string.Empty).Trim().ToLowerInvariant();
+            if (!_families.TryGetValue(key, out faces))
+            {
+                bool mincho = key.Contains("mincho") || key.Contains("明朝") || key.Contains("serif");
+                faces = mincho ? _minchoFallback : _fallback;
+            }
+            if (faces == null || faces.Count == 0)
+            {
+                throw new InvalidOperationException("No TrueType font is installed (install e.g. the Debian package fonts-ipafont-gothic).");
+            }
+            Face face = faces.FirstOrDefault(f => f.Bold == isBold && f.Italic == isItalic)
+                        ?? faces.FirstOrDefault(f => f.Bold == isBold)
+                        ?? faces.FirstOrDefault(f => !f.Bold && !f.Italic)
+                        ?? faces[0];
+            bool simulateBold = isBold && !face.Bold;
+            bool simulateItalic = isItalic && !face.Italic;
+            return new FontResolverInfo(face.Path, simulateBold, simulateItalic);
+        }
+
+        public byte[] GetFont(string faceName)
+        {
+            lock (_data)
+            {
+                byte[] bytes;
+                if (!_data.TryGetValue(faceName, out bytes))
+                {
+                    bytes = File.ReadAllBytes(faceName);
+                    _data[faceName] = bytes;
+                }
+                return bytes;
+            }
+        }
+
+        private List<Face> FirstInstalled(IEnumerable<string> names)
+        {
+            foreach (string name in names)
+            {
+                List<Face> faces;
+                if (_families.TryGetValue(name.ToLowerInvariant(), out faces))
+                {
+                    return faces;
+                }
+            }
+            return null;
+        }
+
+        private void AddFile(string file)
+        {
+            try
+            {
+                ICollection<string> names;
+                bool bold, italic;
+                if (!ReadFontInfo(file, out names, out bold, out italic))
+                {
+                    return;
+                }
+                var face = new Face { Path = file, Bold = bold, Italic = italic };
+                foreach (string name in names)
+                {
+                    List<Face> faces;
+                    string key = name.Trim().ToLowerInvariant();
+                    if (!_families.TryGetValue(key, out faces))
+                    {
+                        _families[key] = faces = new List<Face>();
+                    }
+                    if (!faces.Any(f => f.Bold == bold && f.Italic == italic))
+                    {
+                        faces.Add(face);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // An unreadable font file is skipped.
+            }
+        }
+
+        /// <summary>Reads the family names (name IDs 1 and 16) and the bold/italic bits (head.macStyle).</summary>
+        private static bool ReadFontInfo(string file, out ICollection<string> names, out bool bold, out bool italic)
+        {
+            names = new HashSet<string>();
+            bold = italic = false;
+            using (var stream = File.OpenRead(file))
+            {
+                byte[] header = ReadAt(stream, 0, 12);
+                uint tag = U32(header, 0);
+                if (tag != 0x00010000 && tag != 0x4F54544F /* OTTO */ && tag != 0x74727565 /* true */)
+                {
+                    return false;
+                }
+                int numTables = U16(header, 4);
+                byte[] dir = ReadAt(stream, 12, numTables * 16);
+                byte[] name = null;
+                for (int i = 0; i < numTables; i++)
+                {
+                    int rec = i * 16;
+                    string t = Encoding.ASCII.GetString(dir, rec, 4);
+                    long offset = U32(dir, rec + 8);
+                    int length = (int)U32(dir, rec + 12);
+                    if (t == "name")
+                    {
+                        name = ReadAt(stream, offset, length);
+                    }
+                    else if (t == "head")
+                    {
+                        int macStyle = U16(ReadAt(stream, offset, 54), 44);
+                        bold = (macStyle & 1) != 0;
+                        italic = (macStyle & 2) != 0;
+                    }
+                }
+                if (name == null)
+                {
+                    return false;
+                }
+                int count = U16(name, 2);
+                int strings = U16(name, 4);
+                for (int i = 0; i < count; i++)
+                {
+                    int rec = 6 + i * 12;
+                    int platform = U16(name, rec), nameId = U16(name, rec + 6);
+                    int length = U16(name, rec + 8), offset = U16(name, rec + 10);
+                    if (nameId != 1 && nameId != 16)
+                    {
+                        continue;
+                    }
+                    if (platform == 3 || platform == 0)
+                    {
+                        names.Add(Encoding.BigEndianUnicode.GetString(name, strings + offset, length));
+                    }
+                    else if (platform == 1)
+                    {
+                        names.Add(Encoding.ASCII.GetString(name, strings + offset, length));
+                    }
+                }
+            }
+            return names.Count > 0;
+        }
+
+        private static byte[] ReadAt(Stream stream, long offset, int length)
+        {
+            var buffer = new byte[length];
+            stream.Position = offset;
+            int read = 0;
+            while (read < length)
+            {
+                int n = stream.Read(buffer, read, length - read);
+                if (n <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                read += n;
+            }
+            return buffer;
+        }
+
+        private static int U16(byte[] b, int i) => (b[i] << 8) | b[i + 1];
+
+        private static uint U32(byte[] b, int i) => ((uint)b[i] << 24) | ((uint)b[i + 1] << 16) | ((uint)b[i + 2] << 8) | b[i + 3];
+    }
+}
