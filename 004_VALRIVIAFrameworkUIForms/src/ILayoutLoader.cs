@@ -7,6 +7,6 @@ namespace VALRIVIA.Framework.UI.Forms
     /// </summary>
     public interface ILayoutLoader
     {
-        void Load(Control control, PartsEntity layout);
+        void Load(System.Windows.Forms.Control control, PartsEntity layout);
     }
 }

@@ -4,7 +4,7 @@ namespace VALRIVIA.Framework.UI.Forms
 {
     public class LabelLayoutLoader : StandardLayoutLoader
     {
-        protected override void SetSpecificLayout(Control control, PartsEntity layout)
+        protected override void SetSpecificLayout(System.Windows.Forms.Control control, PartsEntity layout)
         {
             // The factory hands this loader only Label controls, so the cast holds; null leaves
             // the designer value.

@@ -8,7 +8,7 @@ namespace VALRIVIA.Framework.UI.Forms
         private ILayoutLoader _splitContainerLayoutLoader = new SplitContainerLayoutLoader();
         private ILayoutLoader _standardLayoutLoader = new StandardLayoutLoader();
 
-        public ILayoutLoader Create(Control ctl)
+        public ILayoutLoader Create(System.Windows.Forms.Control ctl)
         {
             // Label and SplitContainer get subclass loaders; every other control falls through to
             // the standard one. Loaders are shared, stateless instances.

@@ -4,7 +4,7 @@ namespace VALRIVIA.Framework.UI.Forms
 {
     public class SplitContainerLayoutLoader : StandardLayoutLoader
     {
-        protected override void SetSpecificLayout(Control control, PartsEntity layout) 
+        protected override void SetSpecificLayout(System.Windows.Forms.Control control, PartsEntity layout) 
 		{
             // Only SplitContainer controls reach here via the factory, so ctl is not null. Pane
             // minimums must fit the container width or WinForms throws.

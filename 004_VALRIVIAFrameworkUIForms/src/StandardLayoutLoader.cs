@@ -5,7 +5,7 @@ namespace VALRIVIA.Framework.UI.Forms
 {
     public class StandardLayoutLoader : ILayoutLoader
     {
-        public void Load(Control control, PartsEntity layout)
+        public void Load(System.Windows.Forms.Control control, PartsEntity layout)
         {
             // Subclass settings run last, after the common ones.
             SetLocation(control, layout);
@@ -15,12 +15,12 @@ namespace VALRIVIA.Framework.UI.Forms
             SetSpecificLayout(control, layout);
         }
 
-        private void SetLocation(Control control, PartsEntity layout)
+        private void SetLocation(System.Windows.Forms.Control control, PartsEntity layout)
         {
             if (layout.Location.HasValue) control.Location = layout.Location.Value;
         }
 
-        private void SetSize(Control control, PartsEntity layout)
+        private void SetSize(System.Windows.Forms.Control control, PartsEntity layout)
         {
             // AutoSize and limits go before Size, so the explicit size is clamped by the new
             // minimum and maximum.
@@ -30,13 +30,13 @@ namespace VALRIVIA.Framework.UI.Forms
             if (layout.Size.HasValue) control.Size = layout.Size.Value;
         }
 
-        private void SetSpace(Control control, PartsEntity layout)
+        private void SetSpace(System.Windows.Forms.Control control, PartsEntity layout)
         {
             if (layout.Margin.HasValue) control.Margin = layout.Margin.Value;
             if (layout.Padding.HasValue) control.Padding = layout.Padding.Value;
         }
 
-        private void SetFont(Control control, PartsEntity layout)
+        private void SetFont(System.Windows.Forms.Control control, PartsEntity layout)
         {
             if (layout.Font != null)
             {
@@ -47,7 +47,7 @@ namespace VALRIVIA.Framework.UI.Forms
             }
         }
 
-        protected virtual void SetSpecificLayout(Control control, PartsEntity layout) { }
+        protected virtual void SetSpecificLayout(System.Windows.Forms.Control control, PartsEntity layout) { }
 
         protected System.Drawing.Font GetCompositeFont(
                           System.Drawing.Font layoutFont

@@ -14,7 +14,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
     /// <summary>
     /// コントロールのプロパティ設定を管理するクラスです。
     /// </summary>
-    internal class ControlManager
+    public class ControlManager
     {
         /// <summary>
         /// コントロールのプロパティ設定収集クラスを取得または設定します。
@@ -43,6 +43,72 @@ namespace VALRIVIA.Framework.UI.Forms.Control
         {
             this._resource = resource;
         }
+
+        /// <summary>
+        /// 設定を適用するフォームを取得または設定します。
+        /// </summary>
+        public System.Windows.Forms.Control Target { get; set; }
+
+        /// <summary>
+        /// Target のフォームに設定を行います。フォームとコントロールは（フォーム名、コントロール名）、
+        /// フォームのタイトルは（フォーム名、フォーム名）、ツールストリップの項目は（フォーム名、項目名）の
+        /// エントリを適用し、グリッドには Load(grid) を行います。
+        /// </summary>
+        public void Load()
+        {
+            if (this.Resource == null || this.Target == null) { return; }
+
+            this.SetEntity(this.Target, this.Resource.GetResourceEntity(new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity(this.Target.Name, this.Target.Name)));
+            this.LoadControls(this.Target.Controls);
+        }
+
+        private void LoadControls(System.Windows.Forms.Control.ControlCollection controls)
+        {
+            foreach (System.Windows.Forms.Control control in controls)
+            {
+                if (control is UltraGrid)
+                {
+                    this.Load(control);
+                    continue;
+                }
+                this.SetEntity(control, this.Resource.GetResourceEntity(new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity(this.Target.Name, control.Name)));
+                if (control is ToolStrip)
+                {
+                    this.LoadItems(((ToolStrip)control).Items);
+                }
+                this.LoadControls(control.Controls);
+            }
+        }
+
+        private void LoadItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                VALRIVIA.Framework.Globalization.Localizer.ResourceEntity entity = this.Resource.GetResourceEntity(new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity(this.Target.Name, item.Name));
+                if (entity != null && entity.Text != null) { item.Text = entity.Text; }
+                if (entity != null && entity.ToolTipText != null) { item.ToolTipText = entity.ToolTipText; }
+                if (item is ToolStripDropDownItem)
+                {
+                    this.LoadItems(((ToolStripDropDownItem)item).DropDownItems);
+                }
+            }
+        }
+
+        private void SetEntity(System.Windows.Forms.Control control, VALRIVIA.Framework.Globalization.Localizer.ResourceEntity entity)
+        {
+            if (entity == null) { return; }
+
+            if (entity.Text != null) { control.Text = entity.Text; }
+            if (entity.ToolTipText != null)
+            {
+                if (this._toolTip == null) { this._toolTip = new System.Windows.Forms.ToolTip(); }
+                this._toolTip.SetToolTip(control, entity.ToolTipText);
+            }
+            if (entity.Enabled.HasValue) { control.Enabled = entity.Enabled.Value; }
+            if (entity.Visible.HasValue) { control.Visible = entity.Visible.Value; }
+        }
+
+        private System.Windows.Forms.ToolTip _toolTip;
 
         /// <summary>
         /// コントロールの設定を行います。

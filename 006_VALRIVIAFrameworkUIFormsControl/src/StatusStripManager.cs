@@ -9,7 +9,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
     /// <summary>
     /// ステータスバーの情報を管理するクラスです。
     /// </summary>
-    internal class StatusStripManager
+    public class StatusStripManager
     {
         /// <summary>
         /// ステータスバーに表示するアイテムを取得または設定します。
@@ -54,6 +54,32 @@ namespace VALRIVIA.Framework.UI.Forms.Control
         {
             this._statusStripItem = statusStrip;
             this._resource = resource;
+        }
+
+        /// <summary>
+        /// 設定を適用するフォームを取得または設定します。
+        /// </summary>
+        public System.Windows.Forms.Control Target { get; set; }
+
+        /// <summary>
+        /// Target のフォームのステータス（フォーム名、"*"）を表示し、フォーム内のグリッドに Load(grid) を行います。
+        /// </summary>
+        public void Load()
+        {
+            if (this.Resource == null || this.StatusStripItem == null || this.Target == null) { return; }
+
+            VALRIVIA.Framework.Globalization.Localizer.ResourceEntity resourceEntity = this.Resource.GetResourceEntity(new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity(this.Target.Name, "*"));
+            this.StatusStripItem.Text = resourceEntity != null ? resourceEntity.Text : string.Empty;
+            this.LoadGrids(this.Target.Controls);
+        }
+
+        private void LoadGrids(System.Windows.Forms.Control.ControlCollection controls)
+        {
+            foreach (System.Windows.Forms.Control control in controls)
+            {
+                if (control is UltraGrid) { this.Load(control); }
+                this.LoadGrids(control.Controls);
+            }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
     /// <summary>
     /// コントロールのスタイル設定を管理するクラスです。
     /// </summary>
-    internal class StyleManager
+    public class StyleManager
     {
         /// <summary>
         /// コントロールのスタイル設定収集クラスを取得または設定します。
@@ -37,6 +37,65 @@ namespace VALRIVIA.Framework.UI.Forms.Control
         public StyleManager(StyleCollection style)
         {
             this._style = style;
+        }
+
+        /// <summary>
+        /// 設定を適用するフォームを取得または設定します。
+        /// </summary>
+        public System.Windows.Forms.Control Target { get; set; }
+
+        /// <summary>
+        /// 適用する設定の種類を取得または設定します。
+        /// </summary>
+        public ApplicableTarget ApplicableTarget { get; set; } = ApplicableTarget.All;
+
+        /// <summary>
+        /// Target のフォームとそのコントロールに、ApplicableTarget の種類のスタイルを適用します。
+        /// グリッドのフォントは Load(grid) で設定します。
+        /// </summary>
+        public void Load()
+        {
+            if (this.Style == null || this.Target == null) { return; }
+
+            this.SetEntity(this.Target);
+            this.LoadControls(this.Target.Controls);
+        }
+
+        private void LoadControls(System.Windows.Forms.Control.ControlCollection controls)
+        {
+            foreach (System.Windows.Forms.Control control in controls)
+            {
+                if (control is UltraGrid && (this.ApplicableTarget & ApplicableTarget.Font) != 0)
+                {
+                    this.Load(control);
+                }
+                this.SetEntity(control);
+                this.LoadControls(control.Controls);
+            }
+        }
+
+        private void SetEntity(System.Windows.Forms.Control control)
+        {
+            StyleEntity entity = this.Style.GetStyleEntity(new StyleEntity(this.Target.Name, control.Name));
+            if (entity == null) { return; }
+
+            if ((this.ApplicableTarget & ApplicableTarget.Font) != 0 && !string.IsNullOrEmpty(entity.FontName))
+            {
+                control.Font = new System.Drawing.Font(entity.FontName, control.Font.Size, control.Font.Style);
+            }
+            if ((this.ApplicableTarget & ApplicableTarget.Color) != 0)
+            {
+                if (!string.IsNullOrEmpty(entity.BackColor)) { control.BackColor = System.Drawing.ColorTranslator.FromHtml(entity.BackColor); }
+                if (!string.IsNullOrEmpty(entity.ForeColor)) { control.ForeColor = System.Drawing.ColorTranslator.FromHtml(entity.ForeColor); }
+            }
+            if ((this.ApplicableTarget & ApplicableTarget.Padding) != 0 && entity.Padding.HasValue)
+            {
+                control.Padding = new Padding(entity.Padding.Value);
+            }
+            if ((this.ApplicableTarget & ApplicableTarget.Margin) != 0 && entity.Margin.HasValue)
+            {
+                control.Margin = new Padding(entity.Margin.Value);
+            }
         }
 
         /// <summary>
