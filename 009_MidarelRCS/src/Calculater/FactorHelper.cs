@@ -485,7 +485,7 @@ namespace Midarel.RCS.Calculater
                     else
                     {
                         // PLS_CONST is used when GET_PLS is false.
-                        multi = Parameter.PLS_CONST;
+                        multi = (double)Parameter.PLS_CONST;
                     }
                     // Example: 1000 pulses × 0.5 gives 500.
                     outPulseTotal =

@@ -102,7 +102,7 @@ namespace Midarel.RCS.Calculater
                 else if (factors[i] == 0 & pulses[i] > 0)
                 {
                     factors[i] = WaitPowerPerOutHeater(meterNo);
-                    SummaryResultEntity summaryResult = CalculateData.SumAnbun.SumAnbunTotalCollection.GetEntity(meterNo);//トータルで集計している。
+                    SumAnbunTotalEntity summaryResult = CalculateData.SumAnbun.SumAnbunTotalCollection.GetEntity(meterNo);//トータルで集計している。
                     summaryResult.AllTotalOutTime = factors[i];
                 }
                 pulseHelper.CalculateEnergy(meterNo, factors[i], pulses[i]);

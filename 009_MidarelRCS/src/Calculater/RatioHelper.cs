@@ -1,6 +1,5 @@
 using System;
 using Midarel.RCS.Entity;
-using Midarel.RCS.Exceptions;
 
 namespace Midarel.RCS.Calculater
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using VALRIVIA.Framework;
-using VALRIVIA.Framework.IO;
 
 namespace Midarel.RCS.Entity
 {

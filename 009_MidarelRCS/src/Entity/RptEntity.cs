@@ -1,6 +1,5 @@
 using System;
 using Midarel.RCS.Attribute;
-using VALRIVIA.Framework.Common.Entity;
 
 namespace Midarel.RCS.Entity
 {

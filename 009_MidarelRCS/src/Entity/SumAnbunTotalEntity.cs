@@ -1,6 +1,5 @@
 using System;
 using VALRIVIA.Framework.Collections;
-using VALRIVIA.Framework.Common.Entity;
 using Midarel.RCS.Attribute;
 
 namespace Midarel.RCS.Entity

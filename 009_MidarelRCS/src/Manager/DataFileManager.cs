@@ -724,8 +724,8 @@ namespace Midarel.RCS.Manager {
             _parameter.COMP_2_KW = 0.75f;
             // A missing Anbun file is allowed only when the AcMap file is also present; otherwise
             // the load fails with FileNotFoundException.
-            if (!File.Exists($"{_parameter.READ_PATH}\\{DefDirectory}\\{FileInfo.Anbun.Name}")) {
-                if (!File.Exists($"{_parameter.READ_PATH}\\{DefDirectory}\\{FileInfo.AcMap.Name}")) {
+            if (!File.Exists(Path.Combine(_parameter.READ_PATH, DefDirectory, FileInfo.Anbun.Name))) {
+                if (!File.Exists(Path.Combine(_parameter.READ_PATH, DefDirectory, FileInfo.AcMap.Name))) {
                     throw new FileNotFoundException(ReportsResources.ReportsResources_AnbunDef_ColumnCount_Different);
                 }
             } else {
@@ -739,7 +739,7 @@ namespace Midarel.RCS.Manager {
         public void ReadGroupNameDef() {
             // The group-name file is optional: if it is absent nothing is read and the existing
             // group names are kept.
-            if (!File.Exists($"{_parameter.READ_PATH}\\{DefDirectory}\\{FileInfo.GroupName.Name}")) return;
+            if (!File.Exists(Path.Combine(_parameter.READ_PATH, DefDirectory, FileInfo.GroupName.Name))) return;
             Read(FileInfo.GroupName.Name, FileInfo.GroupName.FieldCount, ReadMethod.Must);
         }
         /// <summary>

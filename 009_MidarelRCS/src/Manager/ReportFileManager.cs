@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 
-using Midarel.RCS.Commons;
 using Midarel.RCS.Manager;
 using Midarel.RCS.Entity;
 using Midarel.RCS.Properties;

@@ -12,8 +12,8 @@ namespace Midarel.RCS.Common.Util
         public static string GetAllUsersAppDataPath()
         {
             // Both path segments come from assembly attributes; when either attribute is missing
-            // its segment is an empty string, so the path contains an empty segment.
-            string path = String.Format("{0}\\{1}\\{2}",
+            // its segment is an empty string, which Path.Combine leaves out of the path.
+            string path = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                 GetCompanyName(), GetProductName());
 
@@ -32,7 +32,7 @@ namespace Midarel.RCS.Common.Util
         /// </summary>
         public static string GetLocalUsersAppDataPath()
         {
-            string path = String.Format("{0}\\{1}\\{2}",
+            string path = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
                 GetCompanyName(), GetProductName());
 
@@ -77,12 +77,12 @@ namespace Midarel.RCS.Common.Util
         /// Returns null when the assembly does not declare the attribute; the two name getters map
         /// that case to an empty string.
         /// </summary>
-        private static T GetCustomAttribute<T>() where T : Attribute
+        private static T GetCustomAttribute<T>() where T : System.Attribute
         {
             // GetEntryAssembly returns null when the entry point is unmanaged or the library is
             // hosted, so the library's own assembly is used as a fallback.
             Assembly assembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
-            return (T)Attribute.GetCustomAttribute(assembly, typeof(T));
+            return (T)System.Attribute.GetCustomAttribute(assembly, typeof(T));
         }
     }
 }
