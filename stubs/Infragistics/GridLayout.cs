@@ -232,7 +232,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnHeader(UltraGridColumn column) { Column = column; }
         public UltraGridColumn Column { get; }
         private string caption;
-        public string Caption { get { return caption ?? Column.Key; } set { caption = value; Column.Changed(); } }
+        public string Caption { get { return caption ?? Column.Key; } set { caption = value; Column.Band?.Layout?.Grid?.UpdateCaption(Column); } }
         public int VisiblePosition { get; set; }
         // Read by reflection (non-public) by the framework's ControlManager.
         internal RowLayoutColumnInfo RowLayoutColumnInfo => Column.RowLayoutColumnInfo;

@@ -28,8 +28,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int Height { get { return height > 0 ? height : Grid.RowHeightOf(this); } set { height = value; Grid.ApplyRowHeight(this); } }
         internal int ExplicitHeight => height;
         public bool Activate() { Grid.ActivateRow(this); return true; }
-        /// <summary>Commits the pending edit of the active cell into the list object.</summary>
-        public bool Update() { Grid.CommitEdit(); (ListObject as IEditableObject)?.EndEdit(); return true; }
+        /// <summary>Writes the pending edit of the active cell into the list object.</summary>
+        public bool Update() { Grid.CommitPending(); (ListObject as IEditableObject)?.EndEdit(); return true; }
         public void Refresh() => Grid.InvalidateView();
     }
 
@@ -91,7 +91,7 @@ namespace Infragistics.Win.UltraWinGrid
         public IValueList ValueList { get { return valueList ?? Column.ValueList; } set { valueList = value; Row.Grid.InvalidateView(); } }
         internal IValueList OwnValueList => valueList;
         private Appearance appearance, activeAppearance, buttonAppearance;
-        internal bool HasAppearance => appearance != null;
+        internal Appearance RawAppearance => appearance;
         public Appearance Appearance { get { Row.Grid.InvalidateView(); return appearance ?? (appearance = new Appearance()); } set { appearance = value; Row.Grid.InvalidateView(); } }
         public Appearance ActiveAppearance { get { return activeAppearance ?? (activeAppearance = new Appearance()); } set { activeAppearance = value; } }
         public Appearance ButtonAppearance { get { Row.Grid.InvalidateView(); return buttonAppearance ?? (buttonAppearance = new Appearance()); } set { buttonAppearance = value; } }

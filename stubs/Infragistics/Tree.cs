@@ -64,6 +64,7 @@ namespace Infragistics.Win.UltraWinTree
             tree.AfterExpand += (s, e) => SetImage(e.Node);
             tree.AfterCollapse += (s, e) => SetImage(e.Node);
             Controls.Add(tree);
+            BindingFollower.Attach(this);
         }
 
         public OverridesCollection NodeLevelOverrides { get; } = new OverridesCollection();
@@ -75,7 +76,7 @@ namespace Infragistics.Win.UltraWinTree
         public event InitializeDataNodeEventHandler InitializeDataNode;
 
         [Bindable(true)]
-        public object DataSource { get { return dataSource; } set { dataSource = value; if (!initializing) Fill(); } }
+        public object DataSource { get { return dataSource; } set { if (ReferenceEquals(value, dataSource)) return; dataSource = value; if (!initializing) Fill(); } }
 
         public UltraTreeNode ActiveNode => tree.SelectedNode?.Tag as UltraTreeNode;
 

@@ -39,6 +39,7 @@ namespace Infragistics.Win.UltraWinGrid
         private int updateLevel;
         private bool cardMode;
         private Point editStart = new Point(-1, -1);
+        private string editStartText;
         private Control hookedEditControl;
         private UltraGridRow lastActiveRow;
         private UltraGridCell lastActiveCell;
@@ -67,11 +68,14 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellDoubleClick += OnCellDoubleClick;
             view.CellContentClick += OnCellContentClick;
             view.CellClick += OnCellClick;
+            view.CellMouseClick += (s, e) => { if (e.Button == MouseButtons.Left) ToggleCheck(e.RowIndex, e.ColumnIndex); };
+            view.KeyDown += (s, e) => { if (e.KeyCode == Keys.Space && view.CurrentCell != null) { ToggleCheck(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex); e.Handled = true; } };
             view.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
             view.EditingControlShowing += OnEditingControlShowing;
             view.DataError += (s, e) => { e.ThrowException = false; };
             view.Scroll += (s, e) => EndHostedEdit();
             Controls.Add(view);
+            BindingFollower.Attach(this);
         }
 
         #region public surface
@@ -85,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string DataMember { get { return dataMember; } set { SetDataBinding(dataSource, value); } }
 
         [Bindable(true)]
-        public object DataSource { get { return dataSource; } set { SetDataBinding(value, null); } }
+        public object DataSource { get { return dataSource; } set { if (!ReferenceEquals(value, dataSource) || !string.IsNullOrEmpty(dataMember)) SetDataBinding(value, null); } }
 
         public UltraGridRow ActiveRow
         {
@@ -113,19 +117,16 @@ namespace Infragistics.Win.UltraWinGrid
         public event EventHandler AfterRowActivate;
         public event ExternalSummaryValueRequestedEventHandler ExternalSummaryValueRequested;
         public event AfterRowLayoutItemResizedEventHandler AfterRowLayoutItemResized;
-        public event EventHandler DataSourceChanged;
 
         public void SetDataBinding(object source, string member) => SetDataBinding(source, member, false, false);
         public void SetDataBinding(object source, string member, bool hideNewColumns) => SetDataBinding(source, member, hideNewColumns, false);
         public void SetDataBinding(object source, string member, bool hideNewColumns, bool hideNewBands)
         {
             if (hideNewColumns) DisplayLayout.NewColumnLoadStyle = NewColumnLoadStyle.Hide;
-            bool changed = !ReferenceEquals(source, dataSource);
             dataSource = source;
             dataMember = member;
             if (initializing) { bindPending = true; return; }
             Bind();
-            if (changed) DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public bool PerformAction(UltraGridAction action)
@@ -172,14 +173,13 @@ namespace Infragistics.Win.UltraWinGrid
                     hookedBindingSource = bs;
                     bs.CurrentChanged += OnOwnerChanged;
                     bs.DataSourceChanged += OnOwnerChanged;
-                    owner = bs.Count > 0 ? (bs.Current ?? bs[0]) : null;
                 }
-                else if (src is IListSource ols) { var l = ols.GetList(); owner = l.Count > 0 ? l[0] : null; }
-                else if (src is IList ol) owner = ol.Count > 0 ? ol[0] : null;
+                owner = MemberOwner();
                 hookedOwner = owner as INotifyPropertyChanged;
                 if (hookedOwner != null) hookedOwner.PropertyChanged += OnOwnerPropertyChanged;
-                src = owner == null ? null : TypeDescriptor.GetProperties(owner)[dataMember]?.GetValue(owner);
+                src = MemberValue(owner);
             }
+            boundSource = src;
             if (src is IListSource ls) src = ls.GetList();
             list = src as IList ?? (src == null ? null : new object[] { src });
             hookedList = list as IBindingList;
@@ -205,10 +205,31 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshView();
         }
 
-        private void OnOwnerChanged(object sender, EventArgs e) => Bind();
+        private object boundSource;
+
+        private object MemberOwner()
+        {
+            var src = dataSource;
+            if (src is BindingSource bs) return bs.Count > 0 ? (bs.Current ?? bs[0]) : null;
+            if (src is IListSource ols) { var l = ols.GetList(); return l.Count > 0 ? l[0] : null; }
+            if (src is IList ol) return ol.Count > 0 ? ol[0] : null;
+            return src;
+        }
+
+        private object MemberValue(object owner) => owner == null ? null : TypeDescriptor.GetProperties(owner)[dataMember]?.GetValue(owner);
+
+        // Rebinds only when the member's owner or the member's list object really changed.
+        private void RebindIfChanged()
+        {
+            var owner = MemberOwner();
+            if (ReferenceEquals(owner, hookedOwner) && ReferenceEquals(MemberValue(owner), boundSource)) return;
+            Bind();
+        }
+
+        private void OnOwnerChanged(object sender, EventArgs e) => RunOnUi(RebindIfChanged);
         private void OnOwnerPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (string.IsNullOrEmpty(e.PropertyName) || string.Equals(e.PropertyName, dataMember, StringComparison.Ordinal)) RunOnUi(Bind);
+            if (string.IsNullOrEmpty(e.PropertyName) || string.Equals(e.PropertyName, dataMember, StringComparison.Ordinal)) RunOnUi(RebindIfChanged);
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -223,8 +244,7 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
-                bool wasEditing = view.IsCurrentCellInEditMode;
-                if (wasEditing) return;
+                CommitEdit();
                 RebuildRows(false);
                 RaiseInitializeRows();
                 RefreshView();
@@ -373,6 +393,12 @@ namespace Infragistics.Win.UltraWinGrid
         #region view building
         internal bool IsGrouped => DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy && DisplayLayout.Bands[0].Columns.Any(c => c.IsGroupByColumn);
 
+        internal void UpdateCaption(UltraGridColumn column)
+        {
+            foreach (DataGridViewColumn c in view.Columns) if (c.Tag == column) c.HeaderText = column.Header.Caption;
+            InvalidateView();
+        }
+
         internal void InvalidateView() { if (!building) view.Invalidate(); }
 
         private void QueueRefresh()
@@ -404,7 +430,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.Columns.Clear();
             items.Clear();
             view.Font = Font;
-            bool rowSelect = DisplayLayout.Override.CellClickAction == CellClickAction.RowSelect;
+            bool rowSelect = DisplayLayout.Override.CellClickAction == CellClickAction.RowSelect
+                || shownColumns.Count > 0 && shownColumns.All(c => c.CellClickAction == CellClickAction.RowSelect);
             view.SelectionMode = cardMode ? DataGridViewSelectionMode.CellSelect : rowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             view.MultiSelect = DisplayLayout.Override.SelectTypeRow == SelectType.Extended || DisplayLayout.Override.SelectTypeRow == SelectType.Default && !cardMode && rowSelect;
             view.EditMode = rowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnEnter;
@@ -418,7 +445,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridViewColumn dc;
             if (c.Editor != null) dc = new DataGridViewTextBoxColumn();
-            else if (IsCheck(c)) dc = new DataGridViewCheckBoxColumn();
+            else if (IsCheck(c)) dc = new DataGridViewCheckBoxColumn { ReadOnly = true };
             else if (c.ValueList != null && IsDropDown(c)) dc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Standard };
             else if (c.Style == ColumnStyle.Button) dc = new DataGridViewButtonColumn();
             else dc = new DataGridViewTextBoxColumn { MaxInputLength = c.MaxLength > 0 ? c.MaxLength : 32767 };
@@ -427,7 +454,7 @@ namespace Infragistics.Win.UltraWinGrid
             dc.SortMode = DataGridViewColumnSortMode.NotSortable;
             if (c.Width > 0) dc.Width = c.Width;
             if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
-            if (c.CellActivation != Activation.AllowEdit) dc.ReadOnly = true;
+            if (c.CellActivation != Activation.AllowEdit || dc is DataGridViewCheckBoxColumn) dc.ReadOnly = true;
             if (IsNumericType(PropertyType(c))) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             return dc;
         }
@@ -454,7 +481,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void BuildTable(UltraGridBand band)
         {
-            foreach (var c in shownColumns) view.Columns.Add(MakeColumn(c));
+            foreach (var c in shownColumns)
+            {
+                var dc = MakeColumn(c);
+                if (dc is DataGridViewComboBoxColumn cc && c.ValueList != null)
+                {
+                    for (int i = 0; i < c.ValueList.ItemCount; i++) { var t = c.ValueList.GetText(i) ?? string.Empty; if (!cc.Items.Contains(t)) cc.Items.Add(t); }
+                    foreach (var r in dataRows) { var t = GetDisplayText(r, c); if (!cc.Items.Contains(t)) cc.Items.Add(t); }
+                }
+                view.Columns.Add(dc);
+            }
             var visible = dataRows.Where(r => !r.Hidden).ToList();
             var sums = band.Summaries.ToList();
             if (IsGrouped)
@@ -468,8 +504,17 @@ namespace Infragistics.Win.UltraWinGrid
                     if (g.Value == null) { g = new KeyValuePair<object, List<UltraGridRow>>(v, new List<UltraGridRow>()); groups.Add(g); }
                     g.Value.Add(r);
                 }
-                if (key.SortComparer == null && key.SortIndicator != SortIndicator.None)
-                    groups = groups.OrderBy(g => g.Key as IComparable == null ? null : g.Key).ToList();
+                if (key.SortIndicator != SortIndicator.None)
+                {
+                    // Stable sort of the groups; a column SortComparer is given the groups' first cells.
+                    var comparer = key.SortComparer;
+                    Comparison<KeyValuePair<object, List<UltraGridRow>>> cmp = comparer != null
+                        ? (x, y) => comparer.Compare(x.Value[0].Cells[key], y.Value[0].Cells[key])
+                        : (Comparison<KeyValuePair<object, List<UltraGridRow>>>)((x, y) => Comparer.Default.Compare(x.Key, y.Key));
+                    var indexed = groups.Select((g, i) => new { g, i }).ToList();
+                    indexed.Sort((a, b) => { int c = cmp(a.g, b.g); if (key.SortIndicator == SortIndicator.Descending) c = -c; return c != 0 ? c : a.i.CompareTo(b.i); });
+                    groups = indexed.Select(x => x.g).ToList();
+                }
                 var groupRows = new List<UltraGridRow>();
                 foreach (var g in groups)
                 {
@@ -490,23 +535,23 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (var r in visible) items.Add(new DisplayItem { Kind = ItemKind.Data, Row = r });
                 if (sums.Count > 0) items.Add(new DisplayItem { Kind = ItemKind.Summary, Summaries = ComputeSummaries(band, new RowsCollection(visible, false, null)) });
             }
-            view.RowCount = items.Count;
+            if (view.Columns.Count == 0) { items.Clear(); return; }
             int h = DisplayLayout.Override.DefaultRowHeight;
-            for (int i = 0; i < items.Count; i++)
+            if (h > 0) view.RowTemplate.Height = h;
+            int pending = 0;
+            foreach (var it in items)
             {
-                var it = items[i];
-                var vr = view.Rows[i];
-                if (it.Kind == ItemKind.Data && it.Row.ExplicitHeight > 0) vr.Height = it.Row.ExplicitHeight;
-                else if (h > 0) vr.Height = h;
-                if (it.Kind != ItemKind.Data)
-                {
-                    vr.ReadOnly = true;
-                    vr.DefaultCellStyle.BackColor = it.Kind == ItemKind.Summary ? Color.FromArgb(235, 235, 235) : Color.FromArgb(220, 228, 240);
-                    vr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
-                    for (int c = 0; c < vr.Cells.Count; c++)
-                        if (!(vr.Cells[c] is DataGridViewTextBoxCell)) vr.Cells[c] = new DataGridViewTextBoxCell();
-                }
+                if (it.Kind == ItemKind.Data) { pending++; continue; }
+                if (pending > 0) { view.Rows.Add(pending); pending = 0; }
+                var vr = new DataGridViewRow { ReadOnly = true };
+                for (int c = 0; c < view.Columns.Count; c++) vr.Cells.Add(new DataGridViewTextBoxCell());
+                vr.DefaultCellStyle.BackColor = it.Kind == ItemKind.Summary ? Color.FromArgb(235, 235, 235) : Color.FromArgb(220, 228, 240);
+                vr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
+                view.Rows.Add(vr);
             }
+            if (pending > 0) view.Rows.Add(pending);
+            for (int i = 0; i < items.Count; i++)
+                if (items[i].Kind == ItemKind.Data && items[i].Row.ExplicitHeight > 0) view.Rows[i].Height = items[i].Row.ExplicitHeight;
         }
 
         private Dictionary<string, string> ComputeSummaries(UltraGridBand band, RowsCollection rows)
@@ -581,26 +626,30 @@ namespace Infragistics.Win.UltraWinGrid
                 last = a.g;
                 items.Add(new DisplayItem { Kind = ItemKind.Data, Column = a.c });
             }
-            view.RowCount = items.Count;
-            for (int i = 0; i < items.Count; i++)
+            foreach (var it in items)
             {
-                var vr = view.Rows[i];
-                var it = items[i];
+                var vr = new DataGridViewRow();
+                vr.Cells.Add(new DataGridViewTextBoxCell());
                 if (it.Kind == ItemKind.CardGroup)
                 {
+                    for (int j = 1; j < view.Columns.Count; j++) vr.Cells.Add(new DataGridViewTextBoxCell());
                     vr.ReadOnly = true;
                     vr.DefaultCellStyle.BackColor = SystemColors.ControlLight;
                     vr.DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
-                    continue;
                 }
-                var c = it.Column;
-                if (c.RowLayoutColumnInfo.PreferredCellSize.Height > 0) vr.Height = Math.Max(vr.MinimumHeight, c.RowLayoutColumnInfo.PreferredCellSize.Height);
-                for (int j = 1; j < view.Columns.Count; j++)
+                else
                 {
-                    var cell = MakeCell(c);
-                    vr.Cells[j] = cell;
-                    if (cell is DataGridViewComboBoxCell cb) FillCombo(cb, ((UltraGridRow)view.Columns[j].Tag).Cells[c]);
+                    var c = it.Column;
+                    if (c.RowLayoutColumnInfo.PreferredCellSize.Height > 0) vr.Height = Math.Max(vr.MinimumHeight, c.RowLayoutColumnInfo.PreferredCellSize.Height);
+                    for (int j = 1; j < view.Columns.Count; j++)
+                    {
+                        var cell = MakeCell(c);
+                        vr.Cells.Add(cell);
+                        if (cell is DataGridViewComboBoxCell cb) FillCombo(cb, ((UltraGridRow)view.Columns[j].Tag).Cells[c]);
+                    }
                 }
+                int added = view.Rows.Add(vr);
+                foreach (DataGridViewCell dc in view.Rows[added].Cells) if (dc is DataGridViewCheckBoxCell) dc.ReadOnly = true;
             }
             if (band.Columns.Count > 0 && view.Columns.Count > 1) view.Columns[0].Width = 200;
         }
@@ -701,6 +750,13 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool IsInEditMode(UltraGridCell cell) =>
             (hostedCell == cell) || (view.IsCurrentCellInEditMode && ActiveCell == cell);
 
+        /// <summary>Writes the value being edited into the list object without leaving edit mode.</summary>
+        internal void CommitPending()
+        {
+            if (hostedCell != null) WriteHosted();
+            if (view.IsCurrentCellInEditMode) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         /// <summary>Ends the edit of the active cell and writes the value into the list object.</summary>
         internal void CommitEdit()
         {
@@ -754,12 +810,15 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 RaiseDataError(out _);
             }
+            var dc = view[e.ColumnIndex, e.RowIndex];
+            if (dc is DataGridViewCheckBoxCell || dc is DataGridViewComboBoxCell) CellChange?.Invoke(this, new CellEventArgs(cell));
             if (IsGrouped || DisplayLayout.Bands[0].Summaries.Count > 0) QueueRefresh();
         }
 
         private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             if (building || !view.IsCurrentCellInEditMode) return;
+            if (Equals(Convert.ToString(e.FormattedValue), editStartText)) return;
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell) return;
             try { ParseText(cell, e.FormattedValue); }
@@ -776,7 +835,6 @@ namespace Infragistics.Win.UltraWinGrid
             var args = new CellDataErrorEventArgs(false);
             CellDataError?.Invoke(this, args);
             stay = args.StayInEditMode;
-            if (args.RaiseErrorEvent && CellDataError == null) System.Media.SystemSounds.Beep.Play();
             return args;
         }
 
@@ -787,7 +845,15 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell.Column.Editor != null) { e.Cancel = true; BeginHostedEdit(cell, e.ColumnIndex, e.RowIndex); return; }
             var dc = view[e.ColumnIndex, e.RowIndex];
             if (dc is DataGridViewComboBoxCell cb) FillCombo(cb, cell);
-            if (dc is DataGridViewTextBoxCell) { editStart = new Point(e.ColumnIndex, e.RowIndex); view.InvalidateCell(dc); }
+            editStartText = null;
+            if (dc is DataGridViewTextBoxCell)
+            {
+                editStart = new Point(e.ColumnIndex, e.RowIndex);
+                view.InvalidateCell(dc);
+                var raw = GetRawValue(cell.Row, cell.Column);
+                editStartText = cell.ValueList != null ? FormatValue(cell, raw) : raw == null || raw == DBNull.Value ? string.Empty : raw is IFormattable && !(raw is Enum) && !(raw is DateTime) ? ((IFormattable)raw).ToString(null, CultureInfo.CurrentCulture) : FormatValue(cell, raw);
+            }
+            else editStartText = Convert.ToString(FormatValue(cell, GetRawValue(cell.Row, cell.Column)));
         }
 
         private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -831,9 +897,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var dc = view.CurrentCell;
             if (dc == null || !view.IsCurrentCellDirty || !(dc is DataGridViewCheckBoxCell || dc is DataGridViewComboBoxCell)) return;
-            var cell = CellAt(dc.RowIndex, dc.ColumnIndex);
             view.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            if (cell != null) CellChange?.Invoke(this, new CellEventArgs(cell));
         }
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
@@ -877,8 +941,24 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null && view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell && view.IsCurrentCellInEditMode && view.IsCurrentCellDirty)
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             if (cell != null && view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell && EffectiveActivation(cell) != Activation.Disabled)
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        /// <summary>Check box cells are read-only in the view; a click or Space toggles the value here.</summary>
+        private void ToggleCheck(int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || columnIndex < 0 || !(view[columnIndex, rowIndex] is DataGridViewCheckBoxCell)) return;
+            var cell = CellAt(rowIndex, columnIndex);
+            if (cell == null || cell.Hidden || EffectiveActivation(cell) != Activation.AllowEdit) return;
+            var raw = GetRawValue(cell.Row, cell.Column);
+            bool current = raw is bool b ? b : raw != null && raw != DBNull.Value && Convert.ToString(raw) != "0" && Convert.ToString(raw) != "";
+            try { SetRawValue(cell.Row, cell.Column, !current); }
+            catch (Exception ex) when (!(ex is OutOfMemoryException)) { RaiseDataError(out _); }
+            view.InvalidateCell(columnIndex, rowIndex);
+            CellChange?.Invoke(this, new CellEventArgs(cell));
         }
 
         private void OnCellClick(object sender, DataGridViewCellEventArgs e)
@@ -892,7 +972,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             var act = EffectiveActivation(cell);
-            Appearance app = cell.HasAppearance ? cell.Appearance : null;
+            Appearance app = cell.RawAppearance;
             if (app == null || app.BackColor.IsEmpty)
                 app = cell.Column.ValueBasedAppearance?.Resolve(k => ValueByKey(cell.Row, k)) ?? app;
             if (app == null && cell.RawButtonAppearance != null && cell.Column.Style == ColumnStyle.Button) app = cell.RawButtonAppearance;

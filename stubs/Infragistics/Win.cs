@@ -47,7 +47,7 @@ namespace Infragistics.Win
         public VAlign ImageVAlign { get; set; }
         public HAlign TextHAlign
         {
-            get { return TextHAlignAsString == null ? HAlign.Default : (HAlign)Enum.Parse(typeof(HAlign), TextHAlignAsString, true); }
+            get { HAlign a; return Enum.TryParse(TextHAlignAsString, true, out a) ? a : HAlign.Default; }
         }
     }
 

@@ -10,5 +10,11 @@ namespace Midarel.RCS.Collections
         ItemDeleting,
         ItemMovng,
         ItemChanging,
+
+        /// <summary>要素の追加（<see cref="ItemAdding"/> と同じ）。</summary>
+        Added = ItemAdding,
+
+        /// <summary>要素の削除（<see cref="ItemDeleting"/> と同じ）。</summary>
+        Removed = ItemDeleting,
     }
 }

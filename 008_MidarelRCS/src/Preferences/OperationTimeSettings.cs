@@ -14,7 +14,7 @@ namespace Midarel.RCS.Preferences
         public OperationTimeSettings()
         {
             this.Format = TimeFormatType.Hour;
-            this.CalculationMethod = TimeCalculationMethod.Total;
+            this.CalculationMethod = TimeCalculationMethod.Sum;
         }
 
         [DataMember]

@@ -90,11 +90,11 @@ namespace Midarel.RCS.Utilities
         /// <remarks>
         ///     同じ属性が複数存在していた場合は 1 つ目のみ取得します。
         /// </remarks>
-        private static T GetCustomAttribute<T>() where T : Attribute
+        private static T GetCustomAttribute<T>() where T : System.Attribute
         {
             // The entry assembly is null when the code is hosted from unmanaged code, so this
             // falls back to this library.
-            return (T)Attribute.GetCustomAttribute(Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly(),
+            return (T)System.Attribute.GetCustomAttribute(Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly(),
                                                    typeof(T));
         }
     }

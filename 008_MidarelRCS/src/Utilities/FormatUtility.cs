@@ -14,7 +14,7 @@ namespace Midarel.RCS.Utilities
         /// <param name="mark">単位</param>
         /// <param name="format">置換済みの文字列の形式</param>
         /// <returns>単位情報を付加または置換した文字列</returns>
-        public static string GetTextWithUnit(string baseText, string mark, string format = "{0}[{1}]")
+        public static string GetTextWithUnit(this string baseText, string mark, string format = "{0}[{1}]")
         {
             var text = baseText;
 

@@ -14,7 +14,7 @@ namespace Midarel.RCS.Utilities
         /// </summary>
         /// <param name="baseString">元となる文字列</param>
         /// <returns>スネークケース形式の文字列</returns>
-        public static string ToSnakeCamel(string baseString)
+        public static string ToSnakeCamel(this string baseString)
         {
             var builder = new StringBuilder();
 

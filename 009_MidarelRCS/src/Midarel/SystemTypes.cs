@@ -10,6 +10,11 @@ namespace Midarel
     public enum SystemTypes : int
     {
         /// <summary>
+        /// 未設定
+        /// </summary>
+        None = -1,
+
+        /// <summary>
         /// 標準
         /// </summary>
         Normal = 0,

@@ -115,7 +115,7 @@ namespace Midarel.RCS.Models.Calculater
             set { _parameter.DEBUGMODE = value; }
         }
 
-        private Parameter _parameter;
+        private Midarel.RCS.Entity.Parameter _parameter;
 
         /// <summary>
         /// 集計処理の経過を通知するイベントを設定します。
@@ -138,7 +138,7 @@ namespace Midarel.RCS.Models.Calculater
         {
             this.systemSetting = systemSetting;
 
-            _parameter = new Parameter
+            _parameter = new Midarel.RCS.Entity.Parameter
             {
                 GET_PLS = SystemTypesExtensions.UsePulseByUnit(this.systemSetting.SystemType),
                 SUM_PLS = 1,

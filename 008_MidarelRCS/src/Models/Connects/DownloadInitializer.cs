@@ -1,4 +1,3 @@
-using VALRIVIA.Framework.MessageBoxCommon;
 using System.Collections.Generic;
 
 namespace Midarel.RCS.Models.Connects

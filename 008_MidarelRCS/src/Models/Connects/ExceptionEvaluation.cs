@@ -7,5 +7,8 @@ namespace Midarel.RCS.Models.Connects
     {
         NonStrict,
         Strict,
+
+        /// <summary>失敗を集めて処理を続ける（<see cref="NonStrict"/> と同じ）。</summary>
+        Ignorant = NonStrict,
     }
 }

@@ -45,17 +45,17 @@ namespace Midarel.RCS.Models.Connects
 
 					// isAuto picks between the automatic and manual event series. Start, Success,
 					// Failure and Cancel always come from the same series.
-					this.Start = isAuto ? EventType.AutomaticBackupStart : EventType.BackupStart;
-					this.Success = isAuto ? EventType.AutomaticBackupSuccess : EventType.BackupSuccess;
-					this.Failure = isAuto ? EventType.AutomaticBackupFailure : EventType.BackupFailure;
-					this.Cancel = isAuto ? EventType.AutomaticBackupCancel : EventType.BackupCancel;
+					this.Start = isAuto ? EventType.AutomaticBackupStart : EventType.ManualBackupStart;
+					this.Success = isAuto ? EventType.AutomaticBackupSuccess : EventType.ManualBackupSuccess;
+					this.Failure = isAuto ? EventType.AutomaticBackupFailure : EventType.ManualBackupFailure;
+					this.Cancel = isAuto ? EventType.AutomaticBackupCancel : EventType.ManualBackupCancel;
 					break;
 
 				case Operation.Download:
-					this.Start = isAuto ? EventType.AutomaticDownloadStart : EventType.DownloadStart;
-					this.Success = isAuto ? EventType.AutomaticDownloadSuccess : EventType.DownloadSuccess;
-					this.Failure = isAuto ? EventType.AutomaticDownloadFailure : EventType.DownloadFailure;
-					this.Cancel = isAuto ? EventType.AutomaticDownloadCancel : EventType.DownloadCancel;
+					this.Start = isAuto ? EventType.AutomaticDownloadStart : EventType.ManualDownloadStart;
+					this.Success = isAuto ? EventType.AutomaticDownloadSuccess : EventType.ManualDownloadSuccess;
+					this.Failure = isAuto ? EventType.AutomaticDownloadFailure : EventType.ManualDownloadFailure;
+					this.Cancel = isAuto ? EventType.AutomaticDownloadCancel : EventType.ManualDownloadCancel;
 					break;
 
 				default:

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VALRIVIA.Framework.UI.Forms.Control;
 using Midarel.RCS.Attributes;
 using Midarel.RCS.Extensions;
 
@@ -10,7 +9,7 @@ namespace Midarel.RCS.Models.Histories
     /// <summary>
     /// ログメッセージのキーからメッセージを取得するクラス
     /// </summary>
-    public class HistoryMessage
+    public partial class HistoryMessage
     {
         #region プライベートデータ
 
@@ -26,8 +25,8 @@ namespace Midarel.RCS.Models.Histories
         /// 引数の<see cref="MessageManager"/>に紐付くメッセージ情報をセットする。
         /// </summary>
         /// <typeparam name="T"><see cref="HistoryMessageAttribute"/>のついた列挙型</typeparam>
-        /// <param name="messageManager"></param>
-        public static void SetCurrentMessage<T>(MessageManager messageManager) where T : struct
+        /// <param name="getMessage">メッセージIDからメッセージを取り出す処理。</param>
+        public static void SetCurrentMessage<T>(Func<int, string> getMessage) where T : struct
         {
             // Replaces the whole table each call, so messages follow the most recent
             // MessageManager. Until it runs the table is null and lookups throw.
@@ -45,7 +44,7 @@ namespace Midarel.RCS.Models.Histories
                               {
                                   // ToDictionary throws if two enum values share one history key.
                                   message.key,
-                                  value = messageManager.GetMessage(message.element.ToInt())
+                                  value = getMessage(message.element.ToInt())
                               }
                               select pair).ToDictionary(pair => pair.key, pair => pair.value);
 

@@ -12,5 +12,8 @@ namespace Midarel.RCS.Models.Specifications
         None = 0,
         Valid = 1,
         MeterReading = 1 << 1,
+
+        /// <summary>締め日（定時の月報を作る日）。</summary>
+        Scheduled = 1 << 2,
     }
 }

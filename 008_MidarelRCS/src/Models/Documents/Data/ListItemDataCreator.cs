@@ -20,7 +20,7 @@ namespace Midarel.RCS.Models.Documents.Data
 		/// <param name="dataDirectory">データディレクトリ</param>
 		/// <param name="divisionManager">表示部門の管理クラス</param>
 		/// <returns>表示用のデータリスト</returns>
-		public IEnumerable<IListItemData> Create(IEnumerable<DivideResult> wholeRecords, SystemSetting systemSetting, string dataDirectory, IDisplayDivisionManager divisionManager)
+		public IEnumerable<IListItemData> Create(IEnumerable<Midarel.RCS.Models.Calculater.DivideResult> wholeRecords, SystemSetting systemSetting, string dataDirectory, IDisplayDivisionManager divisionManager)
 		{
 			var creator = new ListDataSourceCreator();
 			// Indoor records of all results are flattened before the data sources are built; rows

@@ -9,6 +9,9 @@ namespace Midarel.RCS.Models.Documents.Data
 
         NotApplicable = 0,
 
+        /// <summary>集計対象外（<see cref="NotApplicable"/> と同じ）。</summary>
+        None = NotApplicable,
+
         Union = 1,
 
         Tenant = 2,
