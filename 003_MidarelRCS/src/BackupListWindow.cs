@@ -34,12 +34,15 @@ namespace Midarel.RCS
         /// </summary>
         private DownloadDialog progressDialog;
 
+        private readonly string initialActivatedGuid;
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public BackupListWindow()
+        public BackupListWindow(string initialActivatedGuid = null)
         {
             this.InitializeComponent();
+            this.initialActivatedGuid = initialActivatedGuid;
         }
 
         /// <summary>クローズ押下</summary>
@@ -185,7 +188,7 @@ namespace Midarel.RCS
         private void InitializePresenter()
         {
             this.presenter = new BackupListPresenter(this, this.MessageManager);
-            this.presenter.Initialize();
+            this.presenter.Initialize(this.initialActivatedGuid);
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Midarel.RCS
 	/// </summary>
 	public partial class DownloadDialog : BaseWindow
 	{
-		Action<IProgress<ProgressInfo>> handler;
+		Action<Progress.IProgress<ProgressInfo>> handler;
 		Action cancelHandler;
 
 		/// <summary>
@@ -25,7 +25,7 @@ namespace Midarel.RCS
 		/// </summary>
 		/// <param name="handler"></param>
 		/// <param name="cancelHandler"></param>
-		public DownloadDialog(Action<IProgress<ProgressInfo>> handler, Action cancelHandler)
+		public DownloadDialog(Action<Progress.IProgress<ProgressInfo>> handler, Action cancelHandler)
 			: this() {
 			this.handler = handler;
 			this.cancelHandler = cancelHandler;
@@ -41,6 +41,15 @@ namespace Midarel.RCS
 				this.MessageLabel.Text = value;
 			}
 		}
+
+		/// <summary>
+		/// 実行中止ボタンを表示するかどうかを取得または設定します。
+		/// </summary>
+		[System.ComponentModel.Browsable(false)]
+		public bool Cancelable {
+			get { return this.CancelActionButton.Visible; }
+			set { this.CancelActionButton.Visible = value; }
+		}
 		#endregion
 
 		/// <summary>
@@ -54,8 +63,8 @@ namespace Midarel.RCS
 			// running any work.
 			var handler = this.handler;
 			if (handler != null) {
-				var expression = new Progress<ProgressInfo>(this);
-				expression.ProgressChanged += new Progress<ProgressInfo>.ProgressEventHandler((s, value) => ChangeProgress(value));
+				var expression = new Progress.Progress<ProgressInfo>(this);
+				expression.ProgressChanged += new Progress.Progress<ProgressInfo>.ProgressEventHandler((s, value) => ChangeProgress(value));
 				// Runs from Shown, so the window is already on screen before the first progress
 				// report.
 				this.handler(expression);

@@ -210,10 +210,10 @@ namespace Midarel.RCS
         /// 削除処理を行ってよいかを確認する。
         /// </summary>
         /// <returns>true：処理続行、false：処理中止</returns>
-        bool IHistoryView.IsAllowedDeletion()
+        bool IHistoryView.IsAllowedDeletion(MessageID confirmationMessageID)
         {
             // Only an explicit Yes allows deletion; No or closing the box cancels it.
-            return this.MessageManager.Show(MessageID.M301, Windows.MessageBoxButtons.YesNo, Windows.MessageBoxIcon.Question) == Windows.DialogResult.Yes;
+            return this.MessageManager.Show(confirmationMessageID, Windows.MessageBoxButtons.YesNo, Windows.MessageBoxIcon.Question) == Windows.DialogResult.Yes;
         }
         #endregion  // IHistoryView メンバ
     }

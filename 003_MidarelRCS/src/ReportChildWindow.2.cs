@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Midarel.RCS.Constants;
 using Midarel.RCS.Controls;
 using Midarel.RCS.Extensions;
 using Midarel.RCS.Utilities;

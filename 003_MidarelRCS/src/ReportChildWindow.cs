@@ -11,7 +11,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using System.Diagnostics.CodeAnalysis;
-using Midarel.RCS.Commands;
 namespace Midarel.RCS
 {
     /// <summary>

@@ -17,8 +17,11 @@ namespace Midarel.RCS
             // The mutex is named after the executable file name, so a copy with the same name
             // cannot run twice. A second copy exits silently.
             Mutex mutex = new Mutex(false, appName);
+            // Mono's named mutexes are local to one process, so a lock on a file of the same name in
+            // the temporary folder keeps a second copy out there as well.
+            FileStream instanceLock = LockInstanceFile(appName);
             // A timeout of 0 tests ownership without blocking.
-            if (!mutex.WaitOne(0, false))
+            if (!mutex.WaitOne(0, false) || instanceLock == null)
             {
                 // 二重起動防止
                 return;
@@ -39,7 +42,26 @@ namespace Midarel.RCS
             // Keeps the mutex alive through the whole run. If it were collected earlier, its
             // ownership would be lost and a second instance could start.
             GC.KeepAlive(mutex);
+            GC.KeepAlive(instanceLock);
             mutex.ReleaseMutex();
+        }
+
+        /// <summary>
+        /// The open, locked instance file, or null when another copy holds the lock.
+        /// </summary>
+        static FileStream LockInstanceFile(string appName)
+        {
+            var stream = new FileStream(Path.Combine(Path.GetTempPath(), appName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                stream.Lock(0, 1);
+                return stream;
+            }
+            catch (IOException)
+            {
+                stream.Dispose();
+                return null;
+            }
         }
 
         static void AddUnhandledExceptionHandler()

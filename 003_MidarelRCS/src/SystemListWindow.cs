@@ -24,12 +24,15 @@ namespace Midarel.RCS
         private SystemListViewModel viewModel;
 
 
+        private readonly string initialActivatedGuid;
+
         /// <summary>
         /// SystemListWindow クラスのインスタンスを初期化します。
         /// </summary>
-        public SystemListWindow()
+        public SystemListWindow(string initialActivatedGuid = null)
         {
             InitializeComponent();
+            this.initialActivatedGuid = initialActivatedGuid;
         }
 
 
@@ -247,7 +250,7 @@ namespace Midarel.RCS
             // The presenter receives this window as its view. It reaches the interface members
             // below, such as ShowViewModel, through that reference.
             presenter = new SystemListPresenter(this, MessageManager);
-            presenter.Initialize();
+            presenter.Initialize(this.initialActivatedGuid);
         }
 
         /// <summary>

@@ -12,9 +12,6 @@ using Midarel.RCS.Presenter;
 using Midarel.RCS.Progress;
 using Midarel.RCS.Properties;
 using Midarel.RCS.ViewModels;
-using VALRIVIA = valriviaFramework.Common;
-using PSU = valriviaFramework.UI.Forms;
-using PSCT = valriviaFramework.UI.Forms.Customize;
 
 namespace Midarel.RCS
 {

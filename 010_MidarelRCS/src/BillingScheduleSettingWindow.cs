@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using VALRIVIA.Framework.UI.Forms.Control;
 using Midarel.RCS.Properties;
 using Midarel.RCS.Models.Schedules;
-using Midarel.RCS.Extensions.Infragistics;
 
 namespace Midarel.RCS
 {
@@ -854,7 +853,7 @@ namespace Midarel.RCS
     /// </summary>
     private void SetGroupName()
     {
-			var localizerID = new Localizer.ResourceEntity("BillingScheduleSettingWindow", "WeeklyExplorerBar");
+			var localizerID = new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity("BillingScheduleSettingWindow", "WeeklyExplorerBar");
 			var resource = base.ControlManager.Resource.GetResourceEntity(localizerID);
 
 			if (resource != null)
@@ -869,7 +868,7 @@ namespace Midarel.RCS
 				}
 			}
 
-			localizerID = new Localizer.ResourceEntity("BillingScheduleSettingWindow", "SpecialExplorerBar");
+			localizerID = new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity("BillingScheduleSettingWindow", "SpecialExplorerBar");
 			resource = base.ControlManager.Resource.GetResourceEntity(localizerID);
 
 			if (resource != null)

@@ -75,12 +75,12 @@ namespace Midarel.RCS {
         }
 
         private void AddApplicationRunLog() {
-            Logger.Diagnosis(EventType.ShowApplicationVersion, new string[] { ApplicationUtility.GetProductName(), ApplicationUtility.GetVersion() });
-            Logger.Diagnosis(EventType.ShowEnvironment, new string[] { EnvironmentUtility.GetOSVersion(), EnvironmentUtility.GetRuntimeVersion(), NetworkUtility.GetInterfaceProperties() });
+            Logger.Diagnosis(EventType.DiagnosisApplicationRun, new string[] { ApplicationUtility.GetProductName(), ApplicationUtility.GetVersion() });
+            Logger.Diagnosis(EventType.DiagnosisApplicationEnvironment, new string[] { EnvironmentUtility.GetOSVersion(), EnvironmentUtility.GetRuntimeVersion(), NetworkUtility.GetInterfaceProperties() });
         }
 
         private void AddApplicationShutdownLog() {
-            Logger.Diagnosis(EventType.ShutdownApplication, new string[] { ApplicationUtility.GetProductName(), ApplicationUtility.GetVersion() });
+            Logger.Diagnosis(EventType.DiagnosisApplicationShutdown, new string[] { ApplicationUtility.GetProductName(), ApplicationUtility.GetVersion() });
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Midarel.RCS
         M010 = 10, // ｼｽﾃﾑの削除確認
         M011 = 11, // 帳票偏差呼出
         M012 = 12, // エラー発生確認
+        M013 = 13, // 自動処理中の終了確認
 
         /// <summary>
         /// 警告
@@ -89,6 +90,7 @@ namespace Midarel.RCS
         M221 = 221,
         M222 = 222,
         M223 = 223,
+        M224 = 224, // 帳票作成完了
 
         /// <summary>
         /// ヒストリ
@@ -146,6 +148,7 @@ namespace Midarel.RCS
         /// デバッグ
         /// </summary>
         M401 = 401, 
+        M402 = 402, // 隠しモードの認証失敗
 
         /// <summary>
         /// システム
@@ -181,6 +184,7 @@ namespace Midarel.RCS
         M701 = 701, // 帳票定義ダウンローダー未終了
         M702 = 702, // リモート帳票定義ファイル未使用
         M703 = 703, // 言語設定ファイル作成失敗
+        M704 = 704, // 言語切替
         [ProgressMessage("report_def_download_failure")]
         M801 = 801, // 帳票定義ダウンロード失敗
         [ProgressMessage("report_def_reading_failure")]

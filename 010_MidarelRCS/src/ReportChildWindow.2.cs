@@ -2,7 +2,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using RCS.Library.Core;
 using Midarel.RCS.Controls;
 using Midarel.RCS.Extensions;
 using Midarel.RCS.Properties;

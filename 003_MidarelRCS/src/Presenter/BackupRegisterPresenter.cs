@@ -142,7 +142,7 @@ namespace Midarel.RCS.Presenter
             if (originalViewModel != null)
             {
                 // 編集前の設定が存在する場合は、登録方法を確認
-                confirm = view.ConfirmUpdate();
+                confirm = view.ConfirmUpdate(false);
             }
             else
             {
@@ -197,7 +197,7 @@ namespace Midarel.RCS.Presenter
         /// バックアップ設定で接続します。
         /// </summary>
         /// <param name="progress">進捗状態を通知する操作を提供します。</param>
-        public void Connect(IProgress<ProgressInfo> progress)
+        public void Connect(Progress.IProgress<ProgressInfo> progress)
         {
             this.ResetCancellationToken();
 
@@ -246,7 +246,7 @@ namespace Midarel.RCS.Presenter
         /// </summary>
         /// <param name="progress">進捗状態を通知する操作を提供します。</param>
         /// <param name="systemSetting">システム設定情報。</param>
-        private void FetchSchedule(IProgress<ProgressInfo> progress, SystemSetting systemSetting)
+        private void FetchSchedule(Progress.IProgress<ProgressInfo> progress, SystemSetting systemSetting)
         {
             // 接続を開始する
             var adapter = new ControllerAdapter();

@@ -24,6 +24,11 @@ namespace Midarel.RCS.ViewModels
 		/// </summary>
 		public readonly ServerTypes ServerType;
 
+		/// <summary>
+		/// 接続方法を表す <see cref="ConnectionMethodType"/> 列挙型の値（キーの比較には含みません）。
+		/// </summary>
+		public readonly ConnectionMethodType ConnectionType;
+
 		#endregion
 
 		#region Constructors
@@ -34,11 +39,12 @@ namespace Midarel.RCS.ViewModels
 		/// <param name="no">No を表す整数値。</param>
 		/// <param name="systemType">システム種別を表す <see cref="SystemTypes"/> 列挙型の値。</param>
 		/// <param name="serverType">サーバー種別を表す <see cref="ServerTypes"/> 列挙型の値。</param>
-		public ModelKey( int no, SystemTypes systemType, ServerTypes serverType )
+		public ModelKey( int no, SystemTypes systemType, ServerTypes serverType, ConnectionMethodType connectionType = ConnectionMethodType.None )
 		{
 			this.No = no;
 			this.SystemType = systemType;
 			this.ServerType = serverType;
+			this.ConnectionType = connectionType;
 		}
 
 		#endregion

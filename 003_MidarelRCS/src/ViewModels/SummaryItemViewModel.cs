@@ -53,7 +53,7 @@ namespace Midarel.RCS.ViewModels
         /// <summary>
         /// 稼働時間を取得します。
         /// </summary>
-        public float OperationTime
+        public string OperationTime
         {
             // Operation time is never null, while the energy, ratio, charge and tax figures can be
             // null.
@@ -110,7 +110,7 @@ namespace Midarel.RCS.ViewModels
         /// <summary>
         /// 分時間帯設定の稼働時間を取得します。
         /// </summary>
-        public float InTimeOperationTime
+        public string InTimeOperationTime
         {
             get
             {
@@ -165,7 +165,7 @@ namespace Midarel.RCS.ViewModels
         /// <summary>
         /// 出時間帯設定の稼働時間を取得します。
         /// </summary>
-        public float OutTimeOperationTime
+        public string OutTimeOperationTime
         {
             get
             {

@@ -4,7 +4,6 @@ using System.Linq;
 
 namespace Midarel.RCS.ViewModels
 {
-	using Constants;
 	using Extensions;
 	using Preferences;
 
@@ -88,7 +87,7 @@ namespace Midarel.RCS.ViewModels
                 // Automatic download can only be edited when the get method is FTP and a schedule
                 // exists.
                 return ItemAppearanceFactory.Create(
-                    this.editViewModel.GetMethod == Midarel.RCS.Preferences.GetMethod.Ftp && this.editViewModel.HasSchedule,
+                    this.editViewModel.GetMethod == ReportGetMethod.Online && this.editViewModel.HasSchedule,
                     this.originalViewModel.Maybe(vm => !(vm.AutoDownload == this.editViewModel.AutoDownload)));
             }
         }

@@ -117,6 +117,11 @@ namespace Midarel.RCS.ViewModels
 
         #endregion
 
+        public void ClearConnectedAddress()
+        {
+            this.setting.ClearConnectedAddress();
+        }
+
         /// <summary>
         /// システム設定変化時前触发。
         /// </summary>

@@ -9,5 +9,7 @@ namespace Midarel.RCS.Models
         Integration,
         Division,
         Documentation,
+        Confirmation,
+        FinalClean = Confirmation,
     }
 }

@@ -39,5 +39,9 @@ namespace Midarel.RCS.Preferences
         DayMonthNameHyphen = 14,
 
         MonthNameDayHyphen = 15,
+
+        System = None,
+
+        Type01 = YearMonthDaySlash,
     }
 }

@@ -8,5 +8,11 @@ namespace Midarel.RCS.Preferences
         Energy,
 
         Rate,
+
+        PowerMeter,
+
+        Disnabled = Energy,
+
+        Enabled = Rate,
     }
 }

@@ -8,5 +8,7 @@ namespace Midarel.RCS.Preferences
         Individual = 1,
 
         Summary,
+
+        Accumulate = Summary,
     }
 }

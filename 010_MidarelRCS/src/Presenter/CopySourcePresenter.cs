@@ -66,7 +66,7 @@ namespace Midarel.RCS.Presenter
         /// システムへンプレートの転写処理を行います。
         /// </summary>
         /// <param name="progress">進捗状況を通知する方法を指定します。</param>
-        public void CopyFiles(IProgress<ProgressInfo> progress)
+        public void CopyFiles(Progress.IProgress<ProgressInfo> progress)
         {
             this.ResetCancellationToken();
 
@@ -87,7 +87,7 @@ namespace Midarel.RCS.Presenter
         /// コントローラーの転写処理を開始します。
         /// </summary>
         /// <param name="progress">進捗状況を通知する方法を指定します。</param>
-        private void StartCopy(IProgress<ProgressInfo> progress)
+        private void StartCopy(Progress.IProgress<ProgressInfo> progress)
         {
             var controller = new ControllerAdapter();
             // The controller gets the same token, so a cancel reaches the copy while it runs as

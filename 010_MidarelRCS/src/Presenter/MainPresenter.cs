@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Midarel.RCS.Extensions;
 using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Models.Documents;
-using Midarel.RCS.Models.DomainMaps;
 using Midarel.RCS.Models.Specifications;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Progress;

@@ -1,6 +1,5 @@
 using System;
 using Midarel.RCS.Models.Connects;
-using Midarel.RCS.Models.DomainMaps;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Views;
 

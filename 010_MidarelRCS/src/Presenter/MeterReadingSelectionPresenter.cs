@@ -1,4 +1,3 @@
-using Midarel.RCS.Models.DomainMaps;
 using Midarel.RCS.ViewModels;
 using Midarel.RCS.Views;
 

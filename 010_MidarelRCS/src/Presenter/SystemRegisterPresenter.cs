@@ -6,7 +6,6 @@ using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Progress;
 using Midarel.RCS.ViewModels;
-using Midarel.RCS.ViewModels.MessageViewModels;
 using Midarel.RCS.Views;
 
 namespace Midarel.RCS.Presenter

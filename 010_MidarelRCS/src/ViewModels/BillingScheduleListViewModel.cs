@@ -4,7 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using RCS.Library.Core.Types;
 using Midarel.RCS.Models.Def;
 using Midarel.RCS.Models.Schedules;
 using Midarel.RCS.Utilities;

@@ -3,7 +3,6 @@ using VALRIVIA.Framework.UI.Forms.Control;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Midarel.RCS.Forms;
 using Midarel.RCS.Models.Schedules;
 
 namespace Midarel.RCS.ViewModels

@@ -6,7 +6,6 @@ using VALRIVIA.Framework.Globalization.Localizer;
 using Midarel.RCS.Extensions;
 using Midarel.RCS.Models.Schedules;
 using Midarel.RCS.Preferences;
-using RCS.Library.Models.Button;
 
 namespace Midarel.RCS.ViewModels
 {

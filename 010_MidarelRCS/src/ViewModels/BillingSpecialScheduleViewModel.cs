@@ -4,7 +4,6 @@ using System.Linq;
 using VALRIVIA.Framework.Globalization.Localizer;
 using VALRIVIA.Framework.UI.Forms.Control;
 using Midarel.RCS.Models.Schedules;
-using RCS.Library.Models.Collections;
 
 namespace Midarel.RCS.ViewModels
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RCS.Library.Controls.Common;
 using VALRIVIA.Framework.UI.Forms.Control;
 
 namespace Midarel.RCS.ViewModels

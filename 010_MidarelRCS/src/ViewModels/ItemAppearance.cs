@@ -40,18 +40,18 @@ namespace Midarel.RCS.ViewModels
         private readonly static ItemAppearance DefaultClean = new ItemAppearance(Trivalent.Default, false);
         private readonly static ItemAppearance DefaultDirty = new ItemAppearance(Trivalent.Default, true);
 
-        public static ItemAppearance Create(bool enabled, bool dirty)
+        public static ItemAppearance Create(bool enabled, bool modified)
         {
-            return Create(enabled ? Trivalent.True : Trivalent.False, dirty);
+            return Create(enabled ? Trivalent.True : Trivalent.False, modified);
         }
 
-        public static ItemAppearance Create(Trivalent enabled, bool dirty)
+        public static ItemAppearance Create(Trivalent enabled, bool modified)
         {
             switch (enabled)
             {
-                case Trivalent.True: return (dirty) ? EnabledDirty : EnabledClean;
-                case Trivalent.False: return (dirty) ? DisabledDirty : DisabledClean;
-                case Trivalent.Default: return (dirty) ? DefaultDirty : DefaultClean;
+                case Trivalent.True: return (modified) ? EnabledDirty : EnabledClean;
+                case Trivalent.False: return (modified) ? DisabledDirty : DisabledClean;
+                case Trivalent.Default: return (modified) ? DefaultDirty : DefaultClean;
 
                 // Any Trivalent value other than True, False or Default is rejected with an
                 // ArgumentException.

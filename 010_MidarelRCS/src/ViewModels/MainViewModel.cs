@@ -68,7 +68,7 @@ namespace Midarel.RCS.ViewModels
                 // automatically and has a schedule.
                 return (SelectedSystem != null
                     && SelectedSystem.IsReportStorable()
-                    && ((SelectedSystem.GetMethod == GetMethodTypes.Auto && SelectedSystem.HasSchedule)
+                    && ((SelectedSystem.GetMethod == ReportGetMethod.Online && SelectedSystem.HasSchedule)
                         || HasSelectedTarget));
             }
         }

@@ -8,14 +8,12 @@ using System.Net;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
-using RCS.Library.Controls;
 
 using Midarel;
 using Midarel.Entity;
 using Midarel.RCS;
 using Midarel.RCS.Models;
 using Midarel.RCS.Models.Connects;
-using Midarel.RCS.Models.Repositories;
 using Midarel.RCS.Models.Specifications;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Utilities;
@@ -1339,7 +1337,7 @@ namespace Midarel.RCS.ViewModels
         /// システム登録に装備されているコントローラー情報を取得します。
         /// </summary>
         /// <returns>コントローラー情報</returns>
-        private Controller GetDefaultController()
+        private Models.Controller GetDefaultController()
         {
             var serializer = new EquipmentSerializer();
             var equipment = serializer.Read();

@@ -1,4 +1,3 @@
-using Midarel.RCS.Presenter.Actions;
 
 namespace Midarel.RCS.Views
 {

@@ -1,6 +1,5 @@
 namespace Midarel.RCS.Views
 {
-    using Presenter.Actions;
     using ViewModels;
 
     /// <summary>

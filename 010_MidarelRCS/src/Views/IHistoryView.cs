@@ -1,7 +1,6 @@
 namespace Midarel.RCS.Views
 {
     using Midarel.RCS.ViewModels;
-    using Midarel.RCS.Presenter.Actions;
 
     /// <summary>
     /// 通信履歴画面インターフェイス

@@ -1,7 +1,6 @@
 namespace Midarel.RCS.Views
 {
     using System.Windows.Forms;
-    using Presenter.Actions;
     using ViewModels;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Midarel.RCS.Presenter.Actions;
 using Midarel.RCS.Presenter;
 using Midarel.RCS.ViewModels;
 

@@ -20,6 +20,7 @@ namespace MidarelRCS.Tests.Core
             {
                 lock (Sync)
                 {
+                    ProgramState.Prepare();
                     if (root == null)
                     {
                         root = Path.GetDirectoryName(ConfigurationManager.AppSettings["Restriction"]);

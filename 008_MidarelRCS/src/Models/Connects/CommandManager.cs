@@ -14,7 +14,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using Midarel.Common.Util;
 using Midarel.Controller;
 using Midarel.Entity;
 using Midarel.Manager;
@@ -344,7 +343,7 @@ namespace Midarel.RCS.Models.Connects
                                                         // The continue applies to the outer for loop, so no
                                                         // files are read from it and no event is raised for
                                                         // it.
-                                                        FtpResponse response = ftpClient.Invoke(FtpCommand.ChangeWorkingDirectory, paths[j], false);
+                                                        var response = ftpClient.Invoke(FtpCommand.ChangeWorkingDirectory, paths[j], false);
                                                         if (response.Response.Code != 250)
                                                         {
                                                             continue;
@@ -407,7 +406,7 @@ namespace Midarel.RCS.Models.Connects
                                             // Directories are created in the listed order and
                                             // their replies are not checked. A parent must
                                             // therefore appear before its children.
-                                            FtpResponse response = ftpClient.Invoke(FtpCommand.MakeDirectory, areaPath, false);
+                                            var response = ftpClient.Invoke(FtpCommand.MakeDirectory, areaPath, false);
                                         }
                                     }
                                     else if (parameters[0].ToLowerInvariant() == "delete")

@@ -17,7 +17,7 @@ namespace Midarel.RCS.Models.Connects
     /// </summary>
     public class ControllerAdapter
     {
-        public void FetchSchedule(SystemSetting systemSetting, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void FetchSchedule(SystemSetting systemSetting, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var invoker = new ProxyInvoker() { WorkDirectory = systemSetting.DataDirectory };
             var manager = new CommandManager(invoker) { WorkDirectory = invoker.WorkDirectory };
@@ -26,7 +26,7 @@ namespace Midarel.RCS.Models.Connects
             manager.Execute(Scripts.FetchSchedule, systemSetting, token);
         }
 
-        public void PrepareForOutput(SystemSetting systemSetting, OperatingCondition operatingCondition, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void PrepareForOutput(SystemSetting systemSetting, OperatingCondition operatingCondition, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var invoker = new ProxyInvoker() { WorkDirectory = systemSetting.DataDirectory };
             var manager = new CommandManager(invoker) { WorkDirectory = invoker.WorkDirectory };
@@ -35,7 +35,7 @@ namespace Midarel.RCS.Models.Connects
             manager.Execute(Scripts.PrepareForOutput, systemSetting, token, operatingCondition);
         }
 
-        public void BackupFile(SystemSetting systemSetting, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void BackupFile(SystemSetting systemSetting, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var state = ServerState.GetState(systemSetting);
 
@@ -80,7 +80,7 @@ namespace Midarel.RCS.Models.Connects
             Logger.Add(eventTypes.Success, systemSetting.Name);
         }
 
-        public void DownloadFile(SystemSetting systemSetting, OperatingCondition operatingCondition, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void DownloadFile(SystemSetting systemSetting, OperatingCondition operatingCondition, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var state = ServerState.GetState(systemSetting);
 
@@ -112,7 +112,7 @@ namespace Midarel.RCS.Models.Connects
             Logger.Add(eventTypes.Success, systemSetting.Name);
         }
 
-        public void DownloadBillingFile(SystemSetting systemSetting, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void DownloadBillingFile(SystemSetting systemSetting, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             // The state is read but not used further; the call still runs before the download and
             // any exception it throws reaches the caller.
@@ -146,7 +146,7 @@ namespace Midarel.RCS.Models.Connects
             manager.Execute(Scripts.CleanupBillingFile, systemSetting, CancellationToken.None, operatingCondition);
         }
 
-        public void UploadBillingFile(SystemSetting systemSetting, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void UploadBillingFile(SystemSetting systemSetting, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var state = ServerState.GetState(systemSetting);
 
@@ -168,7 +168,7 @@ namespace Midarel.RCS.Models.Connects
             }
         }
 
-        public void CreateReport(SystemSetting systemSetting, OperatingCondition operatingCondition, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void CreateReport(SystemSetting systemSetting, OperatingCondition operatingCondition, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var invoker = new ProxyInvoker() { WorkDirectory = systemSetting.TempDirectory };
             var manager = new CommandManager(invoker) { WorkDirectory = invoker.WorkDirectory };
@@ -189,7 +189,7 @@ namespace Midarel.RCS.Models.Connects
             }
         }
 
-        public void CreatePeriod(SystemSetting systemSetting, OperatingCondition operatingCondition, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void CreatePeriod(SystemSetting systemSetting, OperatingCondition operatingCondition, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             var invoker = new ProxyInvoker() { WorkDirectory = systemSetting.DataDirectory };
             var manager = new CommandManager(invoker) { WorkDirectory = invoker.WorkDirectory };
@@ -199,7 +199,7 @@ namespace Midarel.RCS.Models.Connects
             manager.Execute(Scripts.CreateHour, systemSetting, token, operatingCondition);
         }
 
-        public void CopySource(SystemSetting systemSetting, string sourceDirectory, IProgress<ProgressInfo> progress, CancellationToken token)
+        public void CopySource(SystemSetting systemSetting, string sourceDirectory, Progress.IProgress<ProgressInfo> progress, CancellationToken token)
         {
             // This is the only operation that also hands the token to the invoker, not just to
             // Execute.

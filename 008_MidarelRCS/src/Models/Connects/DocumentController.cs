@@ -1,14 +1,10 @@
 using Midarel.Entity;
-using Midarel.Extensions;
 using Midarel.Manager;
-using Midarel.RCS.Database.Managers;
-using Midarel.RCS.Database.Records;
 using Midarel.RCS.Extensions;
 using Midarel.RCS.Models.Documents;
 using Midarel.RCS.Models.Documents.Data;
 using Midarel.RCS.Models.Histories;
 using Midarel.RCS.Models.Media;
-using Midarel.RCS.Models.Splits;
 using Midarel.RCS.Preferences;
 
 using System;

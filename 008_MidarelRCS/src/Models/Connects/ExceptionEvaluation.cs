@@ -10,5 +10,9 @@ namespace Midarel.RCS.Models.Connects
 
         /// <summary>失敗を集めて処理を続ける（<see cref="NonStrict"/> と同じ）。</summary>
         Ignorant = NonStrict,
+        None = NonStrict,
+        Succeeded = NonStrict,
+        DoNotCare = NonStrict,
+        Evaluate = Strict,
     }
 }

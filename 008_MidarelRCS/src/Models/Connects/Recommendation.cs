@@ -7,5 +7,6 @@ namespace Midarel.RCS.Models.Connects
     {
         None,
         Should,
+        Latest = Should,
     }
 }

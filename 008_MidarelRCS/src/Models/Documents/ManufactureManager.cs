@@ -1,5 +1,4 @@
 using System.IO;
-using Midarel.File;
 using System.Linq;
 using System.Threading;
 using Midarel.Manager;

@@ -350,7 +350,7 @@ namespace Midarel.RCS.Models.Documents.Csv
         private TemplateEntity GetTemplate(DivideResult resultType)
         {
             //比較1/4は集計1/8とテンプレートを共有する。
-            string key = (DivideResult.N8 == resultType) ? "EnergyCsv" : "RateCsv";
+            string key = (DivideResult.Energy == resultType) ? "EnergyCsv" : "RateCsv";
             return this.Templates.GetTemplate(key);
         }
 

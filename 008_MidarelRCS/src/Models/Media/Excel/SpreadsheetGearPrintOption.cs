@@ -67,7 +67,7 @@ namespace Midarel.RCS.Models.Media.Excel
 		public void SetOrientation(int pageOrientation)
 		{
 			// Same rule as paper size: the int must match a PageOrientation value.
-			_pageSetup.Orientation = (PageOrientation)pageOrientation;
+			_pageSetup.Orientation = (SpreadsheetGear.PageOrientation)pageOrientation;
 		}
 
 		/// <summary>

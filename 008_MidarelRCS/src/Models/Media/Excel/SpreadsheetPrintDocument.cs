@@ -76,7 +76,7 @@ namespace Midarel.RCS.Models.Media.Excel {
             var pageSetup = worksheet.PageSetup;
             // Orientation, color and paper are taken from the printer's defaults, overwriting
             // whatever the sheet itself specified.
-            pageSetup.Orientation = printSettings.Landscape ? PageOrientation.Landscape : PageOrientation.Portrait;
+            pageSetup.Orientation = printSettings.Landscape ? SpreadsheetGear.PageOrientation.Landscape : SpreadsheetGear.PageOrientation.Portrait;
             pageSetup.BlackAndWhite = !printSettings.Color;
             var paperSizeTo = ConvertToPaperSize(printSettings.PaperSize.Kind);
             pageSetup.PaperSize = paperSizeTo;

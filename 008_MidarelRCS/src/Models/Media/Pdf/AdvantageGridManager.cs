@@ -609,9 +609,9 @@ namespace Midarel.RCS.Models.Media.Pdf
             switch (pageOrientationNo)
             {
                 case 0:
-                    return PageOrientation.Portrait;
+                    return Infragistics.Documents.Reports.Report.PageOrientation.Portrait;
                 case 1:
-                    return PageOrientation.Landscape;
+                    return Infragistics.Documents.Reports.Report.PageOrientation.Landscape;
                 default:
                     throw new ArgumentException("無効な印刷方向です。", nameof(pageOrientationNo));
             }

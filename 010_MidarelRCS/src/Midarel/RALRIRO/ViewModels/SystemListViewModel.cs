@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using VALRIVIA.Framework.UI.Forms.Control;
 using System.Collections.ObjectModel;
-using Midarel.RALRIRO.Extensions;
+using Midarel.RCS.Extensions;
 
-namespace Midarel.RALRIRO.ViewModels
+namespace Midarel.RCS.ViewModels
 {
     /// <summary>
     /// View model for a screen listing stored system settings; tracks one active setting and

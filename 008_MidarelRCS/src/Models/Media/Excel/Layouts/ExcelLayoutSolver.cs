@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using VALRIVIA.Framework.Printing;
 
 namespace Midarel.RCS.Models.Media.Excel.Layouts
 {

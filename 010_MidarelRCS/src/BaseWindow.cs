@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VALRIVIA.Framework.Globalization.Localizer;
+using VALRIVIA.Framework.Serialization;
+using VALRIVIA.Framework.UI.Forms.Control;
+using Midarel.RCS.Utilities;
+
+namespace Midarel.RCS
+{
+    /// <summary>
+    /// Base form of every window: it applies the culture file's control texts, status text and
+    /// messages when it loads, keeps its position for the run when SavePosition is set, and names the
+    /// tool strip that a report master merges.
+    /// </summary>
+    public class BaseWindow : Form
+    {
+        static CultureEntity culture;
+        static readonly Dictionary<string, Rectangle> positions = new Dictionary<string, Rectangle>();
+
+        public BaseWindow()
+        {
+            this.MessageManager = new MessageManager();
+            this.ControlManager = new ControlManager { Target = this };
+            this.StatusStripManager = new StatusStripManager { Target = this };
+        }
+
+        public MessageManager MessageManager { get; private set; }
+
+        public ControlManager ControlManager { get; private set; }
+
+        public StatusStripManager StatusStripManager { get; private set; }
+
+        /// <summary>
+        /// Whether the window opens where it was last closed during this run.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool SavePosition { get; set; }
+
+        /// <summary>
+        /// The tool strip that a report master merges into its own.
+        /// </summary>
+        [Browsable(false)]
+        public ToolStrip MainToolStrip { get; set; }
+
+        /// <summary>
+        /// Whether a report master merges this window's menu and tool strip.
+        /// </summary>
+        [DefaultValue(true)]
+        public bool IsMergeable { get; set; } = true;
+
+        /// <summary>
+        /// The culture file of the current language, read once.
+        /// </summary>
+        static CultureEntity Culture
+        {
+            get
+            {
+                if (culture == null)
+                {
+                    string path = LocalizeUtility.GetLocalizedPath("Culture", false);
+                    culture = (File.Exists(path) ? new XmlFileSerializer<CultureEntity>().Deserialize(path) : null) ?? new CultureEntity();
+                }
+                return culture;
+            }
+        }
+
+        /// <summary>
+        /// Brings the window to the front of the desktop and gives it the focus.
+        /// </summary>
+        public void BringToForeground()
+        {
+            this.BringToFront();
+            this.Activate();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!this.DesignMode)
+            {
+                this.MessageManager.Resource = Culture.MessageResource;
+                this.ControlManager.Resource = Culture.ControlResource;
+                this.StatusStripManager.Resource = Culture.StatusBarResource;
+                this.StatusStripManager.StatusStripItem = this.Controls.OfType<StatusStrip>().SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
+                this.ControlManager.Load();
+                this.StatusStripManager.Load();
+                Rectangle bounds;
+                if (this.SavePosition && positions.TryGetValue(this.Name, out bounds))
+                {
+                    this.StartPosition = FormStartPosition.Manual;
+                    this.Bounds = bounds;
+                }
+            }
+            base.OnLoad(e);
+            FollowBindings(this);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.SavePosition && this.WindowState == FormWindowState.Normal)
+            {
+                positions[this.Name] = this.Bounds;
+            }
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
+        /// Mono passes a data source's changed item on to its bindings only while the item is being
+        /// edited, so a view model's PropertyChanged would not reach the controls bound to it: each
+        /// binding is read again when its list reports a changed item or a reset.
+        /// </summary>
+        static void FollowBindings(Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                Follow(binding);
+            }
+            control.DataBindings.CollectionChanged += (sender, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding)
+                {
+                    Follow((Binding)e.Element);
+                }
+            };
+            foreach (Control child in control.Controls)
+            {
+                FollowBindings(child);
+            }
+        }
+
+        static void Follow(Binding binding)
+        {
+            var manager = binding.BindingManagerBase as CurrencyManager;
+            if (manager == null)
+            {
+                return;
+            }
+            manager.ListChanged += (sender, e) =>
+            {
+                if ((e.ListChangedType == ListChangedType.ItemChanged || e.ListChangedType == ListChangedType.Reset)
+                    && binding.BindingManagerBase == manager && manager.Position >= 0)
+                {
+                    binding.ReadValue();
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Midarel.RCS;
+using Midarel.RCS.Utilities;
+using Midarel.RCS.Preferences;
+using Xunit;
+
+namespace MidarelRCS.Tests.App
+{
+    /// <summary>
+    /// The start as the program joins it: Bootstrapper on the shipped files, then the main window;
+    /// and the single-instance guard of Startup on the built program.
+    /// </summary>
+    [Collection("Core")]
+    public class StartupTests
+    {
+        [Fact]
+        public void StartLoadsShippedFilesAndOpensMainWindowWithItsPresenter()
+        {
+            // A first start: no user parameter file yet, so the shipped initial file is read.
+            var initialPath = Path.Combine(ApplicationUtility.GetApplicationPath(), ConfigurationManager.AppSettings["Initial"]);
+            Directory.CreateDirectory(Path.GetDirectoryName(initialPath));
+            File.Copy(Path.Combine(ApplicationUtility.GetApplicationPath(), "config", "Initial.xml"), initialPath, true);
+            File.Delete(Path.Combine(ApplicationUtility.GetLocalUsersDataPath(), ConfigurationManager.AppSettings["Parameter"]));
+
+            Form shown = null;
+            object presenter = null;
+            string toolStripText = null;
+            EventHandler closeMainWindow = (s, e) =>
+            {
+                var main = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MainWindow" && f.Visible);
+                if (main == null || shown != null)
+                    return;
+                shown = main;
+                presenter = main.GetType().GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                toolStripText = string.Join(" ", main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text));
+                main.BeginInvoke(new Action(main.Close));
+            };
+            // A start that never reaches the main window must not hang the run.
+            using (new System.Threading.Timer(_ => Application.Exit(), null, 120000, System.Threading.Timeout.Infinite))
+            {
+                Application.Idle += closeMainWindow;
+                try
+                {
+                    new Bootstrapper().Run();
+                }
+                finally
+                {
+                    Application.Idle -= closeMainWindow;
+                }
+            }
+
+            Assert.Equal("ja", Language.Code);
+            Assert.NotNull(DomainContext.DefaultSetting);
+            Assert.Equal("ja", Language.Substitute);
+            Assert.NotNull(DomainContext.RestrictionSetting);
+            // The culture file's messages reach the progress messages.
+            Assert.Equal("帳票の表示データを作成しています...", ProgressMessage.GetMessage("prepare_report_display"));
+            Assert.NotNull(shown);
+            Assert.NotNull(presenter);
+            Assert.Contains("データ取得", toolStripText);
+        }
+
+        [Fact]
+        public void SecondStartExitsWhileTheFirstRuns()
+        {
+            var testFolder = ApplicationUtility.GetApplicationPath();
+            var configuration = Path.GetFileName(Path.GetDirectoryName(testFolder.TrimEnd(Path.DirectorySeparatorChar)));
+            var exe = Path.GetFullPath(Path.Combine(testFolder, "..", "..", "..", "..", "..", "010_MidarelRCS", "bin", configuration, "net48", "Midarel.RCS.exe"));
+            Assert.True(File.Exists(exe), exe);
+
+            // The instance lock lives in the temporary folder: a folder of this test's own keeps a
+            // copy that runs elsewhere on the machine out of it.
+            var temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            using (var first = StartProgram(exe, temp))
+            {
+                try
+                {
+                    // The first copy takes the instance lock before anything else; give it time
+                    // to get that far.
+                    System.Threading.Thread.Sleep(5000);
+                    Assert.False(first.HasExited, "the first start ended early");
+
+                    using (var second = StartProgram(exe, temp))
+                    {
+                        Assert.True(second.WaitForExit(15000), "the second start did not exit");
+                        Assert.Equal(0, second.ExitCode);
+                    }
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    if (!first.HasExited)
+                        first.Kill();
+                    first.WaitForExit();
+                    Directory.Delete(temp, true);
+                }
+            }
+        }
+
+        private static Process StartProgram(string exe, string temp)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetDirectoryName(exe),
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["TMPDIR"] = temp;
+            return Process.Start(info);
+        }
+    }
+}
