@@ -143,10 +143,11 @@ namespace Midarel.RCS
 
             SystemNameLabel.DataBindings.Add("Text", bindingSource, "SystemName");
 
-            // Formatting is enabled and the source updates on every change. A date picked in the
-            // control reaches SelectedBeginDate immediately, not only on validation.
+            // Formatting is enabled. The picker raises Validating whenever its value is set (it has
+            // no ValueChanged event, which Mono needs for OnPropertyChanged), so a date picked in the
+            // control reaches SelectedBeginDate immediately.
             BeginDatePicker.DataBindings.Add("Value", bindingSource, "SelectedBeginDate",
-                true, DataSourceUpdateMode.OnPropertyChanged);
+                true, DataSourceUpdateMode.OnValidation);
             BeginDatePicker.DataBindings.Add("MeterReadingRange", bindingSource, "BeginReadingRange",
                 true, DataSourceUpdateMode.OnPropertyChanged);
             BeginDatePicker.DataBindings.Add("EnableMeterReadingButton",
@@ -155,7 +156,7 @@ namespace Midarel.RCS
             BeginDatePicker.DataBindings.Add("DateFormat", bindingSource, "DateFormat");
 
             EndDatePicker.DataBindings.Add("Value", bindingSource, "SelectedEndDate",
-                true, DataSourceUpdateMode.OnPropertyChanged);
+                true, DataSourceUpdateMode.OnValidation);
             EndDatePicker.DataBindings.Add("MeterReadingRange", bindingSource, "EndReadingRange",
                 true, DataSourceUpdateMode.OnPropertyChanged);
             EndDatePicker.DataBindings.Add("EnableMeterReadingButton",
@@ -174,7 +175,7 @@ namespace Midarel.RCS
             BeginDateBindingSource.DataSource = MasterBindingSource;
             BeginDateBindingSource.DataMember = "BeginDateCalendar";
 
-            BeginDatePicker.Calendar.DataBindings.Add("SinglePeriodFormat", BeginDateBindingSource, "SinglePeriodFormat");
+            BeginDatePicker.Calendar.DataBindings.Add("DisplayFormat", BeginDateBindingSource, "DisplayFormat");
             BeginDatePicker.Calendar.DataBindings.Add("TopWeekday", BeginDateBindingSource, "TopWeekday", true);
             BeginDatePicker.Calendar.DataBindings.Add("ValidDate", BeginDateBindingSource, "ValidDate", true,
                 DataSourceUpdateMode.OnPropertyChanged);
@@ -195,7 +196,7 @@ namespace Midarel.RCS
             EndDateBindingSource.DataSource = MasterBindingSource;
             EndDateBindingSource.DataMember = "EndDateCalendar";
 
-            EndDatePicker.Calendar.DataBindings.Add("SinglePeriodFormat", EndDateBindingSource, "SinglePeriodFormat");
+            EndDatePicker.Calendar.DataBindings.Add("DisplayFormat", EndDateBindingSource, "DisplayFormat");
             EndDatePicker.Calendar.DataBindings.Add("TopWeekday", EndDateBindingSource, "TopWeekday", true);
             EndDatePicker.Calendar.DataBindings.Add("ValidDate", EndDateBindingSource, "ValidDate", true,
                 DataSourceUpdateMode.OnPropertyChanged);

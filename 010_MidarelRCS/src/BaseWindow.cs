@@ -99,6 +99,20 @@ namespace Midarel.RCS
             FollowBindings(this);
         }
 
+        /// <summary>
+        /// A modal window that is hidden (the progress dialogs are) ends with Cancel, as under Windows
+        /// Forms: Mono enables the windows that ShowDialog disabled only when a modal window closes
+        /// with a dialog result, so a plainly hidden one would leave its owner disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && this.Modal && this.DialogResult == DialogResult.None)
+            {
+                this.DialogResult = DialogResult.Cancel;
+            }
+            base.SetVisibleCore(value);
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             if (this.SavePosition && this.WindowState == FormWindowState.Normal)
@@ -106,6 +120,41 @@ namespace Midarel.RCS
                 positions[this.Name] = this.Bounds;
             }
             base.OnFormClosed(e);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (!this.DesignMode && Type.GetType("Mono.Runtime") != null)
+            {
+                KeepToolStripRows(this);
+            }
+            base.OnShown(e);
+        }
+
+        /// <summary>
+        /// Mono sizes a tool strip panel of several rows (a menu strip over a tool strip) before it
+        /// stacks them, which leaves the tool strip hidden under the menu strip: such a panel keeps
+        /// the height of its rows, and each strip is put on its row.
+        /// </summary>
+        static void KeepToolStripRows(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                var panel = child as ToolStripPanel;
+                if (panel != null && panel.Rows.Length > 1)
+                {
+                    panel.AutoSize = false;
+                    panel.PerformLayout();
+                    foreach (var row in panel.Rows)
+                    {
+                        foreach (var strip in row.Controls)
+                        {
+                            strip.Top = row.Bounds.Top;
+                        }
+                    }
+                }
+                KeepToolStripRows(child);
+            }
         }
 
         /// <summary>

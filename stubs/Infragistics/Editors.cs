@@ -68,6 +68,10 @@ namespace Infragistics.Win.UltraWinEditors
                     ctl.DrawToBitmap(bmp, new Rectangle(Point.Empty, rect.Size));
                     g.DrawImage(bmp, rect.Location);
                 }
+                // Mono's DrawToBitmap paints the control but not its child controls (a path box's text
+                // box), so a text value is drawn over it there.
+                if (value is string text && ctl.Controls.Count > 0 && Type.GetType("Mono.Runtime") != null)
+                    TextRenderer.DrawText(g, text, grid.Font, rect, grid.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
             catch (Exception ex) when (!(ex is OutOfMemoryException))
             {
@@ -366,6 +370,7 @@ namespace Infragistics.Win.Misc
     /// <summary>A splitter bar between docked panels; the button settings are kept and ignored.</summary>
     public class UltraSplitter : Splitter
     {
+        public UltraSplitter() { this.SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public int ButtonExtent { get; set; }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public int RestoreExtent { get; set; }

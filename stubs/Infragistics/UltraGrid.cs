@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
             public UltraGridColumn Column;      // card mode: the column shown on this line
             public string Text;                 // group header / card group caption
             public Dictionary<string, string> Summaries; // summary row: position column key -> text
+            public RowsCollection SummaryRows;           // summary row: its rows, summed when first shown (as the real grid does)
         }
 
         private readonly DataGridView view;
@@ -35,7 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
         private IBindingList hookedList;
         private INotifyPropertyChanged hookedOwner;
         private BindingSource hookedBindingSource;
-        private bool initializing, bindPending, building, refreshQueued;
+        private bool initializing, bindPending, building, refreshQueued, writing;
         private int updateLevel;
         private bool cardMode;
         private Point editStart = new Point(-1, -1);
@@ -45,6 +46,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell lastActiveCell;
         private UltraWinEditors.ControlContainerEditor hostedEditor;
         private UltraGridCell hostedCell;
+        private UltraGridCell comboCell;
 
         public UltraGrid()
         {
@@ -126,6 +128,7 @@ namespace Infragistics.Win.UltraWinGrid
             dataSource = source;
             dataMember = member;
             if (initializing) { bindPending = true; return; }
+            bindPending = false;
             Bind();
         }
 
@@ -147,7 +150,8 @@ namespace Infragistics.Win.UltraWinGrid
         public void EndInit()
         {
             initializing = false;
-            if (bindPending) { bindPending = false; Bind(); } else RefreshView();
+            // As in the real grid, a data source set in the designer is bound once the grid is created.
+            if (bindPending) { if (IsHandleCreated) { bindPending = false; Bind(); } } else RefreshView();
         }
         #endregion
 
@@ -297,7 +301,11 @@ namespace Infragistics.Win.UltraWinGrid
         {
             PropertyDescriptor pd;
             if (row.ListObject == null || !properties.TryGetValue(column.Key, out pd) || pd.IsReadOnly) return;
-            pd.SetValue(row.ListObject, ConvertTo(value, pd.PropertyType));
+            // A rebuild asked for by the item's change handlers waits until the value is written: the
+            // DataGridView may be ending the edit of the cell that a rebuild would remove.
+            writing = true;
+            try { pd.SetValue(row.ListObject, ConvertTo(value, pd.PropertyType)); }
+            finally { writing = false; }
             InvalidateView();
             AfterCellUpdate?.Invoke(this, new CellEventArgs(row.Cells[column]));
         }
@@ -347,6 +355,7 @@ namespace Infragistics.Win.UltraWinGrid
                 for (int i = 0; i < cell.ValueList.ItemCount; i++)
                     if (Equals(cell.ValueList.GetValue(i), raw)) return cell.ValueList.GetText(i);
             if (raw == null || raw == DBNull.Value) return column.NullText ?? string.Empty;
+            if (string.IsNullOrEmpty(column.Format) && column.MaskInput == "hh:mm" && raw is DateTime time) return time.ToString("HH:mm", CultureInfo.CurrentCulture);
             if (!string.IsNullOrEmpty(column.Format) && raw is IFormattable f) return f.ToString(column.Format, CultureInfo.CurrentCulture);
             return Convert.ToString(raw, CultureInfo.CurrentCulture);
         }
@@ -411,6 +420,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void RefreshView()
         {
             if (building || initializing || updateLevel > 0) return;
+            if (writing) { QueueRefresh(); return; }
             building = true;
             try { BuildView(); }
             finally { building = false; }
@@ -526,14 +536,14 @@ namespace Infragistics.Win.UltraWinGrid
                     items.Add(new DisplayItem { Kind = ItemKind.GroupHeader, Text = text });
                     foreach (var r in g.Value) items.Add(new DisplayItem { Kind = ItemKind.Data, Row = r });
                     if (sums.Count > 0 && (DisplayLayout.Override.SummaryDisplayArea & SummaryDisplayAreas.RootRowsFootersOnly) == 0 || sums.Count > 0)
-                        items.Add(new DisplayItem { Kind = ItemKind.Summary, Summaries = ComputeSummaries(band, children) });
+                        items.Add(new DisplayItem { Kind = ItemKind.Summary, SummaryRows = children });
                 }
-                if (sums.Count > 0) items.Add(new DisplayItem { Kind = ItemKind.Summary, Summaries = ComputeSummaries(band, new RowsCollection(groupRows, true, null)) });
+                if (sums.Count > 0) items.Add(new DisplayItem { Kind = ItemKind.Summary, SummaryRows = new RowsCollection(groupRows, true, null) });
             }
             else
             {
                 foreach (var r in visible) items.Add(new DisplayItem { Kind = ItemKind.Data, Row = r });
-                if (sums.Count > 0) items.Add(new DisplayItem { Kind = ItemKind.Summary, Summaries = ComputeSummaries(band, new RowsCollection(visible, false, null)) });
+                if (sums.Count > 0) items.Add(new DisplayItem { Kind = ItemKind.Summary, SummaryRows = new RowsCollection(visible, false, null) });
             }
             if (view.Columns.Count == 0) { items.Clear(); return; }
             int h = DisplayLayout.Override.DefaultRowHeight;
@@ -570,6 +580,7 @@ namespace Infragistics.Win.UltraWinGrid
                         {
                             var v = GetRawValue(r, col);
                             if (v != null && v != DBNull.Value && IsNumeric(v)) nums.Add(Convert.ToDecimal(v, CultureInfo.InvariantCulture));
+                            else if (v is string shown && decimal.TryParse(shown, NumberStyles.Number, CultureInfo.CurrentCulture, out var number)) nums.Add(number); // a number shown as text
                         }
                     }
                     switch (s.SummaryType)
@@ -760,6 +771,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Ends the edit of the active cell and writes the value into the list object.</summary>
         internal void CommitEdit()
         {
+            if (writing) return;
             EndHostedEdit();
             if (view.IsCurrentCellInEditMode)
             {
@@ -778,6 +790,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var col = view.Columns[e.ColumnIndex].Tag as UltraGridColumn;
                 string text = null;
+                if (it.Summaries == null) it.Summaries = ComputeSummaries(DisplayLayout.Bands[0], it.SummaryRows);
                 if (col != null) it.Summaries.TryGetValue(col.Key, out text);
                 e.Value = text;
                 return;
@@ -799,7 +812,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
-            if (cell == null) return;
+            if (cell == null || view.EditingControl is ComboBox && cell != comboCell) return; // a combo's text is not this cell's
             object value;
             try { value = ParseText(cell, e.Value); }
             catch (Exception) { return; } // reported in CellValidating
@@ -844,6 +857,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null || cell.Hidden || EffectiveActivation(cell) != Activation.AllowEdit) { e.Cancel = true; return; }
             if (cell.Column.Editor != null) { e.Cancel = true; BeginHostedEdit(cell, e.ColumnIndex, e.RowIndex); return; }
             var dc = view[e.ColumnIndex, e.RowIndex];
+            if (dc is DataGridViewComboBoxCell) comboCell = cell;
             if (dc is DataGridViewComboBoxCell cb) FillCombo(cb, cell);
             editStartText = null;
             if (dc is DataGridViewTextBoxCell)
@@ -884,6 +898,14 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnEditTextChanged(object sender, EventArgs e)
         {
             var cell = ActiveCell;
+            // Mono's combo box editing control neither marks the cell dirty when an item is picked nor
+            // always edits the current cell, so the pick is written to the cell whose edit began here.
+            if (sender is ComboBox box && comboCell != null && !building)
+            {
+                var c = comboCell;
+                try { var v = ParseText(c, box.Text); if (!Equals(v, GetRawValue(c.Row, c.Column))) { SetRawValue(c.Row, c.Column, v); CellChange?.Invoke(this, new CellEventArgs(c)); } }
+                catch (FormatException) { }
+            }
             if (cell != null && !building && !(sender is ComboBox)) CellChange?.Invoke(this, new CellEventArgs(cell));
         }
 
@@ -1039,7 +1061,9 @@ namespace Infragistics.Win.UltraWinGrid
             editor.ValueChangedHook = () => { var c = hostedCell; if (c != null) { WriteHosted(); CellChange?.Invoke(this, new CellEventArgs(c)); } };
         }
 
-        private void OnHostedLeave(object sender, EventArgs e) => BeginInvoke(new Action(EndHostedEdit));
+        // A click on another hosted cell starts its edit before this runs: only the edit of the control
+        // that lost the focus is ended.
+        private void OnHostedLeave(object sender, EventArgs e) => BeginInvoke(new Action(() => { if (hostedEditor?.EditingControl == sender) EndHostedEdit(); }));
 
         private void WriteHosted()
         {
@@ -1068,7 +1092,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); view.Font = Font; }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); view.Enabled = Enabled; }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (view.Columns.Count == 0) RefreshView(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (bindPending) { bindPending = false; Bind(); } else if (view.Columns.Count == 0) RefreshView(); }
 
         internal void RaiseRowLayoutItemResized(object item) => AfterRowLayoutItemResized?.Invoke(this, new AfterRowLayoutItemResizedEventArgs(item));
     }

@@ -64,12 +64,12 @@ namespace Midarel.RCS.ViewModels
 		public bool CanDelete => this.activeItem != null;
 
 		/// <summary>
-		/// Immediate backup needs an offline item with a schedule whose backup directory currently
-		/// exists on disk.
+		/// Immediate backup needs an online (FTP) item with a schedule whose backup directory
+		/// currently exists on disk.
 		/// </summary>
 		public bool CanBackup =>
 			this.activeItem != null &&
-			this.activeItem.GetMethod == ReportGetMethod.Offline &&
+			this.activeItem.GetMethod == ReportGetMethod.Online &&
 			this.activeItem.HasSchedule &&
 			Directory.Exists(this.activeItem.BackupDirectory);
 

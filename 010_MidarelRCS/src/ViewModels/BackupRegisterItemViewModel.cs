@@ -76,10 +76,10 @@ namespace Midarel.RCS.ViewModels
 
 		public ItemAppearance AutoBackup
 		{
-			// Automatic backup is offered only for offline systems that have a schedule.
+			// Automatic backup is offered only for online (FTP) systems that have a schedule.
 			get => ItemAppearanceFactory.Create
 				(
-					enabled: this.editViewModel.GetMethod == ReportGetMethod.Offline && this.editViewModel.HasSchedule,
+					enabled: this.editViewModel.GetMethod == ReportGetMethod.Online && this.editViewModel.HasSchedule,
 					modified: this.originalViewModel.Maybe(vm => vm.AutoBackup != this.editViewModel.AutoBackup)
 				);
 		}

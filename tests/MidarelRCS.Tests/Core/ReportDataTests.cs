@@ -89,13 +89,15 @@ namespace MidarelRCS.Tests.Core
         }
 
         [Fact]
-        public void MissingResultFileOfTheDayFailsWhenItemsAreRead()
+        public void ADayWithoutAResultFileGivesNoItems()
         {
+            // A day with no reports is not divided (a month with missing days is still reported).
             File.Delete(Path.Combine(this.dataDirectory, "DIVIDE", "20240105.div"));
+            File.Delete(Path.Combine(this.dataDirectory, "DIVIDE", "20240105_01.div"));
 
             var list = CreateDailyList();
 
-            Assert.Throws<FileNotFoundException>(() => list.Items.ToList());
+            Assert.Empty(list.Items.ToList());
         }
     }
 }

@@ -42,7 +42,8 @@ namespace Midarel.RCS.Models.Documents
         /// <inheritdoc/>
         protected override string GetReadingFilePath(string dataDirectory, DateTime targetDate, int readingNo)
         {
-            return CreateReadingName(targetDate, readingNo);
+            // 読取No 0（読取No の指定なし）はその日の日報全体です。
+            return readingNo == 0 ? this.GetDailyFileName(targetDate) : CreateReadingName(targetDate, readingNo);
         }
 
         internal static string CreateReadingName(DateTime targetDate, int readingNo)
@@ -92,7 +93,7 @@ namespace Midarel.RCS.Models.Documents
         /// <inheritdoc/>
         protected override string GetReadingFilePath(string dataDirectory, DateTime targetDate, int readingNo)
         {
-            return DivideTargetsCreator.CreateReadingName(targetDate, readingNo);
+            return readingNo == 0 ? this.GetDailyFileName(targetDate) : DivideTargetsCreator.CreateReadingName(targetDate, readingNo);
         }
     }
 }

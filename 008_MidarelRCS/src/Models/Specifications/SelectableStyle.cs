@@ -13,7 +13,7 @@ namespace Midarel.RCS.Models.Specifications
         Valid = 1,
         MeterReading = 1 << 1,
 
-        /// <summary>締め日（定時の月報を作る日）。</summary>
-        Scheduled = 1 << 2,
+        /// <summary>その日の日報がある（010 の呼び名）。</summary>
+        Scheduled = Valid,
     }
 }

@@ -77,6 +77,12 @@ namespace SpreadsheetGear.Drawing.Printing
             var sheet = NextSheet();
             if (sheet != null)
             {
+                // On a printer Mono places text in points but lines in 1/100 inch: draw in points scaled to 1/100 inch.
+                if (e.Graphics.PageUnit == System.Drawing.GraphicsUnit.Display && !(PrintController?.IsPreview ?? false))
+                {
+                    e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                }
                 if (layout == null)
                     layout = new SheetLayout(sheet, e.MarginBounds.Width, e.MarginBounds.Height);
                 layout.Draw(e.Graphics, e.MarginBounds.Left, e.MarginBounds.Top, e.MarginBounds.Width, e.MarginBounds.Height, pageIndex);

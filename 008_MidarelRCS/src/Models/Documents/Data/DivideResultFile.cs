@@ -33,10 +33,12 @@ namespace Midarel.RCS.Models.Documents.Data
         /// <summary>
         /// 指定した報告書（拡張子なしの名前）の按分結果を、データディレクトリから読み込みます。
         /// ファイルの場所は <see cref="DivideController"/> が書き込む場所（名前が M_ で始まる月報は月報用の書式）です。
+        /// 報告書のない日（欠番）は <see cref="DivideController"/> が按分しないので、結果は空です。
         /// </summary>
         public DivideResult Read(string directory, string fileNameWithoutExtension)
         {
-            return this.Read(GetPath(directory, fileNameWithoutExtension));
+            var path = GetPath(directory, fileNameWithoutExtension);
+            return File.Exists(path) ? this.Read(path) : new DivideResult(new IndoorDivideResult[0], new MeterDivideResult[0]);
         }
 
         /// <summary>按分結果のファイルを読み込みます。</summary>

@@ -1,0 +1,85 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Midarel;
+using Midarel.RCS;
+using Midarel.RCS.Models.Connects;
+using Midarel.RCS.Models.Documents;
+using Midarel.RCS.Preferences;
+using Midarel.RCS.Progress;
+using Xunit;
+
+namespace MidarelRCS.Tests.Connects
+{
+    /// <summary>
+    /// Report jobs on the data a download leaves: the stand-in controller's files (one month with
+    /// only one day of daily reports) in a system's data folder.
+    /// </summary>
+    public class ReportJobTests : IDisposable
+    {
+        private readonly string local = TestFolder.Create();
+        private readonly SystemSetting system;
+
+        public ReportJobTests()
+        {
+            ProgramState.Prepare();
+            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
+                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+            system = new SystemSetting
+            {
+                Name = "Tower-" + Guid.NewGuid().ToString("N"), SystemType = SystemTypes.Normal, ServerType = ServerTypes.Standard,
+                DataDirectory = Path.Combine(local, "data"), ReportDirectory = Path.Combine(local, "report"),
+            };
+            system.Currncy.PrimaryCurrency = "JPY";
+            var daily = ConfigurationManager.AppSettings["DailyReportDirectory"];
+            foreach (var folder in new[] { "DEF", "KIOKU", daily, "ANBUN" }) Directory.CreateDirectory(Path.Combine(system.DataDirectory, folder));
+            Directory.CreateDirectory(Path.Combine(system.ReportDirectory, "OUTPUT"));
+            var controller = Path.Combine(TestFolder.RepositoryRoot(), "stubs", "controller", "files");
+            foreach (var file in Directory.GetFiles(Path.Combine(controller, "DEF")).Concat(Directory.GetFiles(Path.Combine(controller, "KIOKU"), "*", SearchOption.AllDirectories)))
+            {
+                // A download renames the controller's daily reports (20240105.RP_ becomes 20240105.RPT).
+                var target = Path.Combine(system.DataDirectory, file.Substring(controller.Length + 1).Replace("KIOKU/DAILY", daily).Replace("RP_", "RPT").Replace("HE_", "HET").Replace("WH_", "WHM"));
+                File.Copy(file, target);
+            }
+        }
+
+        [Fact]
+        public void CreatingAllWritesTheMonthlyReportsOfAMonthWithMissingDays()
+        {
+            new ControllerAdapter().CreateReport(system, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, new DummyProgress(), CancellationToken.None);
+
+            Assert.Empty(ServerState.GetState(system).ErrorTokens);
+            Assert.True(File.Exists(Path.Combine(system.ReportDirectory, "M_202401.xlsx")));
+            Assert.Contains("AC-1", File.ReadAllText(Path.Combine(system.ReportDirectory, "M_202401.csv")));
+        }
+
+        [Fact]
+        public void ADayWithItsDailyReportIsOfferedInTheCalendar()
+        {
+            // The day calendar's view model offers the days whose style has the Scheduled flag.
+            var spec = new Midarel.RCS.Models.Specifications.DailySelectableSpecification();
+
+            Assert.True(spec.GetSelectableStyle(system.DataDirectory, new DateTime(2024, 1, 5)).HasFlag(Midarel.RCS.Models.Specifications.SelectableStyle.Scheduled));
+            Assert.False(spec.GetSelectableStyle(system.DataDirectory, new DateTime(2024, 1, 6)).HasFlag(Midarel.RCS.Models.Specifications.SelectableStyle.Scheduled));
+        }
+
+        [Fact]
+        public void APeriodOfDaysWithoutMeterReadingNumbersTakesTheWholeDays()
+        {
+            var period = OutputConditionFactory.CreatePeriodCondition(new DateTime(2024, 1, 5), new DateTime(2024, 1, 5), MeterReadingRange.Empty, MeterReadingRange.Empty);
+
+            Assert.True(new Midarel.RCS.Models.Specifications.DivideTargetableSpecification().IsReady(system.DataDirectory, new[] { period }, false));
+            new ControllerAdapter().CreatePeriod(system, new OperatingCondition(new[] { period }, false) { Overwrite = true }, new DummyProgress(), CancellationToken.None);
+
+            Assert.Contains("AC-1", File.ReadAllText(Directory.GetFiles(system.ReportDirectory, "20240105_*.csv").Single()));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(local, true);
+            if (Directory.Exists(system.TempDirectory)) Directory.Delete(system.TempDirectory, true);
+        }
+    }
+}
