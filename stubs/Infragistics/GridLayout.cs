@@ -295,7 +295,7 @@ namespace Infragistics.Win.UltraWinGrid
         private ColumnStyle style;
         public ColumnStyle Style { get { return style; } set { style = value; Changed(); } }
         private Activation cellActivation;
-        public Activation CellActivation { get { return cellActivation; } set { if (cellActivation != value) { cellActivation = value; Changed(); } } }
+        public Activation CellActivation { get { return cellActivation; } set { if (cellActivation != value) { cellActivation = value; if (Band != null && Band.CardView) Band.Layout?.Grid?.OnCardActivationChanged(); else Changed(); } } }
         public Appearance CellAppearance { get; set; }
         public Appearance CellButtonAppearance { get; set; }
         public CellClickAction CellClickAction { get; set; }

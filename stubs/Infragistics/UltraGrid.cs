@@ -410,6 +410,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void InvalidateView() { if (!building) view.Invalidate(); }
 
+        /// <summary>Card cells read the activation when an edit begins and when painted, so a card view is not rebuilt (that would drop
+        /// the cell being clicked into, and its drop-down would not open); only an edit the change disallows ends.</summary>
+        internal void OnCardActivationChanged()
+        {
+            var cell = ActiveCell;
+            if (!building && view.IsCurrentCellInEditMode && cell != null && EffectiveActivation(cell) != Activation.AllowEdit) { view.CancelEdit(); view.EndEdit(); }
+            InvalidateView();
+        }
+
         private void QueueRefresh()
         {
             if (refreshQueued || !IsHandleCreated) return;
@@ -435,6 +444,9 @@ namespace Infragistics.Win.UltraWinGrid
             var band = DisplayLayout.Bands[0];
             cardMode = band.CardView;
             shownColumns = band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+            // Mono makes the form's BindingContext when a combo cell's Items is first read in an edit, and the
+            // view then rebinds and drops its current cell mid-edit; asking for it here, while the view is reset anyway, avoids that.
+            if (FindForm() != null) _ = view.BindingContext;
             view.CurrentCell = null;
             view.RowCount = 0;
             view.Columns.Clear();
@@ -898,8 +910,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void OnEditTextChanged(object sender, EventArgs e)
         {
             var cell = ActiveCell;
-            // Mono's combo box editing control neither marks the cell dirty when an item is picked nor
-            // always edits the current cell, so the pick is written to the cell whose edit began here.
+            // Mono's combo box editing control does not mark the cell dirty when an item is picked, so the
+            // pick is written here to the cell whose edit began.
             if (sender is ComboBox box && comboCell != null && !building)
             {
                 var c = comboCell;
@@ -1051,14 +1063,15 @@ namespace Infragistics.Win.UltraWinGrid
             ctl.Bounds = rect;
             ctl.Visible = true;
             ctl.BringToFront();
-            ctl.Focus();
             ctl.Leave += OnHostedLeave;
-            if (editor.EnterEditModeMouseBehavior == EnterEditModeMouseBehavior.EnterEditModeAndClick)
+            // Hooked before the focus, which checks a radio button, so that change is written at once too.
+            editor.ValueChangedHook = () => { var c = hostedCell; if (c != null) { WriteHosted(); CellChange?.Invoke(this, new CellEventArgs(c)); } };
+            ctl.Focus();
+            if (hostedCell == cell && editor.EnterEditModeMouseBehavior == EnterEditModeMouseBehavior.EnterEditModeAndClick)
             {
                 if (ctl is RadioButton rb) rb.Checked = true;
                 else if (ctl is CheckBox ck) ck.Checked = !ck.Checked;
             }
-            editor.ValueChangedHook = () => { var c = hostedCell; if (c != null) { WriteHosted(); CellChange?.Invoke(this, new CellEventArgs(c)); } };
         }
 
         // A click on another hosted cell starts its edit before this runs: only the edit of the control
