@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using VALRIVIA.Framework.Globalization.Localizer;
 using VALRIVIA.Framework.Serialization;
 using VALRIVIA.Framework.UI.Forms.Control;
+using Midarel.RCS.Controls.Extensions;
 using Midarel.RCS.Utilities;
 
 namespace Midarel.RCS
@@ -158,44 +159,26 @@ namespace Midarel.RCS
         }
 
         /// <summary>
-        /// Mono passes a data source's changed item on to its bindings only while the item is being
-        /// edited, so a view model's PropertyChanged would not reach the controls bound to it: each
-        /// binding is read again when its list reports a changed item or a reset.
+        /// Every binding of the window, those added later included, follows its data source's changes,
+        /// which Mono would not pass on (BindingExtensions.FollowChanges).
         /// </summary>
         static void FollowBindings(Control control)
         {
             foreach (Binding binding in control.DataBindings)
             {
-                Follow(binding);
+                binding.FollowChanges();
             }
             control.DataBindings.CollectionChanged += (sender, e) =>
             {
                 if (e.Action == CollectionChangeAction.Add && e.Element is Binding)
                 {
-                    Follow((Binding)e.Element);
+                    ((Binding)e.Element).FollowChanges();
                 }
             };
             foreach (Control child in control.Controls)
             {
                 FollowBindings(child);
             }
-        }
-
-        static void Follow(Binding binding)
-        {
-            var manager = binding.BindingManagerBase as CurrencyManager;
-            if (manager == null)
-            {
-                return;
-            }
-            manager.ListChanged += (sender, e) =>
-            {
-                if ((e.ListChangedType == ListChangedType.ItemChanged || e.ListChangedType == ListChangedType.Reset)
-                    && binding.BindingManagerBase == manager && manager.Position >= 0)
-                {
-                    binding.ReadValue();
-                }
-            };
         }
     }
 }

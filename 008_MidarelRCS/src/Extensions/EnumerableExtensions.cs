@@ -10,8 +10,8 @@ namespace Midarel.RCS.Extensions
     /// </summary>
     public static class EnumerableExtensions
     {
-        /// <summary>null でなければ <paramref name="selector"/> の結果を、null なら <paramref name="defaultValue"/> を返します。</summary>
-        public static TResult Maybe<TSource, TResult>(this TSource source, Func<TSource, TResult> selector, TResult defaultValue)
+        /// <summary>null でなければ <paramref name="selector"/> の結果を、null なら <paramref name="defaultValue"/>（省略時は既定値）を返します。</summary>
+        public static TResult Maybe<TSource, TResult>(this TSource source, Func<TSource, TResult> selector, TResult defaultValue = default(TResult))
             where TSource : class
         {
             return source == null ? defaultValue : selector(source);
@@ -23,6 +23,16 @@ namespace Midarel.RCS.Extensions
             foreach (var item in source)
             {
                 action(item);
+            }
+        }
+
+        /// <summary>各要素とその位置（0 から）に処理を行います。</summary>
+        public static void Iterate<T>(this IEnumerable<T> source, Action<T, int> action)
+        {
+            int index = 0;
+            foreach (var item in source)
+            {
+                action(item, index++);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Midarel.RCS.Controls.Extensions
@@ -35,6 +36,29 @@ namespace Midarel.RCS.Controls.Extensions
 			}
 			bindings.Add(binding);
 			return binding;
+		}
+
+		/// <summary>
+		/// Mono's CurrencyManager passes an item change of the data source on to its bindings only
+		/// while the current item is an IEditableObject in edit, so a view model's PropertyChanged
+		/// would not reach a bound property: the binding is read again when its list reports a
+		/// changed item or a reset. On .NET Framework this repeats what the binding already did.
+		/// </summary>
+		public static void FollowChanges(this Binding binding)
+		{
+			var manager = binding.BindingManagerBase as CurrencyManager;
+			if (manager == null)
+			{
+				return;
+			}
+			manager.ListChanged += (sender, e) =>
+			{
+				if ((e.ListChangedType == ListChangedType.ItemChanged || e.ListChangedType == ListChangedType.Reset)
+					&& binding.BindingManagerBase == manager && manager.Position >= 0)
+				{
+					binding.ReadValue();
+				}
+			};
 		}
 	}
 }
