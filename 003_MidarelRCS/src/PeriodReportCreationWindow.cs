@@ -143,6 +143,11 @@ namespace Midarel.RCS
 
             SystemNameLabel.DataBindings.Add("Text", bindingSource, "SystemName");
 
+            // Mono's ErrorProvider reads no errors from its data source: the begin date's error
+            // (the view model's IDataErrorInfo) is set whenever the view model changes.
+            bindingSource.ListChanged += (sender, e) => DateErrorProvider.SetError(BeginDatePicker,
+                (bindingSource.Current as System.ComponentModel.IDataErrorInfo)?["SelectedBeginDate"] ?? "");
+
             // Formatting is enabled. The picker raises Validating whenever its value is set (it has
             // no ValueChanged event, which Mono needs for OnPropertyChanged), so a date picked in the
             // control reaches SelectedBeginDate immediately.
@@ -185,7 +190,7 @@ namespace Midarel.RCS
             BeginDatePicker.Calendar.DataBindings.Add("ScheduledDate", BeginDateBindingSource, "ScheduledDate", true,
                 DataSourceUpdateMode.OnPropertyChanged);
             BeginDatePicker.Calendar.DataBindings.Add("TargetDate", BeginDateBindingSource, "TargetDate", true,
-                DataSourceUpdateMode.OnPropertyChanged);
+                DataSourceUpdateMode.OnValidation);
         }
 
         // 終了カレンダー バインディング
@@ -206,7 +211,7 @@ namespace Midarel.RCS
             EndDatePicker.Calendar.DataBindings.Add("ScheduledDate", EndDateBindingSource, "ScheduledDate", true,
                 DataSourceUpdateMode.OnPropertyChanged);
             EndDatePicker.Calendar.DataBindings.Add("TargetDate", EndDateBindingSource, "TargetDate", true,
-                DataSourceUpdateMode.OnPropertyChanged);
+                DataSourceUpdateMode.OnValidation);
         }
 
         #endregion

@@ -1108,11 +1108,11 @@ namespace Midarel.RCS
             valueListItem27,
             valueListItem28});
             valueList12.Key = "DateFormatType";
-            valueListItem29.DataValue = 0;
+            valueListItem29.DataValue = 1;
             valueListItem29.DisplayText = "年/月/日";
-            valueListItem30.DataValue = 2;
+            valueListItem30.DataValue = 10;
             valueListItem30.DisplayText = "日/月文字/年";
-            valueListItem31.DataValue = 1;
+            valueListItem31.DataValue = 11;
             valueListItem31.DisplayText = "月文字/日/年";
             valueList12.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem29,
@@ -1447,11 +1447,11 @@ namespace Midarel.RCS
             this.HorizontalGrid.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.HorizontalGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             valueList14.Key = "DateTypeFormat";
-            valueListItem34.DataValue = 0;
+            valueListItem34.DataValue = 1;
             valueListItem34.DisplayText = "年/月/日";
-            valueListItem35.DataValue = 2;
+            valueListItem35.DataValue = 10;
             valueListItem35.DisplayText = "日/月文字/年";
-            valueListItem36.DataValue = 1;
+            valueListItem36.DataValue = 11;
             valueListItem36.DisplayText = "月文字/日/年";
             valueList14.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem34,

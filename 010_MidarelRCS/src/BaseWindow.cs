@@ -86,7 +86,7 @@ namespace Midarel.RCS
                 this.MessageManager.Resource = Culture.MessageResource;
                 this.ControlManager.Resource = Culture.ControlResource;
                 this.StatusStripManager.Resource = Culture.StatusBarResource;
-                this.StatusStripManager.StatusStripItem = this.Controls.OfType<StatusStrip>().SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
+                this.StatusStripManager.StatusStripItem = StatusStrips(this).SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
                 this.ControlManager.Load();
                 this.StatusStripManager.Load();
                 Rectangle bounds;
@@ -98,6 +98,14 @@ namespace Midarel.RCS
             }
             base.OnLoad(e);
             FollowBindings(this);
+        }
+
+        /// <summary>
+        /// The window's status strips, those inside a tool-strip container included.
+        /// </summary>
+        static IEnumerable<StatusStrip> StatusStrips(Control control)
+        {
+            return control.Controls.OfType<StatusStrip>().Concat(control.Controls.Cast<Control>().SelectMany(StatusStrips));
         }
 
         /// <summary>

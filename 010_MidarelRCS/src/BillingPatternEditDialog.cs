@@ -58,6 +58,14 @@ namespace Midarel.RCS
 		/// </summary>
 		private void OKActionButton_Click(object sender, EventArgs e)
 		{
+			// Mono's NumericUpDown keeps a typed number in its text until it is stepped: the text is
+			// committed before the values are read.
+			foreach (var box in new[] { this.StartHourNumericUpDown, this.StartMinNumericUpDown, this.EndHourNumericUpDown, this.EndMinNumericUpDown }) {
+				decimal typed;
+				if (decimal.TryParse(box.Text, out typed)) {
+					box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, typed));
+				}
+			}
 			int start = (int)this.StartHourNumericUpDown.Value * 60 + (int)this.StartMinNumericUpDown.Value;
 			int end = (int)this.EndHourNumericUpDown.Value * 60 + (int)this.EndMinNumericUpDown.Value;
 			if (end > 24 * 60 || start >= end || this.Overlaps(start, end)) {

@@ -52,6 +52,11 @@ namespace Midarel.RCS
 					return;
 				}
 			}
+			// Mono's preview leaves its own print controller on the document: the pages go to the
+			// printer through a standard one.
+			if (this.Document.PrintController is System.Drawing.Printing.PreviewPrintController) {
+				this.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
+			}
 			this.Document.Print();
 			this.DialogResult = DialogResult.OK;
 		}

@@ -89,7 +89,7 @@ namespace Infragistics.Win.DataVisualization
     /// <summary>Draws the stacked bars of its StackedBarSeries over a numeric X axis and reports the bar under the mouse.</summary>
     public class UltraDataChart : Control, ISupportInitialize
     {
-        private IBindingList hooked;
+        private readonly List<IBindingList> hooked = new List<IBindingList>();
         private object hoverItem;
 
         public UltraDataChart()
@@ -118,13 +118,15 @@ namespace Infragistics.Win.DataVisualization
             var src = Bars?.DataSource ?? YAxis?.DataSource;
             if (src == null) return new object[0];
             var list = ListBindingHelper.GetList(src) as IList ?? new object[0];
-            var bl = list as IBindingList;
-            if (bl != hooked)
-            {
-                if (hooked != null) hooked.ListChanged -= OnListChanged;
-                hooked = bl;
-                if (bl != null) bl.ListChanged += OnListChanged;
-            }
+            // The chart repaints when its list, or a binding source that the list hangs off (a master
+            // source whose item changed), reports a change.
+            var sources = new List<IBindingList>();
+            if (list is IBindingList bl) sources.Add(bl);
+            for (var bs = src as BindingSource; bs != null; bs = bs.DataSource as BindingSource) if (!sources.Contains(bs)) sources.Add(bs);
+            foreach (var old in hooked.Except(sources)) old.ListChanged -= OnListChanged;
+            foreach (var added in sources.Except(hooked)) added.ListChanged += OnListChanged;
+            hooked.Clear();
+            hooked.AddRange(sources);
             return list;
         }
 

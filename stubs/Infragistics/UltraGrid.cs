@@ -1024,6 +1024,18 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (act == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
             if (cell.Hidden) { e.Value = null; e.FormattingApplied = true; }
+            ShowDataError(cell, view[e.ColumnIndex, e.RowIndex]);
+        }
+
+        /// <summary>With SupportDataErrorInfo on cells, a cell shows the error icon and, as its tool-tip, the text that its row's
+        /// IDataErrorInfo gives for its column (set on the view's cell: Mono asks no CellErrorTextNeeded).</summary>
+        private void ShowDataError(UltraGridCell cell, DataGridViewCell viewCell)
+        {
+            var mode = DisplayLayout.Override.SupportDataErrorInfo;
+            string text = null;
+            if ((mode == SupportDataErrorInfo.CellsOnly || mode == SupportDataErrorInfo.RowsAndCells) && !cell.Hidden
+                && cell.Row.ListObject is IDataErrorInfo info && properties.TryGetValue(cell.Column.Key, out var pd)) text = info[pd.Name];
+            if ((viewCell.ErrorText ?? "") != (text ?? "")) viewCell.ErrorText = text;
         }
 
         private object ValueByKey(UltraGridRow row, string key)

@@ -95,7 +95,8 @@ namespace SpreadsheetGear
 
         public IEnumerator<IWorksheet> GetEnumerator()
         {
-            return book.Book.Worksheets.Select(s => (IWorksheet)book.Wrap(s)).ToList().GetEnumerator();
+            // In sheet order: ClosedXML enumerates its sheets in the order it keeps them, not by position.
+            return book.Book.Worksheets.OrderBy(s => s.Position).Select(s => (IWorksheet)book.Wrap(s)).ToList().GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

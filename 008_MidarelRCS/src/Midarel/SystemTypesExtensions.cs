@@ -53,14 +53,14 @@ namespace Midarel
         }
     }
 
-    /// <summary>自動バックアップの周期。</summary>
+    /// <summary>自動バックアップの周期。値はバックアップ一覧の周期の値リスト（0 = 毎日、1 = 毎週、2 = 毎月）に合わせます。</summary>
     public enum Scheduling
     {
-        None = 0,
+        None = -1,
         Undefined = None,
-        Daily = 1,
-        Weekly = 2,
-        Monthly = 3,
+        Daily = 0,
+        Weekly = 1,
+        Monthly = 2,
     }
 
     /// <summary>帳票の種類。</summary>

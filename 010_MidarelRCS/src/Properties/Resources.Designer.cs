@@ -236,7 +236,7 @@ namespace Midarel.RCS.Properties {
         }
         
         /// <summary>
-        ///   「{0}」を入力してください。 に類似しているローカライズされた文字列を検索します。
+        ///   開始日と終了日を入力してください。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string PeriodReportCreationViewModel_SelectedBeginDate_ErrorMessage {
             get {
@@ -245,7 +245,7 @@ namespace Midarel.RCS.Properties {
         }
         
         /// <summary>
-        ///   「{1}」は「{0}」より後である必要があります。 に類似しているローカライズされた文字列を検索します。
+        ///   終了日は開始日以降である必要があります。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string PeriodReportCreationViewModel_SelectedBeginDate_Reversal {
             get {
@@ -401,7 +401,7 @@ namespace Midarel.RCS.Properties {
         }
         
         /// <summary>
-        ///   「{0}」を入力してください。またはIPアドレスが不正です。 に類似しているローカライズされた文字列を検索します。
+        ///   IPアドレスが不正です。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string SystemSettingViewModel_IpAddress_ErrorMessage {
             get {
@@ -455,7 +455,7 @@ namespace Midarel.RCS.Properties {
         }
         
         /// <summary>
-        ///   「{0}」は既に設定されているので、設定できません。 に類似しているローカライズされた文字列を検索します。
+        ///   このシステム名は既に設定されているので、設定できません。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string SystemSettingViewModel_SystemName_Duplicate {
             get {
@@ -473,7 +473,7 @@ namespace Midarel.RCS.Properties {
         }
         
         /// <summary>
-        ///   「{0}」は指定できません。 に類似しているローカライズされた文字列を検索します。
+        ///   このシステム名は指定できません。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string SystemSettingViewModel_SystemName_Prohibited {
             get {

@@ -46,7 +46,7 @@ namespace Midarel.RCS.ViewModels
             get
             {
                 var format = DomainContext.DefaultSetting.DateFormatType;
-                return DomainContext.DefaultSetting.GetDateFormat(format);
+                return DomainContext.DefaultSetting.GetDateFormat(format, includeSecond: true);
             }
         }
 

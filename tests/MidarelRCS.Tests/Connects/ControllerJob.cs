@@ -15,7 +15,8 @@ namespace MidarelRCS.Tests.Connects
     {
         public ControllerJob()
         {
-            ProgramState.Prepare();
+            // The settings folder, where a job writes the operation log, is made once per run.
+            _ = Core.CoreTestEnvironment.Root;
             DomainContext.RestrictionSetting = new RestrictionSetting();
             this.Controller = new ControllerStandIn();
             this.Local = TestFolder.Create();

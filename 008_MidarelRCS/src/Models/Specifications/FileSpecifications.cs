@@ -189,11 +189,11 @@ namespace Midarel.RCS.Models.Specifications
     /// <summary>入力値の規則です。</summary>
     public class AddressSpecification
     {
-        /// <summary>IPv4 のアドレス (a.b.c.d) かどうか。</summary>
+        /// <summary>空（オフラインのシステム）または IPv4 のアドレス (a.b.c.d) かどうか。</summary>
         public bool IsValid(string address)
         {
             IPAddress parsed;
-            return !string.IsNullOrWhiteSpace(address) && address.Split('.').Length == 4
+            return string.IsNullOrWhiteSpace(address) || address.Split('.').Length == 4
                 && IPAddress.TryParse(address, out parsed) && parsed.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork;
         }
     }
