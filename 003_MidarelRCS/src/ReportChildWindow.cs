@@ -11,6 +11,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using System.Diagnostics.CodeAnalysis;
+using VALRIVIA.Framework.Util;
 namespace Midarel.RCS
 {
     /// <summary>
@@ -359,16 +360,31 @@ namespace Midarel.RCS
         {
             if (e.SummaryValue.Key != "GroupKey2")
             {
+                // The figures are the view model's own totals: the page total under the group-by
+                // rows, a group's subtotal inside it (keyed by the group's value). The summary key
+                // names the property of the total.
+                var page = sender == this.Summary1Grid ? viewModel.Summary1Page : viewModel.Summary2Page;
+                var total = e.SummaryValue.ParentRows.IsGroupByRows
+                    ? page.Total
+                    : page.SubTotal[((UltraGridGroupByRow)e.SummaryValue.ParentRows.ParentRow).Value.ToString()];
+                e.SummaryValue.SetExternalSummaryValue(ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, total));
                 return;
             }
 
-            // Only the GroupKey2 summary gets an external value; every other summary key is left
-            // to the grid. A summary whose parent rows are group-by rows gets the total caption
-            // (M502). A summary on an ordinary row collection gets the subtotal caption (M503).
+            // A summary whose parent rows are group-by rows gets the total caption (M502). A
+            // summary on an ordinary row collection gets the subtotal caption (M503).
             // Both strings are filled by StoreTotalValue in OnLoad. If this event fires before
             // OnLoad, the label shows null.
             e.SummaryValue.SetExternalSummaryValue(
                 e.SummaryValue.ParentRows.IsGroupByRows ? totalValue : subTotalValue);
+        }
+
+        /// <summary>
+        /// The list's totals are the view model's own (ListPage.Total), read by the summary key.
+        /// </summary>
+        private void ListGrid_ExternalSummaryValueRequested(object sender, ExternalSummaryValueEventArgs e)
+        {
+            e.SummaryValue.SetExternalSummaryValue(ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, viewModel.ListPage.Total));
         }
 
         /// <summary>

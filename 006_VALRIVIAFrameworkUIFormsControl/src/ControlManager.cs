@@ -51,8 +51,8 @@ namespace VALRIVIA.Framework.UI.Forms.Control
 
         /// <summary>
         /// Target のフォームに設定を行います。フォームとコントロールは（フォーム名、コントロール名）、
-        /// フォームのタイトルは（フォーム名、フォーム名）、ツールストリップの項目は（フォーム名、項目名）の
-        /// エントリを適用し、グリッドには Load(grid) を行います。
+        /// フォームのタイトルは（フォーム名、フォーム名）、ツールストリップの項目と DataGridView の列見出しは
+        /// （フォーム名、項目名・列名）のエントリを適用し、グリッドには Load(grid) を行います。
         /// </summary>
         public void Load()
         {
@@ -75,6 +75,15 @@ namespace VALRIVIA.Framework.UI.Forms.Control
                 if (control is ToolStrip)
                 {
                     this.LoadItems(((ToolStrip)control).Items);
+                }
+                if (control is DataGridView)
+                {
+                    // Column headers are keyed (form name, column name), as tool-strip items are.
+                    foreach (DataGridViewColumn column in ((DataGridView)control).Columns)
+                    {
+                        VALRIVIA.Framework.Globalization.Localizer.ResourceEntity entity = this.Resource.GetResourceEntity(new VALRIVIA.Framework.Globalization.Localizer.ResourceEntity(this.Target.Name, column.Name));
+                        if (entity != null && entity.Text != null) { column.HeaderText = entity.Text; }
+                    }
                 }
                 this.LoadControls(control.Controls);
             }

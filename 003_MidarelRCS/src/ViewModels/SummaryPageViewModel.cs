@@ -13,6 +13,8 @@ namespace Midarel.RCS.ViewModels
 
         private IList<SummaryItemViewModel> items;
 
+        private IDictionary<string, TotalViewModel> subTotal;
+
         #endregion
 
         #region Constructors
@@ -46,6 +48,17 @@ namespace Midarel.RCS.ViewModels
                 // Wrapper items are built once on the first read and cached, so later changes to
                 // the underlying items are not seen.
                 return this.items ?? (this.items = this.listData.Items.Select(record => new SummaryItemViewModel(record)).ToList());
+            }
+        }
+
+        /// <summary>
+        /// グループごとの小計を、グループの値をキーに取得します。
+        /// </summary>
+        public IDictionary<string, TotalViewModel> SubTotal
+        {
+            get
+            {
+                return this.subTotal ?? (this.subTotal = ((ISummaryData)this.listData).Subtotal.ToDictionary(total => total.Key, total => new TotalViewModel((ITotalData)total.Value)));
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for Infragistics.Documents.Reports (PDF report writer): the font resolver that PDFsharp 6 needs. It maps
-// every family name onto an installed TrueType/OpenType file, falling back to a Japanese-capable font.
+// every family name onto an installed TrueType/OpenType file, falling back to a Japanese-capable font, or to another
+// installed font whose glyphs cover the text (Chinese, Turkish, currency signs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,6 +31,7 @@ namespace Infragistics.Documents.Reports
             public string Path;
             public bool Bold;
             public bool Italic;
+            public HashSet<int> CodePoints; // read from the cmap table when first asked
         }
 
         // family name (lower case) -> faces of that family
@@ -76,6 +78,99 @@ namespace Infragistics.Documents.Reports
 
         /// <summary>Family name given to MigraDoc's default style.</summary>
         internal const string DefaultFamily = "Default";
+
+        /// <summary>
+        /// The pieces of a text with the family to draw each with: the asked family when it is installed, otherwise for
+        /// each character the first fallback family (Japanese-capable first) that has its glyph, else the default.
+        /// </summary>
+        internal static IEnumerable<KeyValuePair<string, string>> Pieces(string familyName, string text)
+        {
+            Install();
+            var resolver = GlobalFontSettings.FontResolver as InstalledFontResolver;
+            if (string.IsNullOrEmpty(text) || resolver == null || resolver._families.ContainsKey((familyName ?? string.Empty).Trim().ToLowerInvariant()))
+            {
+                if (!string.IsNullOrEmpty(text)) yield return new KeyValuePair<string, string>(familyName, text);
+                yield break;
+            }
+            string current = null;
+            int begin = 0;
+            for (int i = 0; i < text.Length; i++)
+            {
+                char c = text[i];
+                if (char.IsWhiteSpace(c) || char.IsControl(c) || char.IsSurrogate(c)) continue;
+                string family = PreferredFallbacks.FirstOrDefault(name =>
+                {
+                    List<Face> faces;
+                    return resolver._families.TryGetValue(name.ToLowerInvariant(), out faces) && resolver.CodePointsOf(faces[0]).Contains(c);
+                }) ?? DefaultFamily;
+                if (current != null && family != current)
+                {
+                    yield return new KeyValuePair<string, string>(current, text.Substring(begin, i - begin));
+                    begin = i;
+                }
+                current = family;
+            }
+            yield return new KeyValuePair<string, string>(current ?? DefaultFamily, text.Substring(begin));
+        }
+
+        private HashSet<int> CodePointsOf(Face face)
+        {
+            lock (Sync)
+            {
+                if (face.CodePoints == null)
+                {
+                    try { face.CodePoints = ReadCodePoints(face.Path); }
+                    catch (Exception) { face.CodePoints = new HashSet<int>(); }
+                }
+                return face.CodePoints;
+            }
+        }
+
+        /// <summary>The characters of a font: its Unicode cmap subtable of format 4 (BMP) or 12.</summary>
+        private static HashSet<int> ReadCodePoints(string file)
+        {
+            var points = new HashSet<int>();
+            using (var stream = File.OpenRead(file))
+            {
+                byte[] header = ReadAt(stream, 0, 12);
+                byte[] dir = ReadAt(stream, 12, U16(header, 4) * 16);
+                for (int i = 0; i < dir.Length; i += 16)
+                {
+                    if (Encoding.ASCII.GetString(dir, i, 4) != "cmap")
+                    {
+                        continue;
+                    }
+                    byte[] cmap = ReadAt(stream, U32(dir, i + 8), (int)U32(dir, i + 12));
+                    for (int t = 0; t < U16(cmap, 2); t++)
+                    {
+                        int platform = U16(cmap, 4 + t * 8), encoding = U16(cmap, 6 + t * 8);
+                        int at = (int)U32(cmap, 8 + t * 8);
+                        if (!(platform == 0 || platform == 3 && (encoding == 1 || encoding == 10)))
+                        {
+                            continue;
+                        }
+                        if (U16(cmap, at) == 4)
+                        {
+                            int segments = U16(cmap, at + 6) / 2;
+                            for (int k = 0; k < segments; k++)
+                            {
+                                int end = U16(cmap, at + 14 + k * 2), start = U16(cmap, at + 16 + segments * 2 + k * 2);
+                                for (int c = start; c <= end && c != 0xFFFF; c++) points.Add(c);
+                            }
+                        }
+                        else if (U16(cmap, at) == 12)
+                        {
+                            for (uint k = 0, groups = U32(cmap, at + 12); k < groups; k++)
+                            {
+                                uint start = U32(cmap, at + 16 + (int)k * 12), end = U32(cmap, at + 20 + (int)k * 12);
+                                for (uint c = start; c <= end && c <= 0xFFFF; c++) points.Add((int)c);
+                            }
+                        }
+                    }
+                }
+            }
+            return points;
+        }
 
         /// <summary>Sets the resolver once per process, unless someone else already set one.</summary>
         internal static void Install()

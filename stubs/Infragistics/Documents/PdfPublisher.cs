@@ -195,6 +195,7 @@ namespace Infragistics.Documents.Reports.Report
             {
                 MD.FormattedText run = paragraph.AddFormattedText();
                 Style style = content.Value;
+                string family = style != null && style.Font != null ? style.Font.Name : null;
                 if (style != null && style.Font != null)
                 {
                     run.Font.Name = style.Font.Name;
@@ -213,9 +214,10 @@ namespace Infragistics.Documents.Reports.Report
                     {
                         run.AddLineBreak();
                     }
-                    if (lines[i].Length > 0)
+                    // A family that is not installed falls back, piece by piece, to fonts whose glyphs cover the text.
+                    foreach (KeyValuePair<string, string> piece in InstalledFontResolver.Pieces(family, lines[i]))
                     {
-                        run.AddText(lines[i]);
+                        run.AddFormattedText(piece.Value).Font.Name = piece.Key;
                     }
                 }
             }
