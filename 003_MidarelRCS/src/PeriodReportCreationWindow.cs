@@ -144,9 +144,11 @@ namespace Midarel.RCS
             SystemNameLabel.DataBindings.Add("Text", bindingSource, "SystemName");
 
             // Mono's ErrorProvider reads no errors from its data source: the begin date's error
-            // (the view model's IDataErrorInfo) is set whenever the view model changes.
-            bindingSource.ListChanged += (sender, e) => DateErrorProvider.SetError(BeginDatePicker,
+            // (the view model's IDataErrorInfo) is set now and whenever the view model changes.
+            System.ComponentModel.ListChangedEventHandler showDateError = (sender, e) => DateErrorProvider.SetError(BeginDatePicker,
                 (bindingSource.Current as System.ComponentModel.IDataErrorInfo)?["SelectedBeginDate"] ?? "");
+            bindingSource.ListChanged += showDateError;
+            showDateError(bindingSource, null);
 
             // Formatting is enabled. The picker raises Validating whenever its value is set (it has
             // no ValueChanged event, which Mono needs for OnPropertyChanged), so a date picked in the

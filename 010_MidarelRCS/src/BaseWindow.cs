@@ -86,7 +86,13 @@ namespace Midarel.RCS
                 this.MessageManager.Resource = Culture.MessageResource;
                 this.ControlManager.Resource = Culture.ControlResource;
                 this.StatusStripManager.Resource = Culture.StatusBarResource;
-                this.StatusStripManager.StatusStripItem = StatusStrips(this).SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
+                // A status strip without a label (the list windows' have none) gets one for the status text.
+                var statusLabel = StatusStrips(this).SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
+                if (statusLabel == null && StatusStrips(this).Any())
+                {
+                    StatusStrips(this).First().Items.Add(statusLabel = new ToolStripStatusLabel());
+                }
+                this.StatusStripManager.StatusStripItem = statusLabel;
                 this.ControlManager.Load();
                 this.StatusStripManager.Load();
                 Rectangle bounds;

@@ -67,6 +67,60 @@ namespace MidarelRCS.Tests.App
         }
 
         [Fact]
+        public void AStartInAnotherLanguageReadsThatLanguagesFilesAndShowsItsTexts()
+        {
+            // The language chosen in the menu is kept in the user's parameter file.
+            var parameterPath = Path.Combine(ApplicationUtility.GetLocalUsersDataPath(), ConfigurationManager.AppSettings["Parameter"]);
+            Directory.CreateDirectory(Path.GetDirectoryName(parameterPath));
+            File.WriteAllText(parameterPath, File.ReadAllText(Path.Combine(ApplicationUtility.GetApplicationPath(), "config", "Initial.xml")).Replace("<Current>ja</Current>", "<Current>en</Current>"));
+            // The windows read the culture file once per process: this start reads it anew.
+            var cultureCache = typeof(BaseWindow).GetField("culture", BindingFlags.Static | BindingFlags.NonPublic);
+            cultureCache.SetValue(null, null);
+
+            string toolStripText = null, title = null;
+            EventHandler closeMainWindow = (s, e) =>
+            {
+                var main = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MainWindow" && f.Visible);
+                if (main == null || toolStripText != null)
+                    return;
+                toolStripText = string.Join(" ", main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text));
+                title = main.Controls.Find("MonthlyGroupBox", true).Single().Text;
+                main.BeginInvoke(new Action(main.Close));
+            };
+            try
+            {
+                using (new System.Threading.Timer(_ => Application.Exit(), null, 120000, System.Threading.Timeout.Infinite))
+                {
+                    Application.Idle += closeMainWindow;
+                    try
+                    {
+                        new Bootstrapper().Run();
+                    }
+                    finally
+                    {
+                        Application.Idle -= closeMainWindow;
+                    }
+                }
+
+                Assert.Equal("en", Language.Code);
+                Assert.Equal("en", Language.Substitute);
+                Assert.Contains("Retrieve data", toolStripText);
+                Assert.Equal("Monthly report", title);
+                Assert.Equal("Creating report display data...", ProgressMessage.GetMessage("prepare_report_display"));
+                Assert.Equal("The IP address is invalid.", Midarel.RCS.Properties.Resources.SystemSettingViewModel_IpAddress_ErrorMessage);
+            }
+            finally
+            {
+                // The other tests run in Japanese.
+                File.Delete(parameterPath);
+                cultureCache.SetValue(null, null);
+                ProgramState.Prepare();
+                foreach (var step in new[] { "LoadDefaultSetting", "LoadAssemblyResource", "LoadMessageResource" })
+                    typeof(Bootstrapper).GetMethod(step, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            }
+        }
+
+        [Fact]
         public void SecondStartExitsWhileTheFirstRuns()
         {
             var testFolder = ApplicationUtility.GetApplicationPath();

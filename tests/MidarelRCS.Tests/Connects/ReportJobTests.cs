@@ -8,7 +8,10 @@ using Midarel.RCS;
 using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Models.Documents;
 using Midarel.RCS.Preferences;
+using Midarel.RCS.Controls;
 using Midarel.RCS.Progress;
+using Midarel.RCS.ViewModels;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace MidarelRCS.Tests.Connects
@@ -33,6 +36,8 @@ namespace MidarelRCS.Tests.Connects
                 DataDirectory = Path.Combine(local, "data"), ReportDirectory = Path.Combine(local, "report"),
             };
             system.Currncy.PrimaryCurrency = "JPY";
+            // Registered, as the windows look the system up by its guid.
+            DomainContext.Parameter.SystemSettings.Add(system);
             var daily = ConfigurationManager.AppSettings["DailyReportDirectory"];
             foreach (var folder in new[] { "DEF", "KIOKU", daily, "ANBUN" }) Directory.CreateDirectory(Path.Combine(system.DataDirectory, folder));
             Directory.CreateDirectory(Path.Combine(system.ReportDirectory, "OUTPUT"));
@@ -76,8 +81,47 @@ namespace MidarelRCS.Tests.Connects
             Assert.Contains("AC-1", File.ReadAllText(Directory.GetFiles(system.ReportDirectory, "20240105_*.csv").Single()));
         }
 
+        [Fact]
+        public void TheReportWindowsTotalsAreTheReportsOwnTotals()
+        {
+            new ControllerAdapter().CreateReport(system, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, new DummyProgress(), CancellationToken.None);
+            var report = new ReportChildViewModel(new SystemSettingViewModel(system), OutputConditionFactory.CreateMonthlyCondition(Path.Combine(system.DataDirectory, "KIOKU", "M_202401.RPT")));
+
+            using (var window = new ReportChildWindow(report))
+            {
+                window.Show();
+                // Three rows of 0.1 h add up to 0.2 h in the report: the total row shows the report's total, not a sum of the texts.
+                Assert.Equal(report.ListPage.Total.OperationTime, TotalRowText(window, "ListGrid", "OperationTime"));
+                Assert.Equal(report.Summary1Page.Total.OperationTime, TotalRowText(window, "Summary1Grid", "OperationTime"));
+                window.Close();
+            }
+        }
+
+        private static string TotalRowText(System.Windows.Forms.Form window, string gridName, string columnKey)
+        {
+            var view = window.Controls.Find(gridName, true).OfType<UltraGrid>().Single().Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            var column = view.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.Tag is UltraGridColumn key && key.Key == columnKey);
+            return Convert.ToString(view.Rows[view.RowCount - 1].Cells[column.Index].Value);
+        }
+
+        [Fact]
+        public void APeriodCalendarMovedToAnotherMonthOffersThatMonthsDays()
+        {
+            using (var window = new PeriodReportCreationWindow(new SystemSettingViewModel(system), new DateTime(2024, 2, 1)))
+            {
+                window.Show();
+                var calendar = window.Controls.Find("BeginDatePicker", true).OfType<ReportDatePicker>().Single().Calendar;
+
+                calendar.NavigatePreviousMonth();
+
+                Assert.Contains(new DateTime(2024, 1, 5), calendar.ValidDate);
+                window.Close();
+            }
+        }
+
         public void Dispose()
         {
+            DomainContext.Parameter.SystemSettings.Remove(system);
             Directory.Delete(local, true);
             if (Directory.Exists(system.TempDirectory)) Directory.Delete(system.TempDirectory, true);
         }
