@@ -87,10 +87,11 @@ namespace Midarel.RCS
                 this.ControlManager.Resource = Culture.ControlResource;
                 this.StatusStripManager.Resource = Culture.StatusBarResource;
                 // A status strip without a label (the list windows' have none) gets one for the status text.
-                var statusLabel = StatusStrips(this).SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
-                if (statusLabel == null && StatusStrips(this).Any())
+                var statusStrips = StatusStrips(this).ToList();
+                var statusLabel = statusStrips.SelectMany(s => s.Items.OfType<ToolStripStatusLabel>()).FirstOrDefault();
+                if (statusLabel == null && statusStrips.Count > 0)
                 {
-                    StatusStrips(this).First().Items.Add(statusLabel = new ToolStripStatusLabel());
+                    statusStrips[0].Items.Add(statusLabel = new ToolStripStatusLabel());
                 }
                 this.StatusStripManager.StatusStripItem = statusLabel;
                 this.ControlManager.Load();

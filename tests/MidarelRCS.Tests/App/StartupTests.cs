@@ -31,29 +31,12 @@ namespace MidarelRCS.Tests.App
             Form shown = null;
             object presenter = null;
             string toolStripText = null;
-            EventHandler closeMainWindow = (s, e) =>
+            RunUntilMainWindow(main =>
             {
-                var main = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MainWindow" && f.Visible);
-                if (main == null || shown != null)
-                    return;
                 shown = main;
                 presenter = main.GetType().GetField("presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-                toolStripText = string.Join(" ", main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text));
-                main.BeginInvoke(new Action(main.Close));
-            };
-            // A start that never reaches the main window must not hang the run.
-            using (new System.Threading.Timer(_ => Application.Exit(), null, 120000, System.Threading.Timeout.Infinite))
-            {
-                Application.Idle += closeMainWindow;
-                try
-                {
-                    new Bootstrapper().Run();
-                }
-                finally
-                {
-                    Application.Idle -= closeMainWindow;
-                }
-            }
+                toolStripText = ToolStripText(main);
+            });
 
             Assert.Equal("ja", Language.Code);
             Assert.NotNull(DomainContext.DefaultSetting);
@@ -78,29 +61,13 @@ namespace MidarelRCS.Tests.App
             cultureCache.SetValue(null, null);
 
             string toolStripText = null, title = null;
-            EventHandler closeMainWindow = (s, e) =>
-            {
-                var main = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MainWindow" && f.Visible);
-                if (main == null || toolStripText != null)
-                    return;
-                toolStripText = string.Join(" ", main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text));
-                title = main.Controls.Find("MonthlyGroupBox", true).Single().Text;
-                main.BeginInvoke(new Action(main.Close));
-            };
             try
             {
-                using (new System.Threading.Timer(_ => Application.Exit(), null, 120000, System.Threading.Timeout.Infinite))
+                RunUntilMainWindow(main =>
                 {
-                    Application.Idle += closeMainWindow;
-                    try
-                    {
-                        new Bootstrapper().Run();
-                    }
-                    finally
-                    {
-                        Application.Idle -= closeMainWindow;
-                    }
-                }
+                    toolStripText = ToolStripText(main);
+                    title = main.Controls.Find("MonthlyGroupBox", true).Single().Text;
+                });
 
                 Assert.Equal("en", Language.Code);
                 Assert.Equal("en", Language.Substitute);
@@ -118,6 +85,41 @@ namespace MidarelRCS.Tests.App
                 foreach (var step in new[] { "LoadDefaultSetting", "LoadAssemblyResource", "LoadMessageResource" })
                     typeof(Bootstrapper).GetMethod(step, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             }
+        }
+
+        /// <summary>
+        /// Starts the program as Startup does and hands its main window, once shown, to the observer
+        /// before closing it. A start that never reaches the main window must not hang the run.
+        /// </summary>
+        private static void RunUntilMainWindow(Action<Form> observe)
+        {
+            Form shown = null;
+            EventHandler closeMainWindow = (s, e) =>
+            {
+                var main = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MainWindow" && f.Visible);
+                if (main == null || shown != null)
+                    return;
+                shown = main;
+                observe(main);
+                main.BeginInvoke(new Action(main.Close));
+            };
+            using (new System.Threading.Timer(_ => Application.Exit(), null, 120000, System.Threading.Timeout.Infinite))
+            {
+                Application.Idle += closeMainWindow;
+                try
+                {
+                    new Bootstrapper().Run();
+                }
+                finally
+                {
+                    Application.Idle -= closeMainWindow;
+                }
+            }
+        }
+
+        private static string ToolStripText(Form window)
+        {
+            return string.Join(" ", window.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text));
         }
 
         [Fact]
