@@ -80,16 +80,22 @@ namespace Infragistics.Documents.Reports
         internal const string DefaultFamily = "Default";
 
         /// <summary>
-        /// The pieces of a text with the family to draw each with: the asked family when it is installed, otherwise for
-        /// each character the first fallback family (Japanese-capable first) that has its glyph, else the default.
+        /// The pieces of a text with the family to draw each with: the asked family where it (or, when it is not
+        /// installed, its fallback) has the glyphs, otherwise the first fallback family (Japanese-capable first) that has them.
         /// </summary>
         internal static IEnumerable<KeyValuePair<string, string>> Pieces(string familyName, string text)
         {
             Install();
             var resolver = GlobalFontSettings.FontResolver as InstalledFontResolver;
-            if (string.IsNullOrEmpty(text) || resolver == null || resolver._families.ContainsKey((familyName ?? string.Empty).Trim().ToLowerInvariant()))
+            if (string.IsNullOrEmpty(text))
             {
-                if (!string.IsNullOrEmpty(text)) yield return new KeyValuePair<string, string>(familyName, text);
+                yield break;
+            }
+            bool installed = false;
+            List<Face> asked = resolver == null ? null : resolver.FacesOf(familyName, out installed);
+            if (asked == null || asked.Count == 0 || installed)
+            {
+                yield return new KeyValuePair<string, string>(familyName, text);
                 yield break;
             }
             string current = null;
@@ -98,11 +104,11 @@ namespace Infragistics.Documents.Reports
             {
                 char c = text[i];
                 if (char.IsWhiteSpace(c) || char.IsControl(c) || char.IsSurrogate(c)) continue;
-                string family = PreferredFallbacks.FirstOrDefault(name =>
+                string family = resolver.CodePointsOf(asked[0]).Contains(c) ? familyName : PreferredFallbacks.FirstOrDefault(name =>
                 {
                     List<Face> faces;
                     return resolver._families.TryGetValue(name.ToLowerInvariant(), out faces) && resolver.CodePointsOf(faces[0]).Contains(c);
-                }) ?? DefaultFamily;
+                }) ?? familyName;
                 if (current != null && family != current)
                 {
                     yield return new KeyValuePair<string, string>(current, text.Substring(begin, i - begin));
@@ -110,7 +116,7 @@ namespace Infragistics.Documents.Reports
                 }
                 current = family;
             }
-            yield return new KeyValuePair<string, string>(current ?? DefaultFamily, text.Substring(begin));
+            yield return new KeyValuePair<string, string>(current ?? familyName, text.Substring(begin));
         }
 
         private HashSet<int> CodePointsOf(Face face)
@@ -184,15 +190,24 @@ namespace Infragistics.Documents.Reports
             }
         }
 
-        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        /// <summary>The faces of a family: its own when installed, otherwise the Mincho or the Gothic fallback.</summary>
+        private List<Face> FacesOf(string familyName, out bool installed)
         {
             List<Face> faces;
             string key = (familyName ?? string.Empty).Trim().ToLowerInvariant();
-            if (!_families.TryGetValue(key, out faces))
+            installed = _families.TryGetValue(key, out faces);
+            if (!installed)
             {
                 bool mincho = key.Contains("mincho") || key.Contains("明朝") || key.Contains("serif");
                 faces = mincho ? _minchoFallback : _fallback;
             }
+            return faces;
+        }
+
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        {
+            bool installed;
+            List<Face> faces = FacesOf(familyName, out installed);
             if (faces == null || faces.Count == 0)
             {
                 throw new InvalidOperationException("No TrueType font is installed (install e.g. the Debian package fonts-ipafont-gothic).");
