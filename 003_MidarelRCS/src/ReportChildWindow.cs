@@ -204,11 +204,21 @@ namespace Midarel.RCS
         }
 
         /// <summary>
+        /// The report that the merged tool-strip buttons act on: the active child of the report
+        /// window. Mono raises no activation when a child is activated with the mouse, so the merged
+        /// buttons may still hold the handlers of another child.
+        /// </summary>
+        private ReportChildWindow ActiveReport
+        {
+            get { return (this.MdiParent != null ? this.MdiParent.ActiveMdiChild as ReportChildWindow : null) ?? this; }
+        }
+
+        /// <summary>
         /// [印刷]ボタンがクリックされたときに発生する。
         /// </summary>
         private void PrintToolStripButton_Click(object sender, EventArgs e)
         {
-            this.presenter.Print();
+            this.ActiveReport.presenter.Print();
         }
 
         /// <summary>
@@ -216,7 +226,7 @@ namespace Midarel.RCS
         /// </summary>
         private void PrintPreviewToolStripButton_Click(object sender, EventArgs e)
         {
-            this.presenter.Preview();
+            this.ActiveReport.presenter.Preview();
         }
 
         /// <summary>

@@ -52,9 +52,9 @@ namespace Midarel.RCS
 					return;
 				}
 			}
-			// Mono's preview leaves its own print controller on the document: the pages go to the
-			// printer through a standard one.
-			if (this.Document.PrintController is System.Drawing.Printing.PreviewPrintController) {
+			// Mono's preview leaves a preview print controller on the document (wrapped in a status
+			// dialog one): the pages go to the printer through a standard one.
+			if (this.Document.PrintController != null && this.Document.PrintController.IsPreview) {
 				this.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
 			}
 			this.Document.Print();

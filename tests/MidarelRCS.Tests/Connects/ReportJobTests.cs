@@ -97,6 +97,35 @@ namespace MidarelRCS.Tests.Connects
             }
         }
 
+        [Fact]
+        public void TheMergedPrintButtonsActOnTheActiveReport()
+        {
+            new ControllerAdapter().CreateReport(system, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, new DummyProgress(), CancellationToken.None);
+            var reports = new ReportParentViewModel(system.Guid);
+            reports.Children.Add(new ReportChildViewModel(new SystemSettingViewModel(system), OutputConditionFactory.CreateMonthlyCondition(Path.Combine(system.DataDirectory, "KIOKU", "M_202401.RPT"))));
+            reports.Children.Add(new ReportChildViewModel(new SystemSettingViewModel(system), OutputConditionFactory.CreateDailyCondition(new DateTime(2024, 1, 5))));
+            System.Drawing.Icon previewIcon = null;
+
+            using (var window = new ReportMasterWindow(reports))
+            using (var driver = new Dialogs.DialogDriver().On<EnhancedPrintPreviewDialog>(f => { previewIcon = f.Icon; f.Close(); }))
+            {
+                window.Show();
+                var month = window.MdiChildren[0];
+                // A report's preview takes its window's icon.
+                month.Icon = System.Drawing.SystemIcons.Question;
+                // A click on the month's title bar activates it as Mono's MDI client does: the merged
+                // buttons stay the day's, the last report merged.
+                var client = window.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
+                typeof(System.Windows.Forms.MdiClient).GetMethod("ActivateChild", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(client, new object[] { month });
+                var strip = window.Controls.OfType<System.Windows.Forms.ToolStrip>().Single(t => t.Name == "MasterToolStrip");
+                strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "PrintPreviewToolStripButton").PerformClick();
+
+                Assert.True(driver.Done, driver.Leftover);
+                Assert.Same(month.Icon, previewIcon);
+                window.Close();
+            }
+        }
+
         private static string TotalRowText(System.Windows.Forms.Form window, string gridName, string columnKey)
         {
             var view = window.Controls.Find(gridName, true).OfType<UltraGrid>().Single().Controls.OfType<System.Windows.Forms.DataGridView>().Single();

@@ -10,8 +10,7 @@ namespace MidarelRCS.Tests.Dialogs
     public class EnhancedPrintPreviewDialogTests
     {
         /// <summary>
-        /// Printing itself needs a printer (none here); the preview's print button asks for one, and a
-        /// cancelled choice keeps the preview open and does not count as printed.
+        /// The preview's print button asks for a printer, and a cancelled choice keeps the preview open and does not count as printed.
         /// </summary>
         [Fact]
         public void PrintButtonAsksForAPrinterAndCancellingKeepsThePreviewUnprinted()
@@ -34,6 +33,35 @@ namespace MidarelRCS.Tests.Dialogs
             Assert.True(printerAsked);
             Assert.True(previewStillOpen);
             Assert.NotEqual(DialogResult.OK, result);
+        }
+
+        /// <summary>
+        /// A printer chosen in the preview gets the pages: the print does not go to the preview again
+        /// through the preview's print controller (Mono leaves one on the document).
+        /// </summary>
+        [Fact]
+        public void PrintButtonPrintsToThePrinterAfterThePreview()
+        {
+            var document = new PrintDocument();
+            bool printerChosen = false, printedToPreview = false, printed = false;
+            document.PrintPage += (s, e) =>
+            {
+                if (!printerChosen) return;
+                printed = true;
+                printedToPreview |= document.PrintController.IsPreview;
+            };
+            DialogResult result;
+            using (var preview = new EnhancedPrintPreviewDialog { Document = document })
+            using (var driver = new DialogDriver()
+                .On<EnhancedPrintPreviewDialog>(PressPrint)
+                .On("DialogForm", f => { printerChosen = true; ((Button)f.AcceptButton).PerformClick(); }))
+            {
+                result = preview.ShowDialog();
+                Assert.True(driver.Done, driver.Leftover);
+            }
+            Assert.True(printed);
+            Assert.False(printedToPreview);
+            Assert.Equal(DialogResult.OK, result);
         }
 
         /// <summary>Clicks the first button of Mono's preview tool bar, the print button.</summary>
