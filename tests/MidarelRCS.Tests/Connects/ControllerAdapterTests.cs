@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
+using Midarel;
 using Midarel.RCS;
 using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Models.Documents;
@@ -121,6 +122,27 @@ namespace MidarelRCS.Tests.Connects
 
                 Assert.Equal("february", File.ReadAllText(job.Data("KIOKU/M_202402.RPT")));
                 Assert.False(File.Exists(job.Data("NOTES.TXT")));
+            }
+        }
+
+        [Fact]
+        public void CopiesOfTheControllersFilesIntoAnOfflineSystemGiveADailyReportWithUnitRows()
+        {
+            using (var job = new ControllerJob())
+            {
+                job.System.SystemType = SystemTypes.Mlit;
+                job.System.Address = string.Empty;
+                var drive = Path.Combine(TestFolder.RepositoryRoot(), "stubs", "controller", "files");
+                DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
+                    .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+
+                // A second copy of the same drive meets the daily files that the first one renamed.
+                new ControllerAdapter().CopySource(job.System, drive, Progress, CancellationToken.None);
+                new ControllerAdapter().CopySource(job.System, drive, Progress, CancellationToken.None);
+                new ControllerAdapter().CreateReport(job.System, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, Progress, CancellationToken.None);
+
+                Assert.Empty(ServerState.GetState(job.System).ErrorTokens);
+                Assert.Contains("AC-3", File.ReadAllText(Path.Combine(job.System.ReportDirectory, "20240105.csv")));
             }
         }
 

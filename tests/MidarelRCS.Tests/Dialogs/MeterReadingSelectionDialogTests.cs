@@ -16,7 +16,7 @@ namespace MidarelRCS.Tests.Dialogs
         public void TickingAReadingSelectsTheRunToTheEndAndOkIsOnlyOfferedForAValidRun()
         {
             var dataDirectory = CoreTestEnvironment.NewFolder();
-            var daily = Directory.CreateDirectory(Path.Combine(dataDirectory, "DAILY")).FullName;
+            var daily = Directory.CreateDirectory(Path.Combine(dataDirectory, "KIOKU", "DAILY")).FullName;
             foreach (var no in new[] { "01", "02", "03", "04" })
                 File.WriteAllText(Path.Combine(daily, "20240105_" + no + ".RPT"), "");
             var viewModel = new MeterReadingViewModel(dataDirectory, new DateTime(2024, 1, 5), ReadingNoSelectionStyle.ContinuousBegin, 0, 0);

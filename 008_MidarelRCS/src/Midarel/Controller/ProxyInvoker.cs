@@ -8,6 +8,7 @@ using Midarel.RCS.Models.Calculater;
 using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Models.Def;
 using Midarel.RCS.Models.Documents;
+using Midarel.RCS.Models.Specifications;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Utilities;
 using VALRIVIA.Framework.Net.Ftp;
@@ -177,13 +178,23 @@ namespace Midarel.Controller
 
         #region 転写
 
-        /// <summary>Copies a data folder (a removable drive) into the data folder, where the file mapping puts its files.</summary>
+        /// <summary>
+        /// Copies a data folder (a removable drive) into the data folder, where the file mapping puts
+        /// its files, and gives the daily files the names that a download gives them (ChangeDailyName);
+        /// they replace the renamed files of an earlier copy, as the copy overwrites.
+        /// </summary>
         public void CopySource(object[] parameters)
         {
             var server = Get<SystemSetting>(parameters);
             var source = parameters.OfType<string>().Last();
             var manager = this.CreateManufactureManager(server, source);
             manager.Copy(this.WorkDirectory, true);
+            var rename = new RenameSpecification();
+            foreach (var copied in Directory.GetFiles(this.WorkDirectory, "*", SearchOption.AllDirectories).Where(file => rename.IsSatisfied(file, server.DataDirectory)))
+            {
+                System.IO.File.Delete(Path.Combine(Path.GetDirectoryName(copied), rename.GetNewName(copied)));
+            }
+            new DailyNameChanger(server).Change(this.WorkDirectory);
         }
 
         #endregion
