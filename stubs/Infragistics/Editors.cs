@@ -176,7 +176,10 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraDateTimeEditor : MaskedTextBox, ISupportInitialize
     {
         private string maskInput = "yyyy/mm/dd";
+        private string formatString;
         private DateTime? committed;
+        private bool editing;
+        private bool formatted;
         public UltraDateTimeEditor()
         {
             Editor = new DateEditor(this);
@@ -184,8 +187,8 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public EmbeddableEditorBase Editor { get; }
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
-        public string FormatString { get; set; }
-        public string MaskInput { get { return maskInput; } set { maskInput = string.IsNullOrEmpty(value) ? "yyyy/mm/dd" : value; ApplyMask(); } }
+        public string FormatString { get { return formatString; } set { formatString = value; ShowValue(); } }
+        public string MaskInput { get { return maskInput; } set { maskInput = string.IsNullOrEmpty(value) ? "yyyy/mm/dd" : value; ShowValue(); } }
         public DateTime MinDate { get; set; } = new DateTime(1753, 1, 1);
         public DateTime MaxDate { get; set; } = new DateTime(9998, 12, 31);
         public new Appearance Appearance { get; set; }
@@ -206,16 +209,41 @@ namespace Infragistics.Win.UltraWinEditors
                 else mask.Append('\\').Append(ch);
             }
             var keep = committed;
+            formatted = false;
             Mask = mask.ToString();
             PromptChar = '_';
             if (keep.HasValue) Text = keep.Value.ToString(DateFormat, CultureInfo.InvariantCulture);
         }
 
-        internal bool IsEmptyText => !MaskFull && TextWithoutLiterals().Trim().Length == 0;
+        /// <summary>Shows the value in FormatString while the editor is not being edited, else in the input mask.</summary>
+        private void ShowValue()
+        {
+            if (editing || !committed.HasValue || string.IsNullOrEmpty(formatString)) { ApplyMask(); return; }
+            formatted = true;
+            Mask = string.Empty;
+            Text = committed.Value.ToString(formatString, CultureInfo.CurrentCulture);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            editing = true;
+            ApplyMask();
+            base.OnEnter(e);
+        }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            editing = false;
+            ShowValue();
+        }
+
+        internal bool IsEmptyText => !formatted && !MaskFull && TextWithoutLiterals().Trim().Length == 0;
         private string TextWithoutLiterals() { var old = TextMaskFormat; TextMaskFormat = MaskFormat.ExcludePromptAndLiterals; var t = Text; TextMaskFormat = old; return t; }
 
         internal DateTime? ParseText()
         {
+            if (formatted) return committed;
             var old = TextMaskFormat;
             TextMaskFormat = MaskFormat.IncludeLiterals;
             var t = Text;
@@ -229,7 +257,7 @@ namespace Infragistics.Win.UltraWinEditors
         public DateTime DateTime
         {
             get { return committed ?? ParseText() ?? DateTime.Today; }
-            set { committed = value; Text = value.ToString(DateFormat, CultureInfo.InvariantCulture); }
+            set { committed = value; ShowValue(); }
         }
 
         public object Value
@@ -237,7 +265,7 @@ namespace Infragistics.Win.UltraWinEditors
             get { return (object)committed ?? DBNull.Value; }
             set
             {
-                if (value == null || value == DBNull.Value) { committed = null; Text = string.Empty; }
+                if (value == null || value == DBNull.Value) { committed = null; ApplyMask(); Text = string.Empty; }
                 else DateTime = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
             }
         }
@@ -247,7 +275,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (IsDateValid) committed = ParseText();
             else if (IsEmptyText && Nullable) committed = null;
-            else if (committed.HasValue) Text = committed.Value.ToString(DateFormat, CultureInfo.InvariantCulture);
+            else if (committed.HasValue) ShowValue();
         }
 
         protected override void OnValidating(CancelEventArgs e)

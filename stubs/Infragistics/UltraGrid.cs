@@ -1055,6 +1055,8 @@ namespace Infragistics.Win.UltraWinGrid
             var rect = e.CellBounds;
             rect.Inflate(-1, -1);
             editor.PaintValue(e.Graphics, rect, value, e.CellStyle.BackColor, cell, this);
+            // The cell's check, as in the cells that the view paints: its error icon, the error text as its tool-tip.
+            if (!string.IsNullOrEmpty(view[e.ColumnIndex, e.RowIndex].ErrorText)) e.Paint(e.CellBounds, DataGridViewPaintParts.ErrorIcon);
             e.Handled = true;
         }
         #endregion

@@ -80,8 +80,11 @@ namespace Infragistics.Documents.Reports
         internal const string DefaultFamily = "Default";
 
         /// <summary>
-        /// The pieces of a text with the family to draw each with: the asked family where it (or, when it is not
-        /// installed, its fallback) has the glyphs, otherwise the first fallback family (Japanese-capable first) that has them.
+        /// The pieces of a text with the family to draw each with. A text is drawn in one font where one has all of its
+        /// characters: the asked family (or, when it is not installed, its fallback), otherwise the first fallback family
+        /// (Japanese-capable first) that has them; Greek and Cyrillic are not taken from a CJK font. Only a text that no
+        /// single font covers is drawn piece by piece, each character in the asked family where it has the glyph,
+        /// otherwise in the first fallback that has it.
         /// </summary>
         internal static IEnumerable<KeyValuePair<string, string>> Pieces(string familyName, string text)
         {
@@ -93,9 +96,27 @@ namespace Infragistics.Documents.Reports
             }
             bool installed = false;
             List<Face> asked = resolver == null ? null : resolver.FacesOf(familyName, out installed);
-            if (asked == null || asked.Count == 0 || installed)
+            if (asked == null || asked.Count == 0)
             {
                 yield return new KeyValuePair<string, string>(familyName, text);
+                yield break;
+            }
+            // A CJK font (one with 一) draws Greek and Cyrillic letters full-width: it is not taken for them.
+            Func<List<Face>, char, bool> has = (faces, c) =>
+            {
+                HashSet<int> points = resolver.CodePointsOf(faces.FirstOrDefault(f => !f.Bold && !f.Italic) ?? faces[0]);
+                return points.Contains(c) && !(c >= 0x370 && c < 0x530 && points.Contains(0x4E00));
+            };
+            Func<IEnumerable<char>, string> firstFallbackWith = chars => PreferredFallbacks.FirstOrDefault(name =>
+            {
+                List<Face> faces;
+                return resolver._families.TryGetValue(name.ToLowerInvariant(), out faces) && chars.All(c => has(faces, c));
+            });
+            Func<char, bool> drawn = c => !char.IsWhiteSpace(c) && !char.IsControl(c) && !char.IsSurrogate(c);
+            string whole = text.Where(drawn).All(c => has(asked, c)) ? familyName : firstFallbackWith(text.Where(drawn));
+            if (whole != null)
+            {
+                yield return new KeyValuePair<string, string>(whole, text);
                 yield break;
             }
             string current = null;
@@ -103,12 +124,8 @@ namespace Infragistics.Documents.Reports
             for (int i = 0; i < text.Length; i++)
             {
                 char c = text[i];
-                if (char.IsWhiteSpace(c) || char.IsControl(c) || char.IsSurrogate(c)) continue;
-                string family = resolver.CodePointsOf(asked[0]).Contains(c) ? familyName : PreferredFallbacks.FirstOrDefault(name =>
-                {
-                    List<Face> faces;
-                    return resolver._families.TryGetValue(name.ToLowerInvariant(), out faces) && resolver.CodePointsOf(faces[0]).Contains(c);
-                }) ?? familyName;
+                if (!drawn(c)) continue;
+                string family = has(asked, c) ? familyName : firstFallbackWith(new[] { c }) ?? familyName;
                 if (current != null && family != current)
                 {
                     yield return new KeyValuePair<string, string>(current, text.Substring(begin, i - begin));
@@ -279,7 +296,10 @@ namespace Infragistics.Documents.Reports
             }
         }
 
-        /// <summary>Reads the family names (name IDs 1 and 16) and the bold/italic bits (head.macStyle).</summary>
+        /// <summary>
+        /// Reads the family names (name ID 1, which groups only a family's regular, bold and italic faces: a light or
+        /// condensed face has a family name of its own) and the bold/italic bits (head.macStyle).
+        /// </summary>
         private static bool ReadFontInfo(string file, out ICollection<string> names, out bool bold, out bool italic)
         {
             names = new HashSet<string>();
@@ -323,7 +343,7 @@ namespace Infragistics.Documents.Reports
                     int rec = 6 + i * 12;
                     int platform = U16(name, rec), nameId = U16(name, rec + 6);
                     int length = U16(name, rec + 8), offset = U16(name, rec + 10);
-                    if (nameId != 1 && nameId != 16)
+                    if (nameId != 1)
                     {
                         continue;
                     }

@@ -3,11 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using Infragistics.Documents.Reports.Graphics;
 using Infragistics.Documents.Reports.Report.Grid;
 using Infragistics.Documents.Reports.Report.Section;
 using Infragistics.Documents.Reports.Report.Text;
 using MigraDoc.Rendering;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
 using MD = MigraDoc.DocumentObjectModel;
 using MDT = MigraDoc.DocumentObjectModel.Tables;
 
@@ -35,6 +38,23 @@ namespace Infragistics.Documents.Reports.Report
             }
             var renderer = new PdfDocumentRenderer { Document = document };
             renderer.RenderDocument();
+            // PDFsharp's font subset keeps only the direct parts of a composite glyph: a letter built on a composite
+            // (Greek Ό on Ο, itself built on O) would lose its base, so the base letters of each text join its font's subset.
+            var contents = report.Sections.SelectMany(s => s.Grids).SelectMany(g => g.Rows).SelectMany(r => r.Cells)
+                .SelectMany(c => c.Elements.OfType<TextImpl>()).SelectMany(t => t.Contents);
+            foreach (KeyValuePair<string, Style> content in contents)
+            {
+                Font font = content.Value != null ? content.Value.Font : null;
+                foreach (KeyValuePair<string, string> piece in InstalledFontResolver.Pieces(font != null ? font.Name : null, content.Key))
+                {
+                    string bases = piece.Value.Normalize(NormalizationForm.FormD);
+                    if (bases != piece.Value)
+                    {
+                        renderer.PdfDocument.AddCharacters(new XFont(piece.Key ?? InstalledFontResolver.DefaultFamily, DefaultFontSize,
+                            font != null && font.Bold ? XFontStyleEx.Bold : XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.Unicode)), bases);
+                    }
+                }
+            }
             renderer.PdfDocument.Save(path);
         }
 
