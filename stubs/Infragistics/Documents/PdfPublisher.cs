@@ -234,7 +234,7 @@ namespace Infragistics.Documents.Reports.Report
                     {
                         run.AddLineBreak();
                     }
-                    // A family that is not installed falls back, piece by piece, to fonts whose glyphs cover the text.
+                    // The text goes to one installed font that has all of its characters, or piece by piece (Pieces).
                     foreach (KeyValuePair<string, string> piece in InstalledFontResolver.Pieces(family, lines[i]))
                     {
                         run.AddFormattedText(piece.Value).Font.Name = piece.Key;
