@@ -179,7 +179,6 @@ namespace Infragistics.Win.UltraWinEditors
         private string formatString;
         private DateTime? committed;
         private bool editing;
-        private bool formatted;
         public UltraDateTimeEditor()
         {
             Editor = new DateEditor(this);
@@ -209,7 +208,6 @@ namespace Infragistics.Win.UltraWinEditors
                 else mask.Append('\\').Append(ch);
             }
             var keep = committed;
-            formatted = false;
             Mask = mask.ToString();
             PromptChar = '_';
             if (keep.HasValue) Text = keep.Value.ToString(DateFormat, CultureInfo.InvariantCulture);
@@ -219,7 +217,6 @@ namespace Infragistics.Win.UltraWinEditors
         private void ShowValue()
         {
             if (editing || !committed.HasValue || string.IsNullOrEmpty(formatString)) { ApplyMask(); return; }
-            formatted = true;
             Mask = string.Empty;
             Text = committed.Value.ToString(formatString, CultureInfo.CurrentCulture);
         }
@@ -238,12 +235,15 @@ namespace Infragistics.Win.UltraWinEditors
             ShowValue();
         }
 
-        internal bool IsEmptyText => !formatted && !MaskFull && TextWithoutLiterals().Trim().Length == 0;
+        /// <summary>Whether the value is shown in FormatString (without the input mask).</summary>
+        private bool Formatted => string.IsNullOrEmpty(Mask);
+
+        internal bool IsEmptyText => !Formatted && !MaskFull && TextWithoutLiterals().Trim().Length == 0;
         private string TextWithoutLiterals() { var old = TextMaskFormat; TextMaskFormat = MaskFormat.ExcludePromptAndLiterals; var t = Text; TextMaskFormat = old; return t; }
 
         internal DateTime? ParseText()
         {
-            if (formatted) return committed;
+            if (Formatted) return committed;
             var old = TextMaskFormat;
             TextMaskFormat = MaskFormat.IncludeLiterals;
             var t = Text;
