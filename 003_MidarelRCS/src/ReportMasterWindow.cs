@@ -145,7 +145,7 @@ namespace Midarel.RCS
             }
         }
 
-        void UpdateToolStrip()
+        void UpdateToolStrip(Form closed = null)
         {
             if (this.MainToolStrip == null)
             {
@@ -155,11 +155,14 @@ namespace Midarel.RCS
             // Tool strips are not merged automatically. Every earlier merge is reverted first so
             // that only the active child's buttons remain; without this, buttons would pile up
             // with each activation.
-            this.MdiChildren.OfType<BaseWindow>()
+            this.MdiChildren.Concat(new[] { closed }).OfType<BaseWindow>()
                 .Where(w => w.MainToolStrip != null)
                 .Iterate(w => ToolStripManager.RevertMerge(this.MainToolStrip, w.MainToolStrip));
 
-            BaseWindow currentWindow = this.ActiveMdiChild as BaseWindow;
+            // After a close, Mono leaves no active child: the buttons are then those of the last
+            // child still open.
+            BaseWindow currentWindow = new[] { this.ActiveMdiChild }.Concat(Enumerable.Reverse(this.MdiChildren))
+                .OfType<BaseWindow>().FirstOrDefault(w => w != closed);
             if ((currentWindow == null) || (currentWindow.MainToolStrip == null))
             {
                 return;
@@ -214,6 +217,9 @@ namespace Midarel.RCS
                                          // Unsubscribing stops a closed window from being kept
                                          // reachable and closed again through the view model.
                                          this.viewModel.ReportCollectionChanged -= childViewModelChanged;
+                                         // Mono raises no child activation when a child closes, so
+                                         // its buttons are taken back here.
+                                         this.UpdateToolStrip(window);
                                          // When the close came from a removal, the report is
                                          // already gone, so the check avoids a second Remove.
                                          if (this.viewModel.Children.Contains(reportChild))

@@ -72,6 +72,16 @@ namespace Midarel.RCS
                                                 {
                                                     ShowException(e.Exception);
                                                     Application.Exit();
+                                                    // Under Mono, Exit ends only the innermost message loop; an
+                                                    // outer one (a dialog's) is left without windows and ends the
+                                                    // program when it is idle.
+                                                    Application.Idle += (_, __) =>
+                                                                            {
+                                                                                if (Application.OpenForms.Count == 0)
+                                                                                {
+                                                                                    Environment.Exit(0);
+                                                                                }
+                                                                            };
                                                 };
 
             Thread.GetDomain().UnhandledException += (s, e) =>

@@ -75,7 +75,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
             view.EditingControlShowing += OnEditingControlShowing;
             view.DataError += (s, e) => { e.ThrowException = false; };
-            view.Scroll += (s, e) => EndHostedEdit();
+            // Mono's DataGridView leaves its editing control where it was when it scrolls: a scroll ends the edit.
+            view.Scroll += (s, e) => CommitEdit();
             Controls.Add(view);
             BindingFollower.Attach(this);
         }
@@ -222,19 +223,23 @@ namespace Infragistics.Win.UltraWinGrid
 
         private object MemberValue(object owner) => owner == null ? null : TypeDescriptor.GetProperties(owner)[dataMember]?.GetValue(owner);
 
-        // Rebinds only when the member's owner or the member's list object really changed.
+        // Rebinds only when the member's owner or the member's list really changed: a member read anew
+        // on each change (a new array or list of the same items) keeps its rows and the cell being edited.
         private void RebindIfChanged()
         {
             var owner = MemberOwner();
-            if (ReferenceEquals(owner, hookedOwner) && ReferenceEquals(MemberValue(owner), boundSource)) return;
+            var value = MemberValue(owner);
+            if (ReferenceEquals(owner, hookedOwner) && (ReferenceEquals(value, boundSource) || SameItems(value, boundSource))) return;
             Bind();
         }
 
+        private static bool SameItems(object value, object bound) =>
+            value is IList a && !(value is IBindingList) && bound is IList b && a.Count == b.Count
+            && a.Cast<object>().Zip(b.Cast<object>(), ReferenceEquals).All(same => same);
+
         private void OnOwnerChanged(object sender, EventArgs e) => RunOnUi(RebindIfChanged);
-        private void OnOwnerPropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (string.IsNullOrEmpty(e.PropertyName) || string.Equals(e.PropertyName, dataMember, StringComparison.Ordinal)) RunOnUi(RebindIfChanged);
-        }
+        // As a related binding does, the member is read again whenever a property of its owner changes.
+        private void OnOwnerPropertyChanged(object sender, PropertyChangedEventArgs e) => RunOnUi(RebindIfChanged);
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {

@@ -126,6 +126,19 @@ namespace MidarelRCS.Tests.Connects
         }
 
         [Fact]
+        public void CopyingFromADriveThatHasGoneFailsWithTheCopySourceMessage()
+        {
+            using (var job = new ControllerJob())
+            {
+                var gone = Path.Combine(job.Local, "drive");
+
+                var error = Assert.Throws<CommandInvokeException>(() => new ControllerAdapter().CopySource(job.System, gone, Progress, CancellationToken.None));
+
+                Assert.Equal("copy_source_error", error.Action.ExceptionMessage);
+            }
+        }
+
+        [Fact]
         public void CopiesOfTheControllersFilesIntoAnOfflineSystemGiveADailyReportWithUnitRows()
         {
             using (var job = new ControllerJob())

@@ -100,6 +100,28 @@ namespace MidarelRCS.Tests.Connects
         [Fact]
         public void TheMergedPrintButtonsActOnTheActiveReport()
         {
+            // A click on the month's title bar activates it as Mono's MDI client does: the merged
+            // buttons stay the day's, the last report merged.
+            PreviewFromTheMergedButton((window, month) =>
+            {
+                var client = window.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
+                typeof(System.Windows.Forms.MdiClient).GetMethod("ActivateChild", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(client, new object[] { month });
+            });
+        }
+
+        [Fact]
+        public void ClosingAReportLeavesTheMergedButtonsToAReportStillOpen()
+        {
+            // Mono raises no child activation when the day's window closes.
+            PreviewFromTheMergedButton((window, month) => window.MdiChildren.Single(child => child != month).Close());
+        }
+
+        /// <summary>
+        /// Opens the month and then a day, does <paramref name="act"/> and presses the master's merged
+        /// preview button: the preview must be the month's.
+        /// </summary>
+        private void PreviewFromTheMergedButton(Action<ReportMasterWindow, System.Windows.Forms.Form> act)
+        {
             new ControllerAdapter().CreateReport(system, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, new DummyProgress(), CancellationToken.None);
             var reports = new ReportParentViewModel(system.Guid);
             reports.Children.Add(new ReportChildViewModel(new SystemSettingViewModel(system), OutputConditionFactory.CreateMonthlyCondition(Path.Combine(system.DataDirectory, "KIOKU", "M_202401.RPT"))));
@@ -113,10 +135,7 @@ namespace MidarelRCS.Tests.Connects
                 var month = window.MdiChildren[0];
                 // A report's preview takes its window's icon.
                 month.Icon = System.Drawing.SystemIcons.Question;
-                // A click on the month's title bar activates it as Mono's MDI client does: the merged
-                // buttons stay the day's, the last report merged.
-                var client = window.Controls.OfType<System.Windows.Forms.MdiClient>().Single();
-                typeof(System.Windows.Forms.MdiClient).GetMethod("ActivateChild", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(client, new object[] { month });
+                act(window, month);
                 var strip = window.Controls.OfType<System.Windows.Forms.ToolStrip>().Single(t => t.Name == "MasterToolStrip");
                 strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "PrintPreviewToolStripButton").PerformClick();
 

@@ -181,12 +181,17 @@ namespace Midarel.Controller
         /// <summary>
         /// Copies a data folder (a removable drive) into the data folder, where the file mapping puts
         /// its files, and gives the daily files the names that a download gives them (ChangeDailyName);
-        /// they replace the renamed files of an earlier copy, as the copy overwrites.
+        /// they replace the renamed files of an earlier copy, as the copy overwrites. A source that
+        /// is not a copyable folder (a drive that has gone) fails the step.
         /// </summary>
         public void CopySource(object[] parameters)
         {
             var server = Get<SystemSetting>(parameters);
             var source = parameters.OfType<string>().Last();
+            if (!CopyableDirectorySpecification.IsSatisfied(source))
+            {
+                throw new DirectoryNotFoundException(source);
+            }
             var manager = this.CreateManufactureManager(server, source);
             manager.Copy(this.WorkDirectory, true);
             var rename = new RenameSpecification();
