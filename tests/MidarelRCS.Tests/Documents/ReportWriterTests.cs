@@ -105,7 +105,7 @@ namespace MidarelRCS.Tests.Documents
             {
                 Assert.Equal(new[] { "一覧表", "集計表1", "集計表2" }, book.Worksheets.Select(sheet => sheet.Name));
                 var list = book.Worksheet("一覧表");
-                Assert.Equal("Main Building", list.Cell("B2").GetString());
+                Assert.Equal("Main Building", list.Cell("C2").GetString());
                 Assert.Equal("電力量[kWh]", list.Cell("H9").GetString());
                 Assert.Equal(1, list.Cell("A10").GetValue<int>());
                 Assert.Equal("1F", list.Cell("C10").GetString());
