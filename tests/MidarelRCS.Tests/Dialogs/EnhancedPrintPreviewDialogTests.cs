@@ -53,7 +53,8 @@ namespace MidarelRCS.Tests.Dialogs
             DialogResult result;
             using (var preview = new EnhancedPrintPreviewDialog { Document = document })
             using (var driver = new DialogDriver()
-                .On<EnhancedPrintPreviewDialog>(PressPrint)
+                // The print button is pressed on a preview that shows its pages, as a user sees it.
+                .On<EnhancedPrintPreviewDialog>(f => { f.PrintPreviewControl.Refresh(); PressPrint(f); })
                 .On("DialogForm", f => { printerChosen = true; ((Button)f.AcceptButton).PerformClick(); }))
             {
                 result = preview.ShowDialog();
