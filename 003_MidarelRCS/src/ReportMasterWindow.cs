@@ -201,6 +201,7 @@ namespace Midarel.RCS
                 };
 
             NotifyCollectionChangedEventHandler childViewModelChanged = null;
+            FormClosedEventHandler windowClosed = null;
             childViewModelChanged =
                 (s, e) =>
                     {
@@ -208,11 +209,18 @@ namespace Midarel.RCS
                         // collection changes leave it open.
                         if ((e.Action == NotifyCollectionChangedAction.Remove) && e.OldItems.Contains(reportChild))
                         {
-                            window.Close();                            
+                            window.Close();
+                            // Under Mono a window ignores Close while a modal dialog (the display's
+                            // progress dialog) is open: it is then disposed and let go as a close does.
+                            if (!window.IsDisposed)
+                            {
+                                window.Dispose();
+                                windowClosed(window, new FormClosedEventArgs(CloseReason.None));
+                            }
                         }
                     };
 
-            window.FormClosed += (_, __) =>
+            windowClosed = (_, __) =>
                                      {
                                          // Unsubscribing stops a closed window from being kept
                                          // reachable and closed again through the view model.
@@ -228,6 +236,7 @@ namespace Midarel.RCS
                                          }
                                      };
 
+            window.FormClosed += windowClosed;
             this.viewModel.ReportCollectionChanged += childViewModelChanged;
             window.Show();
         }

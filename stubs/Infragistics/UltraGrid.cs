@@ -224,12 +224,14 @@ namespace Infragistics.Win.UltraWinGrid
         private object MemberValue(object owner) => owner == null ? null : TypeDescriptor.GetProperties(owner)[dataMember]?.GetValue(owner);
 
         // Rebinds only when the member's owner or the member's list really changed: a member read anew
-        // on each change (a new array or list of the same items) keeps its rows and the cell being edited.
+        // on each change (a new array or list of the same items) keeps its rows and the cell being edited,
+        // and is drawn again, as its items may have changed in place.
         private void RebindIfChanged()
         {
             var owner = MemberOwner();
             var value = MemberValue(owner);
-            if (ReferenceEquals(owner, hookedOwner) && (ReferenceEquals(value, boundSource) || SameItems(value, boundSource))) return;
+            if (ReferenceEquals(owner, hookedOwner) && ReferenceEquals(value, boundSource)) return;
+            if (ReferenceEquals(owner, hookedOwner) && SameItems(value, boundSource)) { InvalidateView(); return; }
             Bind();
         }
 

@@ -116,6 +116,32 @@ namespace MidarelRCS.Tests.Connects
             PreviewFromTheMergedButton((window, month) => window.MdiChildren.Single(child => child != month).Close());
         }
 
+        [Fact]
+        public void AReportShownAgainUnderAModalDialogStandsInOneWindow()
+        {
+            new ControllerAdapter().CreateReport(system, new OperatingCondition(Enumerable.Empty<IOutputCondition>(), false) { IsCreationAll = true }, new DummyProgress(), CancellationToken.None);
+            Func<ReportChildViewModel> day = () => new ReportChildViewModel(new SystemSettingViewModel(system), OutputConditionFactory.CreateDailyCondition(new DateTime(2024, 1, 5)));
+            var reports = new ReportParentViewModel(system.Guid);
+            reports.Children.Add(day());
+
+            using (var window = new ReportMasterWindow(reports))
+            using (var dialog = new System.Windows.Forms.Form())
+            {
+                window.Show();
+                var old = window.MdiChildren.Single();
+                var strip = window.Controls.OfType<System.Windows.Forms.ToolStrip>().Single(t => t.Name == "MasterToolStrip");
+                Func<System.Windows.Forms.ToolStripItem> preview = () => strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "PrintPreviewToolStripButton");
+                var oldPreview = preview();
+                // A display runs under its modal progress dialog: the report of the same title goes, and the new one comes.
+                dialog.Shown += (s, e) => { reports.Children.Remove(reports.Children[0]); reports.Children.Add(day()); dialog.Close(); };
+                dialog.ShowDialog(window);
+
+                Assert.NotSame(old, window.MdiChildren.Single());
+                Assert.NotSame(oldPreview, preview());
+                window.Close();
+            }
+        }
+
         /// <summary>
         /// Opens the month and then a day, does <paramref name="act"/> and presses the master's merged
         /// preview button: the preview must be the month's.
