@@ -180,6 +180,9 @@ namespace Midarel.RCS
             // Runs after binding so the VerticalGrid band and its columns exist. Indexing a
             // missing column key would throw.
             this.InitializeGridLayout();
+
+            // The list opens on the view model's active item, which 編集 and 削除 act on.
+            this.ViewModel_PropertyChanged(this.viewModel, new PropertyChangedEventArgs("ActiveItem"));
         }
         
         /// <summary>

@@ -211,9 +211,11 @@ namespace Midarel.RCS
                         {
                             window.Close();
                             // Under Mono a window ignores Close while a modal dialog (the display's
-                            // progress dialog) is open: it is then disposed and let go as a close does.
+                            // progress dialog) is open: it is then disposed and let go as a close does,
+                            // its menu first taken back out of this one, so that the next report's merges.
                             if (!window.IsDisposed)
                             {
+                                ToolStripManager.RevertMerge(this.MainMenuStrip, window.MainMenuStrip);
                                 window.Dispose();
                                 windowClosed(window, new FormClosedEventArgs(CloseReason.None));
                             }

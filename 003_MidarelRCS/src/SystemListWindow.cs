@@ -240,6 +240,9 @@ namespace Midarel.RCS
             InitializeBinding();
 
             InitializeGridLayout();
+
+            // The list opens on the view model's active item, which 編集 and 削除 act on.
+            ViewModel_PropertyChanged(viewModel, new PropertyChangedEventArgs("ActiveItem"));
         }
 
         /// <summary>

@@ -132,12 +132,18 @@ namespace MidarelRCS.Tests.Connects
                 var strip = window.Controls.OfType<System.Windows.Forms.ToolStrip>().Single(t => t.Name == "MasterToolStrip");
                 Func<System.Windows.Forms.ToolStripItem> preview = () => strip.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "PrintPreviewToolStripButton");
                 var oldPreview = preview();
+                // The ファイル menu holds the active report's print items, and none once no report is open.
+                Func<System.Windows.Forms.ToolStripItem> menuPreview = () => ((System.Windows.Forms.ToolStripMenuItem)window.MainMenuStrip.Items[0]).DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().SingleOrDefault(i => i.Name == "FilePrintPreviewToolStripMenuItem");
+                var oldMenuPreview = menuPreview();
                 // A display runs under its modal progress dialog: the report of the same title goes, and the new one comes.
                 dialog.Shown += (s, e) => { reports.Children.Remove(reports.Children[0]); reports.Children.Add(day()); dialog.Close(); };
                 dialog.ShowDialog(window);
 
                 Assert.NotSame(old, window.MdiChildren.Single());
                 Assert.NotSame(oldPreview, preview());
+                Assert.NotSame(oldMenuPreview, menuPreview());
+                window.MdiChildren.Single().Close();
+                Assert.Null(menuPreview());
                 window.Close();
             }
         }
