@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Midarel.RCS;
 using Midarel.RCS.Preferences;
 
@@ -16,6 +18,15 @@ namespace MidarelRCS.Tests
             Language.Substitute = "ja";
             if (DomainContext.Parameter == null) DomainContext.Parameter = new Parameter();
             if (DomainContext.RestrictionSetting == null) DomainContext.RestrictionSetting = new RestrictionSetting();
+        }
+
+        /// <summary>
+        /// The default setting that the start reads for the language of <see cref="Prepare"/>.
+        /// </summary>
+        public static void ReadDefaultSetting()
+        {
+            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
+                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
         }
     }
 }

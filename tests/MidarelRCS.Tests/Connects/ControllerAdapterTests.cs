@@ -146,8 +146,7 @@ namespace MidarelRCS.Tests.Connects
                 job.System.SystemType = SystemTypes.Mlit;
                 job.System.Address = string.Empty;
                 var drive = Path.Combine(TestFolder.RepositoryRoot(), "stubs", "controller", "files");
-                DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
-                    .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+                ProgramState.ReadDefaultSetting();
 
                 // A second copy of the same drive meets the daily files that the first one renamed.
                 new ControllerAdapter().CopySource(job.System, drive, Progress, CancellationToken.None);
@@ -308,8 +307,7 @@ namespace MidarelRCS.Tests.Connects
             {
                 File.WriteAllText(Path.Combine(daily, "20240105." + report.Item1), report.Item2.Replace("2024/01/01", "2024/01/05").Replace("2024/01/31", "2024/01/05"));
             }
-            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
-                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+            ProgramState.ReadDefaultSetting();
         }
     }
 }

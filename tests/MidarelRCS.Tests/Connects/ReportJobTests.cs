@@ -28,8 +28,7 @@ namespace MidarelRCS.Tests.Connects
         public ReportJobTests()
         {
             ProgramState.Prepare();
-            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
-                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+            ProgramState.ReadDefaultSetting();
             system = new SystemSetting
             {
                 Name = "Tower-" + Guid.NewGuid().ToString("N"), SystemType = SystemTypes.Normal, ServerType = ServerTypes.Standard,

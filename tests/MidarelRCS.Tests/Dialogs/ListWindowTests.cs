@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,8 +19,7 @@ namespace MidarelRCS.Tests.Dialogs
         public void TheListsOpenOnTheMainWindowsSystem()
         {
             ProgramState.Prepare();
-            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
-                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+            ProgramState.ReadDefaultSetting();
             var tower = new SystemSetting { Name = "Tower" };
             var csv = new SystemSetting { Name = "CsvB" };
             DomainContext.Parameter.SystemSettings.Add(tower);

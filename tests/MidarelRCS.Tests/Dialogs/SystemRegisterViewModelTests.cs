@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Midarel.RCS;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.ViewModels;
@@ -18,8 +17,7 @@ namespace MidarelRCS.Tests.Dialogs
         public void ASystemWithoutAnAddressRegistersOfflineAndAMalformedAddressIsRefused()
         {
             ProgramState.Prepare();
-            DomainContext.DefaultSetting = new Midarel.RCS.Utilities.GenericDataContractSerializer<DefaultSetting>()
-                .ReadObject(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "ja", "Default.xml"));
+            ProgramState.ReadDefaultSetting();
             var setting = new SystemSettingViewModel { SystemName = "Offline-" + Guid.NewGuid().ToString("N"), IpAddress = "" };
             var register = new SystemRegisterViewModel(setting);
 
