@@ -240,7 +240,7 @@ namespace VALRIVIA.Framework.Net
         /// <param name="resetPosition">是否重置。</param>
         public void WriteTo(Stream destination, bool resetPosition)
         {
-            long pos = Position;
+            long pos = CanSeek ? Position : 0;
             if (resetPosition)
             {
                 // Repositioning happens only when both streams can seek. The base CanSeek is
