@@ -619,7 +619,7 @@ namespace VALRIVIA.Framework.Net.Ftp
 				// NotSupportedException here, before any data connection is opened.
 				command = "ALLO " + localStream.Length;
 				i = Invoke(FtpCommand.Null, command);
-				if (i.Response.Code != 200)
+				if (i.Response.Code != 200 && i.Response.Code != 202)
 				{
 					throw new ProtocolException(i.ToString());
 				}
@@ -736,14 +736,14 @@ namespace VALRIVIA.Framework.Net.Ftp
 			string remoteFileName;
 			// Only the files directly in localRoot are matched; GetFiles is called without a
 			// recursive option. When subDirectories is set, the folder's own name is put in front
-			// with a backslash.
+			// with a slash.
 			foreach (FileInfo info in localDirectory.GetFiles(searchPattern))
 			{
 				localFileName = info.FullName;
 				remoteFileName = info.Name;
 				if (subDirectories)
 				{
-					remoteFileName = localDirectory.Name + "\\" + remoteFileName;
+					remoteFileName = localDirectory.Name + "/" + remoteFileName;
 				}
 				// remoteRoot already ends with "/", or is empty, so it is joined directly to the
 				// name.
@@ -958,7 +958,7 @@ namespace VALRIVIA.Framework.Net.Ftp
 			FtpFileStatus status;
 			foreach (ListEntry e in this.List(searchPattern, remoteRoot, true))
 			{
-				if (e.Type != EntryType.Unknown && e.Name != "." && e.Name != "..")
+				if (e.Type != EntryType.Unknown && e.Name != "." && e.Name != ".." && (removeEmptyDirectories || e.Type != EntryType.Directory))
 				{
 					// Account is only a placeholder. Unknown entries are filtered out above, so a
 					// directory, file or link entry always replaces it with RMD or DELE.
@@ -1057,9 +1057,18 @@ namespace VALRIVIA.Framework.Net.Ftp
 			IPAddress address = null;
 			if (!IPAddress.TryParse(_server, out address))
 			{
-				// When _server is not a literal IP, the first address DNS returns is used. The
+				// When _server is not a literal IP, the first IPv4 address DNS returns is used. The
 				// socket is IPv4 only.
-				address = Dns.GetHostEntry(_server).AddressList[0];
+				IPAddress[] addresses = Dns.GetHostEntry(_server).AddressList;
+				address = addresses[0];
+				foreach (IPAddress a in addresses)
+				{
+					if (a.AddressFamily == AddressFamily.InterNetwork)
+					{
+						address = a;
+						break;
+					}
+				}
 			}
 			IPEndPoint serverEndPoint = new IPEndPoint(address, _serverPort);
 			_socket.Connect(serverEndPoint);
@@ -1341,13 +1350,13 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginDelete(string searchPattern, bool subDirectories, bool removeEmptyDirectories, object state)
 		{
 			DeleteDelegate d = new DeleteDelegate(this.Delete);
-			// The delegate itself is passed as the async state, so the callback can cast it back
-			// and call EndInvoke.
-			return d.BeginInvoke(searchPattern, subDirectories, removeEmptyDirectories, new AsyncCallback(AsyncCallbackDelete), d);
+			// The caller's state is passed as the async state; the callback takes the delegate
+			// from the AsyncResult and calls EndInvoke.
+			return d.BeginInvoke(searchPattern, subDirectories, removeEmptyDirectories, new AsyncCallback(AsyncCallbackDelete), state);
 		}
 		private void AsyncCallbackDelete(IAsyncResult ar)
 		{
-			DeleteDelegate d = (DeleteDelegate)ar.AsyncState;
+			DeleteDelegate d = (DeleteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			// EndInvoke rethrows any exception from Delete on the thread-pool callback thread.
 			// Handlers are raised only after a successful run.
 			FtpFile[] value = d.EndInvoke(ar);
@@ -1369,11 +1378,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		{
 			GetFileDelegate d = new GetFileDelegate(this.Get);
 			// Single-file downloads and stream downloads both report through EndGet.
-			return d.BeginInvoke(remoteFileName, localFileName, new AsyncCallback(this.AsyncCallbackGetFile), d);
+			return d.BeginInvoke(remoteFileName, localFileName, new AsyncCallback(this.AsyncCallbackGetFile), state);
 		}
 		private void AsyncCallbackGetFile(IAsyncResult ar)
 		{
-			GetFileDelegate d = (GetFileDelegate)ar.AsyncState;
+			GetFileDelegate d = (GetFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			// Single-file results are wrapped in a one-element array so every transfer event
 			// carries the same FileEventArgs shape.
 			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
@@ -1393,11 +1402,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginGet(string remoteFileName, Stream localStream, object state)
 		{
 			GetStreamDelegate d = new GetStreamDelegate(this.Get);
-			return d.BeginInvoke(remoteFileName, localStream, new AsyncCallback(this.AsyncCallbackGetStream), d);
+			return d.BeginInvoke(remoteFileName, localStream, new AsyncCallback(this.AsyncCallbackGetStream), state);
 		}
 		private void AsyncCallbackGetStream(IAsyncResult ar)
 		{
-			GetStreamDelegate d = (GetStreamDelegate)ar.AsyncState;
+			GetStreamDelegate d = (GetStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
 			object state = ar.AsyncState;
 
@@ -1417,11 +1426,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginGet(string remoteRoot, string searchPattern, string localRoot, bool subDirectories, bool synchronize, object state)
 		{
 			GetMultiDelagate d = new GetMultiDelagate(this.Get);
-			return d.BeginInvoke(remoteRoot, searchPattern, localRoot, subDirectories, synchronize, new AsyncCallback(this.AsyncCallbackGetMulti), d);
+			return d.BeginInvoke(remoteRoot, searchPattern, localRoot, subDirectories, synchronize, new AsyncCallback(this.AsyncCallbackGetMulti), state);
 		}
 		private void AsyncCallbackGetMulti(IAsyncResult ar)
 		{
-			GetMultiDelagate d = (GetMultiDelagate)ar.AsyncState;
+			GetMultiDelagate d = (GetMultiDelagate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			FtpFile[] value = d.EndInvoke(ar);
 			object state = ar.AsyncState;
 
@@ -1440,11 +1449,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginInvoke(FtpCommand command, string modifier, object state)
 		{
 			InvokeDelegate d = new InvokeDelegate(this.Invoke);
-			return d.BeginInvoke(command, modifier, new AsyncCallback(AsyncCallbackInvoke), d);
+			return d.BeginInvoke(command, modifier, new AsyncCallback(AsyncCallbackInvoke), state);
 		}
 		private void AsyncCallbackInvoke(IAsyncResult ar)
 		{
-			InvokeDelegate d = (InvokeDelegate)ar.AsyncState;
+			InvokeDelegate d = (InvokeDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			Invoke value = d.EndInvoke(ar);
 			object state = ar.AsyncState;
 
@@ -1463,11 +1472,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginList(string searchPattern, bool full, object state)
 		{
 			ListDelegate d = new ListDelegate(List);
-			return d.BeginInvoke(searchPattern, full, new AsyncCallback(AsyncCallbackList), d);
+			return d.BeginInvoke(searchPattern, full, new AsyncCallback(AsyncCallbackList), state);
 		}
 		private void AsyncCallbackList(IAsyncResult ar)
 		{
-			ListDelegate d = (ListDelegate)ar.AsyncState;
+			ListDelegate d = (ListDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			Listing value = d.EndInvoke(ar);
 			object state = ar.AsyncState;
 
@@ -1488,11 +1497,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginPut(string localRoot, string searchPattern, string remoteRoot, bool subDirectories, bool synchronize, object state)
 		{
 			PutMultiDelegate d = new PutMultiDelegate(this.Put);
-			return d.BeginInvoke(localRoot, searchPattern, remoteRoot, subDirectories, synchronize, new AsyncCallback(AsyncCallbackPutMulli), d);
+			return d.BeginInvoke(localRoot, searchPattern, remoteRoot, subDirectories, synchronize, new AsyncCallback(AsyncCallbackPutMulli), state);
 		}
 		private void AsyncCallbackPutMulli(IAsyncResult ar)
 		{
-			PutMultiDelegate d = (PutMultiDelegate)ar.AsyncState;
+			PutMultiDelegate d = (PutMultiDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			FtpFile[] value = d.EndInvoke(ar);
 			object state = ar.AsyncState;
 
@@ -1511,11 +1520,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginPut(string localFileName, string remoteFileName, object state)
 		{
 			PutFileDelegate d = new PutFileDelegate(this.Put);
-			return d.BeginInvoke(localFileName, remoteFileName, new AsyncCallback(this.AsyncCallbackPutFile), d);
+			return d.BeginInvoke(localFileName, remoteFileName, new AsyncCallback(this.AsyncCallbackPutFile), state);
 		}
 		private void AsyncCallbackPutFile(IAsyncResult ar)
 		{
-			PutFileDelegate d = (PutFileDelegate)ar.AsyncState;
+			PutFileDelegate d = (PutFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
 			object state = ar.AsyncState;
 
@@ -1533,11 +1542,11 @@ namespace VALRIVIA.Framework.Net.Ftp
 		public IAsyncResult BeginPut(Stream localStream, string remoteFileName, object state)
 		{
 			PutStreamDelegate d = new PutStreamDelegate(this.Put);
-			return d.BeginInvoke(localStream, remoteFileName, new AsyncCallback(this.AsyncCallbackPutStream), d);
+			return d.BeginInvoke(localStream, remoteFileName, new AsyncCallback(this.AsyncCallbackPutStream), state);
 		}
 		private void AsyncCallbackPutStream(IAsyncResult ar)
 		{
-			PutStreamDelegate d = (PutStreamDelegate)ar.AsyncState;
+			PutStreamDelegate d = (PutStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
 			object state = ar.AsyncState;
 
