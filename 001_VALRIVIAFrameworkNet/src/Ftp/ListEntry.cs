@@ -61,7 +61,7 @@ namespace VALRIVIA.Framework.Net.Ftp
 
 						// The first permissions character gives the kind: '-' file, 'd' directory,
 						// 'l' link.
-						switch (_permissions.Substring(0, 1).ToLower())
+						switch ((_permissions.Length > 0 ? _permissions.Substring(0, 1) : string.Empty).ToLower())
 						{
 							case "-":
 								_type = EntryType.File;
