@@ -89,6 +89,7 @@ namespace VALRIVIA.Framework.Net.Icmp
 		{
 			// The checksum is stored before the header is serialised, so the header bytes carry
 			// it.
+			Checksum = 0;
 			Checksum = CalculateChecksum();
 
 			byte[] messageBytes = base.ToByteArray();
