@@ -108,7 +108,7 @@ namespace VALRIVIA.Framework.Net.Icmp
 			index = index + count;
 			count = 0;
 
-			if (CalculateChecksum() != 0)
+			if (CalculateChecksum() != Checksum)
 			{
 				throw new IcmpException("The echo message checksum is invalid.");
 			}
