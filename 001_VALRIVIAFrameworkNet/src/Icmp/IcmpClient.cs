@@ -94,9 +94,10 @@ namespace VALRIVIA.Framework.Net.Icmp
             }
             catch (FormatException)
             {
-                // The first resolved address is used. An empty address list throws here, and that
-                // exception is not wrapped in IcmpException.
-                ipAddress = System.Net.Dns.GetHostEntry(serverAddress).AddressList[0];
+                // The first resolved IPv4 address is used, or the first address when none is IPv4.
+                // An empty address list throws here, and that exception is not wrapped in IcmpException.
+                IPAddress[] addressList = System.Net.Dns.GetHostEntry(serverAddress).AddressList;
+                ipAddress = Array.Find(addressList, delegate(IPAddress address) { return address.AddressFamily == AddressFamily.InterNetwork; }) ?? addressList[0];
             }
 
             // Port 0 is used because ICMP has no ports; the endpoint only carries the address.
