@@ -44,7 +44,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public InformationReplyMessage()
         {
-            MessageType = 15;
+            MessageType = 16;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         {
             // The type is checked before the body is read, so bytes of another message type are
             // rejected early.
-            if (MessageType != 15)
+            if (MessageType != 16)
             {
                 throw new IcmpException("The message is not an information request message.");
             }
@@ -136,6 +136,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum is set before base.ToByteArray so the serialized header carries it.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             // 4 extra bytes hold the identifier and sequence number, written after the base header
