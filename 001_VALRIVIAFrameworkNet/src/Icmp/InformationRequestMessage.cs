@@ -44,7 +44,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public InformationRequestMessage()
         {
-            MessageType = 16;
+            MessageType = 15;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         {
             // The type is checked first, so a message of another type fails before its body is
             // read.
-            if (MessageType != 16)
+            if (MessageType != 15)
             {
                 throw new IcmpException("The message is not an information reply message.");
             }
@@ -109,6 +109,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum must be assigned before the base header is serialized.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             int totalBytes = bytes.Length + 4;
