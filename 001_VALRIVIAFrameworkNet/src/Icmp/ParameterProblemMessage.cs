@@ -131,6 +131,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum is computed first so the base header written next contains it.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             int totalBytes = bytes.Length + 4;
