@@ -99,7 +99,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             int sum = (MessageType << 8 | Code) + Checksum;
             // The 32-bit address is summed as two 16-bit words; for example 0x0A000001 adds 0x0A00
             // and 0x0001.
-            sum += _gatewayAddress >> 16;
+            sum += (_gatewayAddress >> 16) & 0xffff;
             sum += _gatewayAddress & 0xffff;
             sum += AddBytes(Data);
             return CalculateChecksum(sum);
