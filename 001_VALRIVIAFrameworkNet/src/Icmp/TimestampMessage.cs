@@ -73,7 +73,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public TimestampMessage()
         {
-            MessageType = 14;
+            MessageType = 13;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public TimestampMessage(byte[] bytes, ref int index, ref int count)
             : base(bytes, ref index, ref count)
         {
-            if (MessageType != 14)
+            if (MessageType != 13)
             {
                 throw new IcmpException("The message is not a timestamp message.");
             }
@@ -151,6 +151,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum is assigned before the base header is serialized.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             // The 16 extra bytes hold the body at a fixed size: 2 + 2 + 4 + 4 + 4.
