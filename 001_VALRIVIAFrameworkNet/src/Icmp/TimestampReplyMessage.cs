@@ -172,6 +172,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum must be set before base.ToByteArray writes the header.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             // The body is always 16 bytes, whatever the field values.
