@@ -116,7 +116,8 @@ namespace VALRIVIA.Framework.Net.InternetTime
 					{
 						// when the input is not parseable, call GetHostEntry
 						// when an IP address fails to parse.
-						ipAddress = Dns.GetHostEntry(Server).AddressList[0];
+						ipAddress = Array.Find(Dns.GetHostEntry(Server).AddressList,
+							a => a.AddressFamily == AddressFamily.InterNetwork);
 					}
 
 					// Without this timeout, Receive would block indefinitely when the server never
