@@ -114,7 +114,8 @@ namespace VALRIVIA.Framework.Net.InternetTime
 					{
 						// when the input is not parseable, call GetHostEntry
 						// when an IP address fails to parse.
-						ipAddress = Dns.GetHostEntry(Server).AddressList[0];
+						ipAddress = Array.Find(Dns.GetHostEntry(Server).AddressList,
+							delegate(IPAddress a) { return a.AddressFamily == AddressFamily.InterNetwork; });
 					}
 
 					// Without the timeout, Receive would block forever on a silent server.
