@@ -41,7 +41,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// Creates an attachment stream.
 		/// </summary>
 		/// <param name="fileName">Path and name of the attachment file to be opened.</param>
-		public AttachmentStream(string fileName) : this(new FileStream(fileName, FileMode.Open))
+		public AttachmentStream(string fileName) : this(new FileStream(fileName, FileMode.Open, FileAccess.Read))
 		{
 			
 		}
