@@ -32,7 +32,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		public MailAddress(string eMailAddress)
 		{
 			// Create regular expression...
-			const string pattern = @"(?:""(?<friendly>[^""]*)""|(?<friendly>\s))(?<user>[^<]*)\@(?<domain>[^>]*)";
+			const string pattern = @"(?:""(?<friendly>[^""]*)""\s*|(?<friendly>\s))?<?(?<user>[^<]*)\@(?<domain>[^>]*)";
 			var regex = new Regex(pattern);
 
 			// Perform regex matching...
