@@ -163,9 +163,16 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// </summary>
 		public void CopyTo(MailHeader array, int index)
 		{
-			// Copies into a temporary array made from the other header, so the target MailHeader
-			// is left unchanged.
-			CopyTo(array.ToArray(), index);
+			// Writes this header's entries into the target MailHeader starting at index,
+			// appending where the target is too short.
+			int count = Count;
+			for (int i = 0; i < count; i++)
+			{
+				if (index + i < array.Count)
+					array[index + i] = this[i];
+				else
+					array.Add(this[i]);
+			}
 		}
 		/// <summary>
 		/// Returns the byte array of the MailHeader.
@@ -180,9 +187,18 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// </summary>
 		public string Remove(HeaderLabelType type)
 		{
-			// Removes only entries exactly equal to the label text, not entries that start with
-			// it.
-			return Remove(Convert.ToString(ValueAttribute.GetValueAttribute(type)));
+			// Removes all entries that start with the label text and returns the first one removed.
+			string label = Convert.ToString(ValueAttribute.GetValueAttribute(type));
+			string returnvalue = null;
+			for (int i = Count - 1; i >= 0; i--)
+			{
+				if (this[i].StartsWith(label))
+				{
+					returnvalue = this[i];
+					RemoveAt(i);
+				}
+			}
+			return returnvalue;
 		}
 		/// <summary>
 		/// Removes a value from this MailHeader collection.
