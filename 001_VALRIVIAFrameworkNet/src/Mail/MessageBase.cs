@@ -16,7 +16,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// <value>The type is <see langword="bool"/>.</value>
 		protected virtual bool Connected
 		{
-			// Nothing in the class sets these fields, so every property returns its default value.
+			// Nothing in the class sets this field, so the property returns its default value.
 			get { return _connected; }
 		}
 
@@ -41,6 +41,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		public string Uid
 		{
 			get { return _uid; }
+			protected set { _uid = value; }
 		}
 
 		/// <summary>
@@ -49,6 +50,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		public string Id
 		{
 			get { return _id; }
+			protected set { _id = value; }
 		}
 
 		/// <summary>
@@ -57,6 +59,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		public long Size
 		{
 			get { return _size; }
+			protected set { _size = value; }
 		}
 
 		/// <summary>
@@ -73,6 +76,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		public virtual Stream Stream
 		{
 			get { return _stream; }
+			protected set { _stream = value; }
 		}
 
 		/// <summary>
