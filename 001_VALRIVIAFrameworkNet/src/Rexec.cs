@@ -49,9 +49,9 @@ namespace VALRIVIA.Framework.Net
 		public IAsyncResult BeginExecute(string server, string username, string password, string command, int serverPort, object state)
 		{
 			ExecuteDelegate exec = new ExecuteDelegate(Execute);
-			// The delegate is passed as the async state so the callback can call EndInvoke on it;
-			// the caller's state argument is not forwarded.
-			return exec.BeginInvoke(server, username, password, command, serverPort, AsyncCallbackExecute, exec);
+			// The caller's state is passed as the async state; the callback takes the delegate
+			// from the AsyncResult and calls EndInvoke.
+			return exec.BeginInvoke(server, username, password, command, serverPort, AsyncCallbackExecute, state);
 		}
 
 		public Segment Execute(string server, string username, string password, string command)
@@ -96,15 +96,32 @@ namespace VALRIVIA.Framework.Net
 
 		private void AsyncCallbackExecute(IAsyncResult ar)
 		{
-			ExecuteDelegate delg = (ExecuteDelegate)ar.AsyncState;
-			Segment value = delg.EndInvoke(ar);
-			// This is the delegate, not the caller's state, because BeginExecute stores the
-			// delegate there.
+			ExecuteDelegate delg = (ExecuteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
+			Segment value = null;
+			Exception error = null;
+			try
+			{
+				value = delg.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				// A failed execute is reported through EndExecute with a null segment and the error.
+				error = ex;
+			}
 			object state = ar.AsyncState;
 
-			if (EndExecute != null)
+			EndExecuteEventHandler handler = EndExecute;
+			if (handler != null)
 			{
-				EndExecute(this, new SegmentEventArgs(value, null, state));
+				SegmentEventArgs args = new SegmentEventArgs(value, error, state);
+				if (_synchronizingObject != null && _synchronizingObject.InvokeRequired)
+				{
+					_synchronizingObject.Invoke(handler, new object[] { this, args });
+				}
+				else
+				{
+					handler(this, args);
+				}
 			}
 		}
 	}
