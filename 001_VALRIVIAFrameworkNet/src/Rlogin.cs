@@ -68,24 +68,42 @@ namespace VALRIVIA.Framework.Net
 
 		public IAsyncResult BeginLogin(string server, string username, string clientUsername, object state)
 		{
-			return BeginLogin(server, username, clientUsername, -1, state);
+			//Default port for the Remote Login (rlogin) UNIX command
+			return BeginLogin(server, username, clientUsername, 513, state);
 		}
 
 		public IAsyncResult BeginLogin(string server, string username, string clientUsername, int serverPort, object state)
 		{
 			LoginDelegate login = new LoginDelegate(Login);
-			return login.BeginInvoke(server, username, clientUsername, serverPort, AsyncCallbackLogin, login);
+			return login.BeginInvoke(server, username, clientUsername, serverPort, AsyncCallbackLogin, state);
 		}
 
 		private void AsyncCallbackLogin(IAsyncResult ar)
 		{
-			LoginDelegate delg = (LoginDelegate)ar.AsyncState;
-			delg.EndInvoke(ar);
+			LoginDelegate delg = (LoginDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
+			Exception exception = null;
+			try
+			{
+				delg.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
-			if (EndLogin != null)
+			EndLoginEventHandler handler = EndLogin;
+			if (handler != null)
 			{
-				EndLogin(this, new ExceptionEventArgs(state, null));
+				ExceptionEventArgs args = new ExceptionEventArgs(state, exception);
+				if (_synchronizingObject != null && _synchronizingObject.InvokeRequired)
+				{
+					_synchronizingObject.Invoke(handler, new object[] { this, args });
+				}
+				else
+				{
+					handler(this, args);
+				}
 			}
 		}
 		
@@ -101,7 +119,8 @@ namespace VALRIVIA.Framework.Net
 
 		public void Login(string server, string username, string clientUsername)
 		{
-			Login(server, username, clientUsername, -1);
+			//Default port for the Remote Login (rlogin) UNIX command
+			Login(server, username, clientUsername, 513);
 		}
 
 		public void Login(string server, string username, string clientUsername, int serverPort)
@@ -114,15 +133,58 @@ namespace VALRIVIA.Framework.Net
 			//Connect from a port number between 512 and 1023
 			base.Connect(server, serverPort, null, 512, 1023);
 
+			// The handshake is: an empty first field, then the client user, the server user and
+			// the terminal type/speed, each ended by 0x00.
 			List<byte> data = new List<byte>();
 
-			//Send window size initialization only when connecting from supported systems
+			//Send the user name (optional)
+			data.Add(0x00);
+			data.AddRange(Encoding.GetBytes(clientUsername));
+			data.Add(0x00);
+
+			//Send the login name
+			data.AddRange(Encoding.GetBytes(username));
+			data.Add(0x00);
+
+			//Send the transfer speed
+			data.AddRange(Encoding.GetBytes(_terminalTypeSpeed));
+			data.Add(0x00);
+			Stream.Write(data.ToArray());
+
 			byte[] buffer = new byte[1];
+			// A zero-length read means the server closed before sending its status byte.
+			if (Read(buffer, 0, 1, System.Net.Sockets.SocketFlags.None) == 0)
+			{
+				throw new ProtocolException();
+			}
+			if (buffer[0] == 0x01)
+			{
+				throw new ProtocolException(Receive().ToString());
+			}
+
+			data = new List<byte>();
+
+			//Send window size initialization only when connecting from supported systems
 			buffer[0] = 0x1f;
 			// If the urgent byte is 0x80, the server asks for the window size. The reply is a
 			// 12-byte record: the 0xff 0xff 's' 's' marker, then rows, columns, x pixels and y
 			// pixels, each a big-endian 16-bit value. For example, 24 rows becomes 0x00 0x18.
-			if (Socket.Receive(buffer, 0, 1, System.Net.Sockets.SocketFlags.OutOfBand) == 1)
+			// The urgent byte comes some time after the status byte, or never; until it is there a
+			// receive of urgent data fails, so it is tried for up to a second.
+			int urgent = 0;
+			for (int wait = 0; wait <= 1000; wait += 50)
+			{
+				try
+				{
+					urgent = Socket.Receive(buffer, 0, 1, System.Net.Sockets.SocketFlags.OutOfBand);
+					break;
+				}
+				catch (System.Net.Sockets.SocketException)
+				{
+					System.Threading.Thread.Sleep(50);
+				}
+			}
+			if (urgent == 1)
 			{
 				if (buffer[0] == 0x80)
 				{
@@ -139,35 +201,6 @@ namespace VALRIVIA.Framework.Net
 					data.Add(Convert.ToByte((_displayPixels.Height) & 0xff));
 					Stream.Write(data.ToArray());
 				}
-			}
-
-			// The handshake is: an empty first field, then the client user, the server user and
-			// the terminal type/speed, each ended by 0x00.
-			data = new List<byte>();
-
-			//Send the user name (optional)
-			data.Add(0x00);
-			data.AddRange(Encoding.GetBytes(clientUsername));
-			data.Add(0x00);
-
-			//Send the login name
-			data.AddRange(Encoding.GetBytes(username));
-			data.Add(0x00);
-
-			//Send the transfer speed
-			data.AddRange(Encoding.GetBytes(_terminalTypeSpeed));
-			data.Add(0x00);
-			Stream.Write(data.ToArray());
-
-			buffer = new byte[1];
-			// A zero-length read means the server closed before sending its status byte.
-			if (Read(buffer, 0, 1, System.Net.Sockets.SocketFlags.None) == 0)
-			{
-				throw new ProtocolException();
-			}
-			if (buffer[0] == 0x01)
-			{
-				throw new ProtocolException(Receive().ToString());
 			}
 
 			AutoReceive = oldAutoReceive;
