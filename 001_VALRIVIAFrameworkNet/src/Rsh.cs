@@ -43,9 +43,9 @@ namespace VALRIVIA.Framework.Net
 		public IAsyncResult BeginExecute(string server, string username, string command, string clientUsername, int serverPort, object state)
 		{
 			ExecuteDelegate exec = new ExecuteDelegate(Execute);
-			// The delegate is passed as the async state so the callback can end the call; the
-			// caller's state argument is dropped.
-			return exec.BeginInvoke(server, username, command, clientUsername, serverPort, AsyncCallbackExecute, exec);
+			// The delegate and the caller's state are passed together as the async state so the
+			// callback can end the call and report the caller's state.
+			return exec.BeginInvoke(server, username, command, clientUsername, serverPort, AsyncCallbackExecute, new object[] { exec, state });
 		}
 
 		public Segment Execute(string server, string username, string command)
@@ -95,15 +95,33 @@ namespace VALRIVIA.Framework.Net
 
 		private void AsyncCallbackExecute(IAsyncResult ar)
 		{
-			ExecuteDelegate delg = (ExecuteDelegate)ar.AsyncState;
-			Segment value = delg.EndInvoke(ar);
-			// This is the delegate, not the caller's state, because BeginExecute stores the
-			// delegate there.
-			object state = ar.AsyncState;
-
-			if (EndExecute != null)
+			object[] pair = (object[])ar.AsyncState;
+			ExecuteDelegate delg = (ExecuteDelegate)pair[0];
+			Segment value = default(Segment);
+			Exception error = null;
+			try
 			{
-				EndExecute(this, new SegmentEventArgs(value, null, state));
+				value = delg.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				error = ex;
+			}
+			// This is the caller's state, which BeginExecute stores beside the delegate.
+			object state = pair[1];
+
+			EndExecuteEventHandler handler = EndExecute;
+			if (handler != null)
+			{
+				SegmentEventArgs args = new SegmentEventArgs(value, error, state);
+				if (_synchronizingObject != null && _synchronizingObject.InvokeRequired)
+				{
+					_synchronizingObject.Invoke(handler, new object[] { this, args });
+				}
+				else
+				{
+					handler(this, args);
+				}
 			}
 		}
 	}
