@@ -80,7 +80,7 @@ namespace VALRIVIA.Framework.Net.Scripts
                 
                 // The debugging object receives ActionExecuting handlers with fresh arguments that
                 // carry no response or exception.
-                if(this._debuggingObject != null)
+                if(this._debuggingObject != null && this._actionExecuting != null)
                     this._debuggingObject.BeginInvoke(this._actionExecuting, new object[] { this, new ActionExecutionEventArgs(device, action) });
 			}
 		}
