@@ -79,15 +79,20 @@ namespace VALRIVIA.Framework.Net
 
         public override void Close() 
 		{ 
+			if (this._buffer.Length > 0)
+			{
+				this.OnSegmented(this._buffer, 0, this._buffer.Length, true, this.Encoding, SocketFlags.None);
+				this.CoreStream.Write(this._buffer, 0, this._buffer.Length);
+				this._buffer = new byte[0];
+			}
 			this.CoreStream.Close();
 			this._memory = new MemoryStream();
 		}
 
 		public override void Flush()
 		{
-			// Read-ahead is discarded, while the held write tail is sent before the core stream is
+			// Read-ahead is kept, while the held write tail is sent before the core stream is
 			// flushed.
-			this._memory = new MemoryStream();
 			for(; this._buffer.Length > 0; ) 
 			{
 				this.OnSegmented(this._buffer, 0, this._buffer.Length, true, this.Encoding, SocketFlags.None);
@@ -112,17 +117,20 @@ namespace VALRIVIA.Framework.Net
 			byte[] buffer = new byte[0x400];
             bool found = false;
             string text = "";
+            MemoryStream bytes = new MemoryStream();
             int n = 0;
 
             do
             {
                 n = this.Read(buffer, this.Encoding.GetBytes(delimiter), ref found);
                 
-                // Decoding chunk by chunk can split a multi-byte character that straddles two
-                // chunks.
-                text += this.Encoding.GetString(buffer, 0, n);
+                // Bytes are gathered and decoded once, so a multi-byte character that straddles two
+                // chunks stays whole.
+                bytes.Write(buffer, 0, n);
 
             } while (!found && n != 0);
+
+            text = this.Encoding.GetString(bytes.ToArray());
 
             if (found == true)
                 return text;
@@ -327,6 +335,7 @@ namespace VALRIVIA.Framework.Net
 
         public override long Seek(long offset, SeekOrigin origin) 
 		{ 
+			this._memory = new MemoryStream();
 			return this.CoreStream.Seek(offset, origin); 
 		}
 		
