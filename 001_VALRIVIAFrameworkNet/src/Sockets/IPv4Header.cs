@@ -164,16 +164,15 @@ namespace VALRIVIA.Framework.Net.Sockets
             
             byte[] temp = new byte[2];
             Array.Copy(buffer, 2, temp, 0, temp.Length);
-            // BitConverter reads in the machine's byte order, so on a little-endian host this
-            // value is byte-swapped compared with the network order; bytes 0x00 0x3C give 0x3C00
-            // rather than 60.
-            _packetLength = BitConverter.ToUInt16(temp, 0);
+            // The two bytes are combined in network order whatever the host byte order is;
+            // bytes 0x00 0x3C give 60.
+            _packetLength = (ushort)((temp[0] << 8) | temp[1]);
 
             temp = new byte[2];
             Array.Copy(buffer, 4, temp, 0, temp.Length);
-            _identifier = BitConverter.ToUInt16(temp, 0);
+            _identifier = (ushort)((temp[0] << 8) | temp[1]);
             // Flags and fragment offset share bytes 6 and 7, which are combined big-endian here,
-            // unlike the other multi-byte fields. The top 3 bits are the flags and the low 13 bits
+            // like the packet length, identifier and checksum. The top 3 bits are the flags and the low 13 bits
             // the offset; 0x40 0x00 gives flag 2 and offset 0.
             string x = Convert.ToString(buffer[6] * 256 + buffer[7], 2);
             // Padding to 16 digits keeps the 3-bit split correct when the leading bits are zero.
@@ -186,7 +185,7 @@ namespace VALRIVIA.Framework.Net.Sockets
 
             temp = new byte[2];
             Array.Copy(buffer, 10, temp, 0, temp.Length);
-            _headerCheckSum = BitConverter.ToUInt16(temp, 0);
+            _headerCheckSum = (ushort)((temp[0] << 8) | temp[1]);
 
             temp = new byte[4];
             Array.Copy(buffer, 12, temp, 0, temp.Length);
