@@ -49,9 +49,9 @@ namespace VALRIVIA.Framework.Net.Sockets
                 // This branch ignores the Timeout property and uses the framework's default
                 // timeout.
                 PingReply r = p.Send(remoteHost);
-                // A failed reply can carry a null Address, and in that case ToString throws here
-                // rather than returning a status.
-                EchoResult result = new EchoResult(string.Empty, r.Address.ToString(), r.Options != null ? r.Options.Ttl : 0, 0, Convert.ToInt32(r.RoundtripTime), r.Buffer, r.Status);
+                // A failed reply can carry a null Address, and in that case the remote host name
+                // is reported with the status.
+                EchoResult result = new EchoResult(string.Empty, r.Address != null ? r.Address.ToString() : remoteHost, r.Options != null ? r.Options.Ttl : 0, 0, Convert.ToInt32(r.RoundtripTime), r.Buffer, r.Status);
                 return result;
             }
 
@@ -61,9 +61,9 @@ namespace VALRIVIA.Framework.Net.Sockets
                 // リモートホスト名の解析を試みる。
                 if (!IPAddress.TryParse(remoteHost, out destinationAddress))
                 {
-                    // Only the first resolved address is pinged. A resolution failure is reported
+                    // Only the first resolved IPv4 address is pinged. A resolution failure is reported
                     // as DestinationHostUnreachable and not thrown.
-                    destinationAddress = Dns.GetHostEntry(remoteHost).AddressList[0];
+                    destinationAddress = Dns.GetHostEntry(remoteHost).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork);
                 }
             }
             catch (Exception)
@@ -127,8 +127,8 @@ namespace VALRIVIA.Framework.Net.Sockets
 
             Ipv4Header ipHeader = null;
             int RoundTripTime =  0;
-            // The first nonempty datagram ends the loop without checking its source, type or ID,
-            // so any ICMP packet received on the raw socket counts as the reply.
+            // Only an echo reply from the destination carrying the request's ID ends the loop;
+            // other ICMP packets received on the raw socket are skipped.
             while (!fRecv)
             {
                 try
@@ -147,7 +147,10 @@ namespace VALRIVIA.Framework.Net.Sockets
                     return new EchoResult(string.Empty, remoteHost, 0, 0, 0, null, IPStatus.TimedOut);
                 }
 
-                if (sendSize > 0)
+                int icmpOffset = (recvBuffer[0] & 0x0F) * 4;
+                // ICMP type 0 is an echo reply; the ID bytes must match those sent.
+                if (sendSize > icmpOffset + 5 && ((IPEndPoint)epRemote).Address.Equals(destinationAddress)
+                    && recvBuffer[icmpOffset] == 0 && recvBuffer[icmpOffset + 4] == sendBuffer[4] && recvBuffer[icmpOffset + 5] == sendBuffer[5])
                 {
 
                     recvTick = Environment.TickCount;
@@ -164,6 +167,12 @@ namespace VALRIVIA.Framework.Net.Sockets
                     ipHeader = new Ipv4Header(ipHeaderBuffer);
 
                     fRecv = true;
+                }
+                else if (Environment.TickCount - TickCount >= _timeout)
+                {
+                    // Other ICMP packets keep arriving, but no reply came within Timeout.
+                    socket.Close();
+                    return new EchoResult(string.Empty, remoteHost, 0, 0, 0, null, IPStatus.TimedOut);
                 }
             }
             socket.Close();
