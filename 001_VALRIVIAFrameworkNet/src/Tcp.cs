@@ -83,9 +83,10 @@ namespace VALRIVIA.Framework.Net
                 if (value)
                 {
                     // Switching on while connected starts a receive loop. Switching on again while
-                    // connected starts a second loop that shares this same buffer.
-                    if (_autoReceiveBuffer == null) _autoReceiveBuffer = new byte[8192];
-                    if (_autoReceiveBuffer != null && Connected)
+                    // already on leaves the running loop as it is.
+                    if (_autoReceiveBuffer != null) return;
+                    _autoReceiveBuffer = new byte[8192];
+                    if (Connected)
                     {
                         this.BeginReceive(_autoReceiveBuffer, 0, _autoReceiveBuffer.Length, SocketFlags.None, null);
                     }
@@ -129,8 +130,8 @@ namespace VALRIVIA.Framework.Net
         /// </summary>
         public bool Connected
         {
-            // This is true whenever a Socket object exists, even after it has been closed or has
-            // failed to connect; it does not reflect the TCP state.
+            // This is true whenever a Socket object exists, even after it has failed to connect;
+            // it does not reflect the TCP state.
             get { return _socket != null; }
         }
 
@@ -498,7 +499,7 @@ namespace VALRIVIA.Framework.Net
             }
             catch (FormatException)
             {
-                serverAddress = Dns.GetHostEntry(server).AddressList[0];
+                serverAddress = Dns.GetHostEntry(server).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork);
             }
             this.Connect(clientAddress, new IPEndPoint(serverAddress, serverPort), clientPortMin, clientPortMax);
 
@@ -577,7 +578,7 @@ namespace VALRIVIA.Framework.Net
                         if (timer.Enabled)
                         {
                             // 10060 is WSAETIMEDOUT and 10004 is WSAEINTR. This block runs only if
-                            // _socket is null, and nothing in the shown code sets it to null.
+                            // _socket is null, which Close sets when the connect timer fires.
                             throw new SocketException(10060);
                         }
                         else
@@ -650,8 +651,17 @@ namespace VALRIVIA.Framework.Net
         private void OnSend(IAsyncResult ar)
         {
             SendDelegate dlg = (SendDelegate)((AsyncResult)ar).AsyncDelegate;
-            // EndInvoke rethrows any exception raised by Send on this callback thread.
-            Segment s = dlg.EndInvoke(ar);
+            // EndInvoke rethrows any exception raised by Send on this callback thread; a failed
+            // send raises no Send event.
+            Segment s;
+            try
+            {
+                s = dlg.EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             object state = ar.AsyncState;
             if (_send != null)
             {
@@ -743,9 +753,17 @@ namespace VALRIVIA.Framework.Net
         private void OnReceive(IAsyncResult ar)
         {
             ReceiveDelegate dlg = (ReceiveDelegate)((AsyncResult)ar).AsyncDelegate;
-            Segment s = dlg.EndInvoke(ar);
+            Segment s = null;
+            try
+            {
+                s = dlg.EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                // A failed receive raises no Receive event.
+            }
             object state = ar.AsyncState;
-            if (_receive != null)
+            if (s != null && _receive != null)
             {
                 if (_synchronizingObject != null)
                 {
@@ -841,11 +859,11 @@ namespace VALRIVIA.Framework.Net
                     // アプリケーション側が既に開放している場合例外発行
                     catch (Exception) {}
                 }
-                // The socket is closed but not set to null, so Connected still reports true
-                // afterward.
+                // The socket is closed and set to null, so Connected reports false afterward.
                 lock (this)
                 {
                     _socket.Close();
+                    _socket = null;
                     if (_isConnect) _isConnect = false;
                 }
             }
@@ -883,7 +901,11 @@ namespace VALRIVIA.Framework.Net
         {
             try
             {
-                int rSize = _socket.Receive(buffer, offset, size, socketFlags);
+                // Close sets _socket to null; a read after Close reports a disposed socket, as it
+                // did while the closed socket was kept.
+                Socket socket = _socket;
+                if (socket == null) throw new ObjectDisposedException(typeof(Socket).FullName);
+                int rSize = socket.Receive(buffer, offset, size, socketFlags);
                 // A zero-byte receive means the peer has closed the connection, so the whole
                 // stream and socket are closed. A 0 is still returned to the caller.
                 if (rSize == 0) _stream.Close();
