@@ -53,7 +53,7 @@ namespace VALRIVIA.Framework.Net.Telnet
 			{
 				Option op = _stream.ClientOptions[OptionCode.TerminalType];
 
-				byte[] name = Encoding.GetBytes(value);
+				byte[] name = Encoding.GetBytes(value ?? string.Empty);
 				byte[] buffer = new byte[name.Length + 1];
 				Array.Copy(name, 0, buffer, 1, name.Length);
 				// The subnegotiation starts with the IS code 0; the name follows, so a buffer for
@@ -227,9 +227,9 @@ namespace VALRIVIA.Framework.Net.Telnet
 				}
 			}
 
-			// The length is buffer.Length in characters; it matches the byte count only for
-			// single-byte encodings.
-			return new Segment(Encoding.GetBytes(buffer), 0, buffer.Length, false, Encoding, System.Net.Sockets.SocketFlags.None);
+			// The length is the byte count of the encoded buffer.
+			byte[] data = Encoding.GetBytes(buffer);
+			return new Segment(data, 0, data.Length, false, Encoding, System.Net.Sockets.SocketFlags.None);
 		}
 
 		public void Refresh()
