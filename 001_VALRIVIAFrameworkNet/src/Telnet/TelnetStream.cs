@@ -122,9 +122,10 @@ namespace VALRIVIA.Framework.Net.Telnet
 			while (_tempLength == 0)
 			{
 				// Read bytes from the input stream.
-				_receiveLength += CoreStream.Read(_receiveBuffer, _receiveLength, _receiveBuffer.Length - _receiveLength);
+				int received = CoreStream.Read(_receiveBuffer, _receiveLength, _receiveBuffer.Length - _receiveLength);
+				_receiveLength += received;
 
-				if (_receiveLength == 0)
+				if (received == 0)
 					return 0;
 				
 				int currentPosition = -1;
@@ -135,11 +136,10 @@ namespace VALRIVIA.Framework.Net.Telnet
 				{
 					for (int index=0; index < _receiveLength; index++)
 					{
-						currentPosition++;
-
 						// CR is followed by NUL only
 						if (! _isComplete || _receiveBuffer[index] != 0)
 						{
+							currentPosition++;
 							if (currentPosition != index)
 								_receiveBuffer[currentPosition] = _receiveBuffer[index];
 						}
@@ -376,8 +376,8 @@ namespace VALRIVIA.Framework.Net.Telnet
 					{
 						if (offset == end || tempBuffer[offset] != 10)
 						{
-							// Insert a NUL followed by a \r.
-							segmentedStream.Write(new byte[] {0, 13});
+							// Insert a \r followed by a NUL.
+							segmentedStream.Write(new byte[] {13, 0});
 						}
 						else
 						{
@@ -523,6 +523,11 @@ namespace VALRIVIA.Framework.Net.Telnet
 							SendSubOption(responseOption.Code, responseOption.SubOption);
 							return;
 						}
+					}
+					else if (responseOption.State == OptionState.Off && (responseCommand == Command.Do || responseCommand == Command.Will))
+					{
+						// Refuse to turn an option back on after it was turned off.
+						SendOption(responseCommand == Command.Do ? Command.Wont : Command.Dont, responseCode);
 					}
 					else if (responseOption.State != OptionState.On || (responseCommand != Command.Do && responseCommand != Command.Will))
 					{
