@@ -73,6 +73,11 @@ namespace VALRIVIA.Framework.UI.Forms.Control
 		/// <param name="baseControl">呼び出し基となる Control インスタンスです。</param>
 		public void Save(Control baseControl)
 		{
+			if (Style == null)
+			{
+				return;
+			}
+
 			UltraGrid control = (UltraGrid)baseControl;
 
 			StyleEntity entity;
@@ -82,8 +87,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
 			entity.Control = control.Name;
 			entity.FontName = control.Font.Name;
 
-			// Style must be set before Save; unlike Load, there is no null check, so a null
-			// collection throws here.
+			// As in Load, nothing is stored when no style collection has been set.
 			Style.Add(entity);
 		}
 	}
