@@ -20,6 +20,7 @@ namespace Midarel.RCS
     {
         ReportParentViewModel viewModel;
         ReportMasterPresenter presenter;
+        bool rebuilding;
 
         IContainer components;
         MenuStrip MasterMenuStrip;
@@ -182,10 +183,19 @@ namespace Midarel.RCS
         /// </summary>
         void IReportMasterView.ShowViewModel(ReportParentViewModel dataSource)
         {
+            this.rebuilding = true;
+            try
+            {
+                this.CloseAll();
+            }
+            finally
+            {
+                this.rebuilding = false;
+            }
+
             this.viewModel = dataSource;
             this.MasterBindingSource.DataSource = dataSource;
 
-            this.CloseAll();
             this.viewModel.Children.Iterate(((IReportMasterView)this).ShowReport);
         }
 
@@ -232,7 +242,7 @@ namespace Midarel.RCS
                                          this.UpdateToolStrip(window);
                                          // When the close came from a removal, the report is
                                          // already gone, so the check avoids a second Remove.
-                                         if (this.viewModel.Children.Contains(reportChild))
+                                         if (!this.rebuilding && this.viewModel.Children.Contains(reportChild))
                                          {
                                              this.viewModel.Children.Remove(reportChild);
                                          }
