@@ -178,6 +178,12 @@ namespace Midarel.RCS.ViewModels
                 {
                     this.activeItem = value;
                     this.OnPropertyChanged( "ActiveItem" );
+                    this.OnPropertyChanged( "CanEdit" );
+                    this.OnPropertyChanged( "CanDelete" );
+                    this.OnPropertyChanged( "CanBackup" );
+                    this.OnPropertyChanged( "CanSelectPrevious" );
+                    this.OnPropertyChanged( "CanSelectNext" );
+                    this.OnPropertyChanged( "VerticalItems" );
                 }
             }
         }
