@@ -227,9 +227,9 @@ namespace Midarel.RCS.ViewModels
 
         private void Calendar_SelectedDateChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Only CanDisplay is re-announced on a selection change, although CanDownload also
-            // depends on the selection.
+            // CanDisplay and CanDownload both depend on the selection, so both are re-announced.
             this.OnPropertyChanged("CanDisplay");
+            this.OnPropertyChanged("CanDownload");
         }
 
         private void ReportMasters_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
