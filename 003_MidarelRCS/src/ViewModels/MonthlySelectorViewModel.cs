@@ -62,11 +62,11 @@ namespace Midarel.RCS.ViewModels
                 if (this.targetYear != value)
                 {
                     this.targetYear = value;
-                    // The PropertyChanged event is raised under the name "Target", not
+                    // The PropertyChanged event is raised under the name
                     // "TargetYear".
                     this.UpdateValidDate();
 
-                    this.OnPropertyChanged("Target");
+                    this.OnPropertyChanged("TargetYear");
                 }
             }
         }
