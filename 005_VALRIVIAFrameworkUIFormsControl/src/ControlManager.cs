@@ -242,7 +242,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
 				System.Collections.Generic.List<ResourceItem> items = new System.Collections.Generic.List<ResourceItem>();
 				// Each item keeps both display text and value so the list can be rebuilt in the
 				// same order.
-				for (int i = 0; i < column.ValueList.ItemCount; i++)
+				for (int i = 0; column.ValueList != null && i < column.ValueList.ItemCount; i++)
 				{
 					string content = column.ValueList.GetText(i);
 					object value = column.ValueList.GetValue(i);
