@@ -64,6 +64,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
 		//====================================================================
 		public void Save(Ctl.Control baseControl)
 		{
+			if (Style == null) return;
 			Win.UltraGrid grid = (Win.UltraGrid)baseControl;
 			// データグリッドの場合
 			StyleEntity styleEntity1 = new StyleEntity { Window = grid.FindForm().Name , Control = grid.Name , FontName = grid.Font.Name };
