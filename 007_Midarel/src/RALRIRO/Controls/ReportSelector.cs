@@ -127,6 +127,7 @@ namespace Midarel.RALRIRO.Controls {
                 
                 if (convertedValue != null && convertedValue != value) {
                     selectedDate = value;
+                    UpdateSelector();
                 }
             }
         }
