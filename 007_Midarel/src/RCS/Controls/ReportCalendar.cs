@@ -1069,13 +1069,13 @@ namespace Midarel.RCS.Controls
 		private DateTime GetTopWeekDate(DateTime baseDate)
 		{
 			// diffDay is negative when TopWeekday falls later in the week than baseDate, which
-			// puts fd after it. The check against targetDate then moves fd one week back. Example
-			// with Monday first and targetDate Sunday 2024-09-01: diffDay is -1, fd is 09-02, and
+			// puts fd after it. The check against baseDate then moves fd one week back. Example
+			// with Monday first and baseDate Sunday 2024-09-01: diffDay is -1, fd is 09-02, and
 			// the result is 08-26. With Sunday first and Wednesday 2024-05-01: diffDay is 3,
 			// giving 04-28.
 			var diffDay = baseDate.DayOfWeek - TopWeekday;
 			var fd = baseDate.AddDays(-diffDay);
-			return fd > targetDate ? fd.AddDays(-DayInWeek) : fd;
+			return fd > baseDate ? fd.AddDays(-DayInWeek) : fd;
 		}
 		/// <summary>
 		/// 指定した曜日に最も近い指定日付の曜日を取得する
