@@ -104,13 +104,15 @@ namespace Midarel.RCS.Controls
                 {
                     // The field is stored before the Validating event fires, so handlers read the
                     // new date through Value.
+                    var previous = this.value;
                     this.value = value;
                     var ev = new CancelEventArgs();
                     this.OnValidating(ev);
                     // A handler that sets Cancel stops Validated and the sync to the text box and
-                    // calendar.
+                    // calendar, and the previous date is restored.
                     if (ev.Cancel)
                     {
+                        this.value = previous;
                         return;
                     }
 
