@@ -193,11 +193,13 @@ namespace Midarel.RCS.Controls
 
 				// The field is stored before Validating is raised, so handlers reading TargetDate
 				// already see the new month.
+				DateTime oldDate = targetDate;
 				targetDate = newDate;
                 
 				CancelEventArgs cancelE = new CancelEventArgs();
 				OnValidating(cancelE);
 				if (cancelE.Cancel) {
+					targetDate = oldDate;
 					return;
 				}
 				OnValidated(new EventArgs());
@@ -258,6 +260,7 @@ namespace Midarel.RCS.Controls
 				// The handler is added to the new collection so changes redraw the calendar; a
 				// null value throws here.
 				special1Date.CollectionChanged += new NotifyCollectionChangedEventHandler(ScheduledDateChanged);
+				UpdateCalendar();
 			}
 		}
 
@@ -269,6 +272,7 @@ namespace Midarel.RCS.Controls
 			set {
 				special2Date = value;
 				special2Date.CollectionChanged += new NotifyCollectionChangedEventHandler(ScheduledDateChanged);
+				UpdateCalendar();
 			}
 		}
 
@@ -280,6 +284,7 @@ namespace Midarel.RCS.Controls
 			set {
 				special3Date = value;
 				special3Date.CollectionChanged += new NotifyCollectionChangedEventHandler(ScheduledDateChanged);
+				UpdateCalendar();
 			}
 		}
 
@@ -291,6 +296,7 @@ namespace Midarel.RCS.Controls
 			set {
 				special4Date = value;
 				special4Date.CollectionChanged += new NotifyCollectionChangedEventHandler(ScheduledDateChanged);
+				UpdateCalendar();
 			}
 		}
 
@@ -302,6 +308,7 @@ namespace Midarel.RCS.Controls
 			set {
 				special5Date = value;
 				special5Date.CollectionChanged += new NotifyCollectionChangedEventHandler(ScheduledDateChanged);
+				UpdateCalendar();
 			}
 		}
 
@@ -644,15 +651,15 @@ namespace Midarel.RCS.Controls
 		/// <summary>
 		/// The gap to the top weekday can be negative and then lands after baseDate, so a week is
 		/// taken off. With TopWeekday Monday (1) and the 1st on a Sunday (0): gap -1 gives the 2nd,
-		/// which is later than targetDate, so the grid starts on the Monday before. The shift is
-		/// tested against targetDate, so day 1 comes out on the first row when targetDate is the
-		/// first of the month, as the setter makes it.
+		/// which is later than baseDate, so the grid starts on the Monday before. The shift is
+		/// tested against baseDate, so day 1 comes out on the first row whatever day targetDate
+		/// holds.
 		/// </summary>
 		private DateTime GetTopWeekDate(DateTime baseDate)
 		{
 			int dayOfWeek = (int)baseDate.DayOfWeek - (int)TopWeekday;
 			DateTime date = baseDate.AddDays(-dayOfWeek);
-			return (date > targetDate ? date.AddDays(-7) : date);
+			return (date > baseDate ? date.AddDays(-7) : date);
 		}
 
 		/// <summary>
