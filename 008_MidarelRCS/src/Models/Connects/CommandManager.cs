@@ -678,9 +678,9 @@ namespace Midarel.RCS.Models.Connects
 
                         try
                         {
-                            // Union drops duplicate references and keeps first-seen order, so this
-                            // step's parameters come first and then the caller's additions.
-                            this._invoker.Invoke(action.Identifier, parameter.Union(addition).ToArray());
+                            // Concat keeps every value in order, so this step's parameters come
+                            // first and then the caller's additions.
+                            this._invoker.Invoke(action.Identifier, parameter.Concat(addition).ToArray());
                             this.OnActionExecution(server, copy, null);
                         }
                         catch (OperationCanceledException)
