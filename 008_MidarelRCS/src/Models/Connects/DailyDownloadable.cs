@@ -39,12 +39,19 @@ namespace Midarel.RCS.Models.Connects
 				}
 				else
 				{
-					// An invalid month, such as 13, makes DaysInMonth throw, so Match throws for a
-					// name like that.
+					// An invalid month, such as 13, or year 0 gives no usable date, so a name like
+					// that is not treated as a match.
 					var year = int.Parse( match.Result( "${YEAR}" ), CultureInfo.InvariantCulture );
 					var month = int.Parse( match.Result( "${MONTH}" ), CultureInfo.InvariantCulture );
-					var day = DateTime.DaysInMonth( year, month );
-					result.Candidate = new DateTime( year, month, day );
+					if ( year < 1 || month < 1 || month > 12 )
+					{
+						result.IsMatch = false;
+					}
+					else
+					{
+						var day = DateTime.DaysInMonth( year, month );
+						result.Candidate = new DateTime( year, month, day );
+					}
 				}
 			}
 			return result;
