@@ -56,7 +56,7 @@ namespace Midarel.RCS.Models.Connects
 		public void Initialize( string dataDirectory, string reportDirectory )
 		{
 			// 一時フォルダ内にデータ／レポートフォルダが指定された場合は既存のフォルダを削除する
-			if ( dataDirectory.Contains( Path.GetTempPath() ) )
+			if ( dataDirectory.Contains( Path.GetTempPath() ) && Directory.Exists( dataDirectory ) )
 			{
 				// This is a substring test, so any path containing the temp path is deleted
 				// recursively together with its contents. Directory.Delete throws if the folder
@@ -66,7 +66,7 @@ namespace Midarel.RCS.Models.Connects
 
 			// The inequality check stops the same folder from being deleted a second time, which
 			// would throw because the first delete has already removed it.
-			if ( ( dataDirectory != reportDirectory ) && reportDirectory.Contains( Path.GetTempPath() ) )
+			if ( ( dataDirectory != reportDirectory ) && reportDirectory.Contains( Path.GetTempPath() ) && Directory.Exists( reportDirectory ) )
 			{
 				Directory.Delete( reportDirectory, true );
 			}
