@@ -41,30 +41,30 @@ namespace Midarel.RCS.Models.Connects
 			// files are skipped unless overwrite is set, and list data is built lazily, only for
 			// documents that will be generated.
 			foreach (var detail in outputConditions.Where(condition => outputSetting.IsOutputable(mediaType, condition.Type))
-												   .SelectMany(condition => mediaType.CorrespondingSubject(), (condition, subjectType) => new { condition, subjectType })
-												   .Select(a => new { Detail = a, Path = DestinationPathCreator.Create(mediaType, a.subjectType, destinationDirectory, a.condition) })    // 生成パス取得
-												   .Where(a => overwrite || !File.Exists(a.Path))                               // 文書が存在しない、または上書きされる場合
-												   .Select(a => new { a.Detail, a.Path, ListData = dataCreator.Create(systemSetting, a.Detail.condition, dataDirectory) })  // 一覧データ取得
-												   .Select(a => new { a.Path, Subject = a.Detail.subjectType, Condition = a.Detail.condition, Data = a.ListData }))
+												   .SelectMany(condition => mediaType.CorrespondingSubject(), (condition, subjectType) => new { Condition = condition, Subject = subjectType }))
 			{
+				string path = null;
 				try
 				{
+					path = DestinationPathCreator.Create(mediaType, detail.Subject, destinationDirectory, detail.Condition);    // 生成パス取得
+					if (!overwrite && File.Exists(path)) continue;                               // 文書が存在しない、または上書きされる場合
+					var data = dataCreator.Create(systemSetting, detail.Condition, dataDirectory);  // 一覧データ取得
 					detail.Condition.ThrowIfInvalidDateRange();    // 期間範囲のチェック
-					generator.Generate(detail.Path, detail.Subject, detail.Data, systemSetting);   // 検針票生成
+					generator.Generate(path, detail.Subject, data, systemSetting);   // 検針票生成
 
-					Logger.Diagnosis(EventType.DiagnosisReportCreationSuccess, systemSetting.Name, Path.GetFileName(detail.Path));
+					Logger.Diagnosis(EventType.DiagnosisReportCreationSuccess, systemSetting.Name, Path.GetFileName(path));
 				}
 				catch (Exception exception)
 				{
 					// The failure is logged before the policy is applied, so it is recorded even
 					// when the exception is rethrown.
-					AddFailureLog(detail.Path, detail.Condition.Type, exception.Message);
+					AddFailureLog(path, detail.Condition.Type, exception.Message);
 
 					// Strict stops the whole output; the default value collects the error and
 					// moves on; any other value only logs.
 					switch (state.CreationExceptionEvaluation)
 					{
-						case ExceptionEvaluation.Strict: throw new FileCreationException(detail.Path, detail.Condition.Type, exception.Message, exception);
+						case ExceptionEvaluation.Strict: throw new FileCreationException(path, detail.Condition.Type, exception.Message, exception);
 						case default(ExceptionEvaluation): state.AddCreationError(new CreationErrorToken(detail.Condition, exception)); break;
 					}
 				}
