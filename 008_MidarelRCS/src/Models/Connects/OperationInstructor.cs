@@ -55,10 +55,9 @@ namespace Midarel.RCS.Models.Connects
                     cts.Token.ThrowIfCancellationRequested();
 
                     // If a pass staggered more than a minute's worth of servers, this argument
-                    // goes negative; Thread.Sleep accepts only -1 or above, so the
-                    // ArgumentOutOfRangeException ends up in the general catch and only the trace
-                    // records it.
-                    Thread.Sleep(DateTimeExtension.MinuteTime - waitForEnd);
+                    // would go negative; Thread.Sleep accepts only -1 or above, so the wait is
+                    // held at zero.
+                    Thread.Sleep(Math.Max(0, DateTimeExtension.MinuteTime - waitForEnd));
                     waitForEnd = 0;
 
                     var settings = DomainContext.Parameter.SystemSettings;
@@ -216,13 +215,14 @@ namespace Midarel.RCS.Models.Connects
 
                 try
                 {
-                    // OperationCanceledException from the script is treated as success and leaves
-                    // the loop without retrying.
+                    // OperationCanceledException from the script is passed on to the caller
+                    // without retrying.
                     invokeScript(server);
                 }
                 catch (OperationCanceledException)
                 {
                     // 強制切断時のタイミングで飛んで来る
+                    throw;
                 }
                 catch (Exception)
                 {
