@@ -54,11 +54,13 @@ namespace Midarel.RCS.Models.Connects
             try
             {
                 bool alreadyRecommended = false;
+                var token = cts.Token;
 
                 while (true)
                 {
-                    // Cancellation is never checked in this loop, so Stop does not end it.
-                    Thread.Sleep(DateTimeExtension.MinuteTime);
+                    // Stop ends the wait early and the loop exits on cancellation.
+                    token.WaitHandle.WaitOne(DateTimeExtension.MinuteTime);
+                    token.ThrowIfCancellationRequested();
 
                     var settings = DomainContext.Parameter.SystemSettings;
                     lock (settings)
