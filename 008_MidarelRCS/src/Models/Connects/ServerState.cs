@@ -389,8 +389,9 @@ namespace Midarel.RCS.Models.Connects
 		/// <returns>ダウンロードの予定を1日以上経過したのであれば true 。そうでない場合は false 。</returns>
 		public bool ShouldNotifyDownload(DateTime target)
 		{
-			// Only checked while an automatic run cannot start now. Note that IsDownloadable may
-			// consume a held-over run as a side effect.
+			// Only checked while an automatic run cannot start now. A held-over run that
+			// IsDownloadable consumes here is kept for the actual download.
+			var preserved = this.isDownloadPreserved;
 			if (this.systemSetting.AutoDownload && !this.IsDownloadable(target, true))
 			{
 				// Overdue means at least 24 hours since the last download, e.g. 09:00 the next day
@@ -398,6 +399,7 @@ namespace Midarel.RCS.Models.Connects
 				return target.Subtract(systemSetting.LatestDownloadTime).TotalDays >= 1;
 			}
 
+			this.isDownloadPreserved = preserved;
 			return false;
 		}
 
@@ -407,8 +409,9 @@ namespace Midarel.RCS.Models.Connects
 		/// <returns>バックアップの予定を1日以上経過したのであれば true 。そうでない場合は false 。</returns>
 		public bool ShouldNotifyBackup(DateTime target)
 		{
-			// Same as for downloads: this call can clear a held-over backup as a side effect of
-			// IsBackable.
+			// As for downloads, a held-over backup that IsBackable consumes here is kept for the
+			// actual backup.
+			var preserved = this.isBackupPreserved;
 			if (this.systemSetting.AutoBackup && !this.IsBackable(target, true))
 			{
 				var diff = target.Subtract(this.systemSetting.LatestBackupTime);
@@ -438,6 +441,7 @@ namespace Midarel.RCS.Models.Connects
 				return diff.TotalDays >= diffRange;
 			}
 
+			this.isBackupPreserved = preserved;
 			return false;
 		}
 
