@@ -48,12 +48,12 @@ namespace Midarel.RCS.Models.Def
 		private ReportSchedule ReadStandardSchedule( IEnumerable<string> lines, TemplateEntity template )
 		{
 			var result = new ReportSchedule();
-			// Only the first non-comment line is taken as the standard schedule. Its fields are
+			// Only the first non-blank, non-comment line is taken as the standard schedule. Its fields are
 			// mapped to template properties by position, so a field order that differs from the
 			// template's order would put values into the wrong properties. Empty fields are
 			// removed, which shifts every later field down by one position. An input with no
 			// non-comment line throws from First.
-			var fields = lines.First( s => !s.StartsWith( template.LineComment ) ).Split( new[] { template.Separator }, StringSplitOptions.RemoveEmptyEntries );
+			var fields = lines.First( s => !string.IsNullOrWhiteSpace( s ) && !s.StartsWith( template.LineComment ) ).Split( new[] { template.Separator }, StringSplitOptions.RemoveEmptyEntries );
 			for ( int i = 0; i < fields.Length; i++ )
 			{
 				var property = template.GetTemplate( FormatAreas.ReportSchedules, i );
