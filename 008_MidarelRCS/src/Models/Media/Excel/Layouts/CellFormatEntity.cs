@@ -387,12 +387,17 @@ namespace Midarel.RCS.Models.Media.Excel.Layouts {
 			int r = 0;
 
 			// A cell with a page break sorts before a cell without one that starts on a later row.
-			// Only this direction is tested; everything else falls through to the later keys.
+			// The reverse case sorts after; everything else falls through to the later keys.
 			if( ( this.PageBreak > 0 )
 				&( 0 == other.PageBreak )
 				&( this.FirstRow < other.FirstRow ) ) {
 
 				r = -1;
+			} else if( ( other.PageBreak > 0 )
+				&( 0 == this.PageBreak )
+				&( other.FirstRow < this.FirstRow ) ) {
+
+				r = 1;
 			}
 
 			if( 0 == r ) {
@@ -474,7 +479,7 @@ namespace Midarel.RCS.Models.Media.Excel.Layouts {
 			}
 
 			return(	( this.Group.Equals( other.Group ) )
-					&( this.ID.Equals( other.ID ) )
+					&( string.Equals( this.ID, other.ID ) )
 					&( this.Range.Equals( other.Range ) )
 					&( this.Appearance.Equals( other.Appearance ) )
 					&( this.Text.Equals( other.Text ) )
@@ -489,7 +494,7 @@ namespace Midarel.RCS.Models.Media.Excel.Layouts {
 			// Built from the same members as Equals, so equal instances hash equally.
 			return (
 				( this.Group.GetHashCode() )
-				^( this.ID.GetHashCode() )
+				^( ( this.ID == null ) ? 0 : this.ID.GetHashCode() )
 				^( this.Range.GetHashCode() )
 				^( this.Appearance.GetHashCode() )
 				^( this.Text.GetHashCode() )
