@@ -42,7 +42,7 @@ namespace Midarel.RCS.Models.Media.Excel {
             // ColumnCount is one-based as a count, so as a zero-based index it points to the first
             // column past the used range, and as a one-based letter it needs the + 1 below: 5 used
             // columns write index 5, letter "F".
-            var columnCount = worksheet.UsedRange.ColumnCount;
+            var columnCount = worksheet.UsedRange.Column + worksheet.UsedRange.ColumnCount;
             // A space rather than an empty value so the cell counts as used and the column falls
             // inside the printed range.
             worksheet.Cells[0, columnCount].Value = " ";
