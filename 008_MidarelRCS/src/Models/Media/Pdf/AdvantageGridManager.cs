@@ -86,15 +86,15 @@ namespace Midarel.RCS.Models.Media.Pdf
         }
 
         /// <summary>
-        /// A row counts as filled only when a cell at that position exists and text was written to
-        /// it; image-only or empty cells do not count.
+        /// A row counts as filled only when a cell at that position exists and text or an auto-fit
+        /// picture was added to it; other image-only or empty cells do not count.
         /// </summary>
         private bool ExistsCellInRow(int row)
         {
             for (int col = 0; col <= this._columns.Count - 1; col++)
             {
                 Position pos = Position.GetOrCreate(col, row);
-                if (this._cellMap.ContainsKey(pos) && this._textTable.ContainsKey(pos))
+                if (this._cellMap.ContainsKey(pos) && (this._textTable.ContainsKey(pos) || this._autoFitImageCell.ContainsKey(pos)))
                 {
                     return true;
                 }
