@@ -65,7 +65,7 @@ namespace Midarel.RCS.Models.Media.Pdf
                 //この行の位置を変更しないでください（不正な構成配置になります）
                 if (!hiddenCell.RowVisible)
                 {
-                    i = AdjustRowVisibility(clone, hiddenCell, i);
+                    i = hiddenCell.Visible ? AdjustRowVisibility(clone, hiddenCell, i) : ApplyHiddenRows(clone, hiddenCell, i);
                 }
             }
             return clone;
@@ -140,6 +140,31 @@ namespace Midarel.RCS.Models.Media.Pdf
             return i;
         }
 
+        /// <summary>
+        /// 既に除外されたセルの不可視行を他のセルに適用する
+        /// </summary>
+        private int ApplyHiddenRows(CellFormatCollection cellFormatCollection, CellFormatEntity hiddenCell, int i)
+        {
+            for (int j = 0; j <= cellFormatCollection.Count - 1; j++)
+            {
+                CellFormatEntity targetCell = cellFormatCollection[j];
+                if (ContainsHiddenRows(hiddenCell, targetCell))
+                {
+                    if (j <= i)
+                    {
+                        i--;
+                    }
+                    cellFormatCollection.RemoveAt(j);
+                    j--;
+                }
+                else
+                {
+                    OffsetNumberOfHiddenRows(hiddenCell, targetCell);
+                }
+            }
+            return i;
+        }
+
         private bool ContainsHiddenColumns(CellFormatEntity hiddenCell, CellFormatEntity targetCell)
         {
             // True when the target's columns lie wholly inside the hidden range, e.g. hidden 3 to
@@ -172,7 +197,7 @@ namespace Midarel.RCS.Models.Media.Pdf
                 // A target starting inside the hidden range is cut to start after it and then
                 // moved left onto the hidden start.
                 targetCell.OffsetFirst(hiddenCell.LastColumn - targetCell.FirstColumn + 1, 0);
-                targetCell.Offset(-(targetCell.FirstColumn - hiddenCell.FirstColumn + 1), 0);
+                targetCell.Offset(-(targetCell.FirstColumn - hiddenCell.FirstColumn), 0);
                 return;
             }
             bool lastColumnEqualsOrBig = Range.Within(targetCell.LastColumn, hiddenCell.FirstColumn, hiddenCell.LastColumn);
@@ -201,7 +226,7 @@ namespace Midarel.RCS.Models.Media.Pdf
             if (Range.Within(targetCell.FirstRow, hiddenCell.FirstRow, hiddenCell.LastRow))
             {
                 targetCell.OffsetFirst(0, hiddenCell.LastRow - targetCell.FirstRow + 1);
-                targetCell.Offset(0, -(targetCell.FirstRow - hiddenCell.FirstRow + 1));
+                targetCell.Offset(0, -(targetCell.FirstRow - hiddenCell.FirstRow));
                 return;
             }
             if (Range.Within(targetCell.LastRow, hiddenCell.FirstRow, hiddenCell.LastRow))
