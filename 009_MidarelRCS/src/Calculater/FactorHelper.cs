@@ -335,12 +335,12 @@ namespace Midarel.RCS.Calculater
             {
                 // This lookup does not use the true flag that the other lookups pass.
                 WhmMapEntity whmMap = CalculateData.WhmMapDef.GetEntity(rpt.No);
-                // A single report entry without a map entry ends the loop, so later entries for
-                // this meter are not summed.
+                // A report entry without a map entry is skipped, and later entries for this
+                // meter are still summed.
                 if (whmMap == null)
                 {
-                    // Returns here rather than skipping only this entry.
-                    return;
+                    // Skips only this entry.
+                    continue;
                 }
                 // Meter number zero means the group is not assigned to any meter.
                 if (whmMap.MeterNo == meterNo && whmMap.MeterNo != 0)
