@@ -139,6 +139,23 @@ namespace Midarel.RCS.Calculater
             OutCrankCalculater debugger = OutCrankCalculater.Instance(Client.Debugger);
             foreach (ResultEntity result in CalculateData.ResultCollection)
             {
+                if (Parameter.OUT_AIR_VISIBLE == 109)
+                {
+                    // A change of server, interface or line closes the group and saves a copy of
+                    // its ratio labelled with the group's lowest unit number.
+                    if (old != null)
+                    {
+                        if (result.LocalServerNo != old.LocalServerNo
+                            || result.InterfaceNo != old.InterfaceNo
+                            || result.LineAddress != old.LineAddress)
+                        {
+                            outCrankRatio.No = startNo;
+                            startNo = 999;
+                            outCrankRatios.Add(outCrankRatio.Clone());
+                            outCrankRatio = new OutCrankRatioEntity();
+                        }
+                    }
+                }
                 double anbun = 0.0;
                 // Setting 1 chooses the divisor: the line's own allocation total, or one shared
                 // total.
@@ -210,23 +227,15 @@ namespace Midarel.RCS.Calculater
                     {
                         startNo = result.No;
                     }
-                    // A change of server, interface or line closes the group and saves a copy of
-                    // its ratio labelled with the group's lowest unit number.
-                    if (old != null)
-                    {
-                        if (result.LocalServerNo != old.LocalServerNo
-                            || result.InterfaceNo != old.InterfaceNo
-                            || result.LineAddress != old.LineAddress)
-                        {
-                            outCrankRatio.No = startNo;
-                            startNo = 999;
-                            outCrankRatios.Add(outCrankRatio.Clone());
-                            outCrankRatio = new OutCrankRatioEntity();
-                        }
-                    }
                 }
 
                 old = result;
+            }
+
+            if (Parameter.OUT_AIR_VISIBLE == 109 && old != null)
+            {
+                outCrankRatio.No = startNo;
+                outCrankRatios.Add(outCrankRatio.Clone());
             }
 
             outCrankRatios.Sort();
