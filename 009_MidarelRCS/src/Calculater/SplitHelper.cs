@@ -85,6 +85,7 @@ namespace Midarel.RCS.Calculater
 				ResultEntity splitLine = new ResultEntity()
 				{
 					No = currentLine.No,
+					TenantNo = currentLine.TenantNo,
 					StartDate = rpt.Date,
 					FinalDate = rpt.Date,
 					InTimeOperationTime = currentLine.InTimeOperationTime * rate,
