@@ -2,8 +2,7 @@ using VALRIVIA.Framework.Collections;
 
 namespace Midarel.RCS.Entity{
 	/// <summary>
-	/// Line records searched by binary search; the tenant number is passed but plays no part in the
-	/// match.
+	/// Line records searched by binary search on the line number and the tenant number.
 	/// </summary>
 	public class LineDataCollection : GenericCollection<LineDataEntity> {
 	
@@ -23,8 +22,8 @@ namespace Midarel.RCS.Entity{
 		/// <param name="tenantNo">取得するLineDataEntityのTenantNo</param>
 		/// <param name="throwException">true:見つからないときにNullSettingExceptionをスローする  false:見つからないときにnullを返す</param>
 		public LineDataEntity GetEntity(int no, int tenantNo, bool throwException) {
-			// LineDataEntity.CompareTo compares only No, so the tenantNo given here does not
-			// narrow the search; with one No under several tenants any of them may be returned.
+			// LineDataEntity.CompareTo compares No and then TenantNo, so the entry of the given
+			// tenant is found.
 			int index = BinarySearch(new LineDataEntity(no,tenantNo));
 			if (index > -1) {
 				return (LineDataEntity)this[index];

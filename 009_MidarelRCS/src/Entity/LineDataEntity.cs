@@ -4,7 +4,7 @@ using VALRIVIA.Framework;
 namespace Midarel.RCS.Entity{
 	/// <summary>
 	/// Running times, calculation values, totals and ratios for one air-conditioner line and
-	/// tenant. The default order is by No alone, while SortCompare gives the order by server,
+	/// tenant. The default order is by No and then TenantNo, while SortCompare gives the order by server,
 	/// interface and address.
 	/// </summary>
 	public class LineDataEntity : BasicEntity, System.IComparable, System.IComparable<LineDataEntity> {
@@ -296,9 +296,12 @@ namespace Midarel.RCS.Entity{
 			if (other == null)
 				throw new ArgumentNullException("other");
 
-			// TenantNo is not compared, so entries that differ only by tenant count as equal when
-			// sorting and searching.
-			return this.No.CompareTo(other.No);
+			// TenantNo is compared after No, so entries that differ only by tenant are kept apart
+			// when sorting and searching.
+			int result = this.No.CompareTo(other.No);
+			if (result != 0)
+				return result;
+			return this.TenantNo.CompareTo(other.TenantNo);
 		}
 
         /// <summary>
