@@ -106,13 +106,12 @@ namespace Midarel.RCS.Entity {
 			if ((LogEntity)other == null)
 				return false;
 
-			 // Name is not compared. Non-short-circuit & evaluates every term, so a null Method,
-			 // Comment or Remarks on this instance raises NullReferenceException.
+			 // Name is not compared. A null Method, Comment or Remarks compares equal only to null.
 			 bool result = 
 					this.Date.Equals(other.Date)
-				 & this.Method.Equals(other.Method) 
-				 & this.Comment.Equals(other.Comment)
-				 & this.Remarks.Equals(other.Remarks);
+				 & string.Equals(this.Method, other.Method) 
+				 & string.Equals(this.Comment, other.Comment)
+				 & string.Equals(this.Remarks, other.Remarks);
 			 return result;
 			}
 
@@ -122,11 +121,11 @@ namespace Midarel.RCS.Entity {
 		/// <returns>このインスタンスのハッシュ コード。</returns>
 		public override int GetHashCode() {
 		    // Uses the same fields as Equals, so equal entries hash equally; a null Method,
-		    // Comment or Remarks raises NullReferenceException.
+		    // Comment or Remarks contributes 0.
 		    return this.Date.GetHashCode()
-		           ^this.Method.GetHashCode()
-		           ^ this.Comment.GetHashCode()
-		           ^ this.Remarks.GetHashCode()
+		           ^(this.Method == null ? 0 : this.Method.GetHashCode())
+		           ^ (this.Comment == null ? 0 : this.Comment.GetHashCode())
+		           ^ (this.Remarks == null ? 0 : this.Remarks.GetHashCode())
 		           ;
 		}
 		
