@@ -87,6 +87,7 @@ namespace Midarel.RCS.Entity{
 							resultEntity.InterfaceNo = result.InterfaceNo;
 							resultEntity.LineAddress = result.LineAddress;
 							this.MonthlyResult.Add(resultEntity);
+							this.MonthlyResult.Sort();
 						}
 						// With a pulse counter, costs and power are summed directly and ratios are
 						// not used.
