@@ -204,7 +204,7 @@ namespace Midarel.RCS.Manager {
                     }
 
                     //0はスルー(階名、テナント名、エリア名で1を有効行としない)
-                    if (!IsValidFileName(fileName, FileInfo.BulidName.Name) && !IsValidFileName(fileName, FileInfo.OldBulidName.Name) && int.Parse(data[0]) == 0) continue;
+                    if (!IsValidFileName(fileName, FileInfo.BulidName.Name) && !IsValidFileName(fileName, FileInfo.OldBulidName.Name) && data[0].Length > 0 && int.Parse(data[0]) == 0) continue;
 
                     for (int count = 0; count <= maxCheckColumn - 1; count++) {
                         // Only numeric files get the separator swap, so name columns are kept as
@@ -242,7 +242,7 @@ namespace Midarel.RCS.Manager {
                     }
 
                     // 該当行データを生成
-                    if (int.Parse(data[0]) > maxId) maxId = int.Parse(data[0]);
+                    if (data[0].Length > 0 && int.Parse(data[0]) > maxId) maxId = int.Parse(data[0]);
                     // Items are sorted so SetData sees columns in index order; lines are sorted
                     // after the loop so each collection is built in key order.
                     lineData.Items.Sort();
