@@ -221,7 +221,7 @@ namespace Midarel.RCS
 			this.ScheduleGrid.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
 			appearance19.BackColor = System.Drawing.SystemColors.ControlLight;
 			this.ScheduleGrid.DisplayLayout.Override.TemplateAddRowAppearance = appearance19;
-			this.ScheduleGrid.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Horizontal;
+			this.ScheduleGrid.DisplayLayout.Scrollbars = Infragistics.Win.UltraWinGrid.Scrollbars.Automatic;
 			this.ScheduleGrid.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
 			this.ScheduleGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
 			this.ScheduleGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
