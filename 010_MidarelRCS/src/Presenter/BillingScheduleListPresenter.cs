@@ -196,9 +196,12 @@ namespace Midarel.RCS.Presenter
         /// </summary>
         public void CancelProcess()
         {
-            // Throws if the token source has not been created yet, because cts is assigned only
-            // when a transfer starts.
-            cts.Cancel();
+            // Does nothing if the token source has not been created yet, because cts is assigned
+            // only when a transfer starts.
+            if (cts != null)
+            {
+                cts.Cancel();
+            }
         }
 
         #region ツールバーメソッド
