@@ -470,6 +470,11 @@ namespace Midarel.RCS.Presenter
                 return;
             }
 
+            if (!this.TryRunning(this.view, MessageID.M401, false, ExceptionEvaluation.Succeeded))
+            {
+                return;
+            }
+
             //------------------------------------------------------------
             // 一括出力実行開始
             //------------------------------------------------------------
