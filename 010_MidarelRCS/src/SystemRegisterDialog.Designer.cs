@@ -1334,7 +1334,7 @@ namespace Midarel.RCS
 			valueList15.Key = "Time";
 			valueListItem37.DataValue = 0;
 			valueListItem37.DisplayText = "時間内";
-			valueListItem38.DataValue = "1";
+			valueListItem38.DataValue = 1;
 			valueListItem38.DisplayText = "時間外";
 			valueList15.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
 			valueListItem37,
