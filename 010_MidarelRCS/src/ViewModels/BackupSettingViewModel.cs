@@ -430,10 +430,10 @@ namespace Midarel.RCS.ViewModels
 		public bool IsNew => !DomainContext.Parameter.SystemSettings.Contains(baseSetting);
 
 		/// <summary>
-		/// An entry with no valid address is offline, and needs a connection unless a schedule was
+		/// An entry with a valid address is online, and needs a connection unless a schedule was
 		/// read for the current address.
 		/// </summary>
-		public bool ConnectRequired => GetMethod == ReportGetMethod.Offline && !HasSchedule;
+		public bool ConnectRequired => GetMethod == ReportGetMethod.Online && !HasSchedule;
 
 		/// <summary>
 		/// For a new entry the comparison is against the first model of the default controller and
