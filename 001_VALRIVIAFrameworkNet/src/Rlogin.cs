@@ -213,14 +213,17 @@ namespace VALRIVIA.Framework.Net
 			if (ReceiveTimeout == 0) throw new System.InvalidOperationException();
 
 			bool found = false;
-			string buffer = string.Empty;
+			byte[] delimiter = Encoding.GetBytes(prompt);
+			byte[] buffer = new byte[1024];
+			System.IO.MemoryStream bytes = new System.IO.MemoryStream();
 			while (!found)
 			{
 				// Reads up to 1024 at a time until the prompt is seen, and returns everything read
-				// including the prompt.
-				buffer += Stream.Read(prompt, 1024, ref found);
+				// including the prompt, decoded once so that a multi-byte character that straddles
+				// two reads stays whole.
+				bytes.Write(buffer, 0, Stream.Read(buffer, delimiter, ref found));
 			}
-			return buffer;
+			return Encoding.GetString(bytes.ToArray());
 		}
 	}
 }

@@ -270,7 +270,7 @@ namespace VALRIVIA.Framework.Net.Telnet
 			}
 			
 			bool found = false;
-			System.Text.StringBuilder builder = new System.Text.StringBuilder();
+			System.IO.MemoryStream bytes = new System.IO.MemoryStream();
 			byte[] newBuffer = new byte[1024];
 			int length;
 			int index;
@@ -282,9 +282,10 @@ namespace VALRIVIA.Framework.Net.Telnet
 					// NUL bytes become spaces so the decoded string has no embedded zeros.
 					if (newBuffer[index] == 0) newBuffer[index] = 32;
 				}
-				builder.Append(Encoding.GetString(newBuffer, 0, length));
+				bytes.Write(newBuffer, 0, length);
 			}
-			return builder.ToString();
+			// Decoded once, so that a multi-byte character that straddles two reads stays whole.
+			return Encoding.GetString(bytes.ToArray());
 		}
 
 		private OptionState GetOptions(OptionCode code, OptionCollection collection)
