@@ -486,9 +486,8 @@ namespace VALRIVIA.Framework.Net
                 catch (FormatException)
                 {
                     // Parse is tried first, and DNS is used only when it throws FormatException.
-                    // The first resolved address is used, which can be IPv6 even though the socket
-                    // is always InterNetwork.
-                    clientAddress = Dns.GetHostEntry(client).AddressList[0];
+                    // The first resolved IPv4 address is used, as the socket is always InterNetwork.
+                    clientAddress = Dns.GetHostEntry(client).AddressList.First(a => a.AddressFamily == AddressFamily.InterNetwork);
                 }
             }
 

@@ -55,9 +55,10 @@ namespace VALRIVIA.Framework.Net.Icmp
 			}
 			catch (FormatException)
 			{
-				// Text that is not an IP literal is resolved through DNS, and the first address
-				// returned is used.
-				address = Dns.GetHostEntry(serverAddress).AddressList[0];
+				// Text that is not an IP literal is resolved through DNS, and the first IPv4 address
+				// returned is used, or the first address when none is IPv4.
+				IPAddress[] addressList = Dns.GetHostEntry(serverAddress).AddressList;
+				address = Array.Find(addressList, delegate(IPAddress a) { return a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork; }) ?? addressList[0];
 			}
 
 			_serverAddress = new IPEndPoint(address, 0);
