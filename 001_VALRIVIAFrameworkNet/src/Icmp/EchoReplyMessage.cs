@@ -111,6 +111,7 @@ namespace VALRIVIA.Framework.Net.Icmp
 		public override byte[] ToByteArray()
 		{
 			// Serialised as the 4-byte header, identifier, sequence, then any data.
+			Checksum = 0;
 			Checksum = CalculateChecksum();
 
 			byte[] headerBytes = base.ToByteArray();

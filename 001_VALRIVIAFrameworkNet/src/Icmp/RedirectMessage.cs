@@ -116,6 +116,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public override byte[] ToByteArray()
         {
             // The checksum is assigned before the base header is serialized.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             int totalBytes = bytes.Length + 4;

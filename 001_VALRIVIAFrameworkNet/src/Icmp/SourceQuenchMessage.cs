@@ -118,6 +118,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         {
             // The checksum is computed before the base header is serialized so the header carries
             // it.
+            Checksum = 0;
             Checksum = CalculateChecksum();
             byte[] bytes = base.ToByteArray();
             int totalBytes = bytes.Length + 4;
