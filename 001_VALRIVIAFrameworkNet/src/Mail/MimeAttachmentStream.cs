@@ -45,7 +45,7 @@ namespace VALRIVIA.Framework.Net.Mail
         /// Opens the file with FileMode.Open, so a missing file throws here rather than being
         /// created.
         /// </summary>
-        public MimeAttachmentStream(string fileName, string charset) : this(new FileStream(fileName, FileMode.Open), fileName, ContentType.None, ContentEncoding.Base64, charset)
+        public MimeAttachmentStream(string fileName, string charset) : this(new FileStream(fileName, FileMode.Open, FileAccess.Read), fileName, ContentType.None, ContentEncoding.Base64, charset)
         { }
 
         public MimeAttachmentStream(FileStream content) : this(content, content.Name, ContentType.None, ContentEncoding.Base64, Encoding.Default.BodyName)
