@@ -302,7 +302,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
                 case Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown:
                     List<VALRIVIA.Framework.Globalization.Localizer.ResourceItem> items = new List<VALRIVIA.Framework.Globalization.Localizer.ResourceItem>();
                     // Captures each value-list entry as a text/value pair, in list order.
-                    for (int valueIndex = 0; valueIndex < column.ValueList.ItemCount; valueIndex++)
+                    for (int valueIndex = 0; column.ValueList != null && valueIndex < column.ValueList.ItemCount; valueIndex++)
                     {
                         string text = column.ValueList.GetText(valueIndex);
                         object value = column.ValueList.GetValue(valueIndex);

@@ -125,6 +125,11 @@ namespace VALRIVIA.Framework.UI.Forms.Control
         /// </summary>
         public void Save(System.Windows.Forms.Control baseControl)
         {
+            if (this.Style == null)
+            {
+                return;
+            }
+
             UltraGrid control = (UltraGrid)baseControl;
             StyleEntity styleEntity = new StyleEntity();
             styleEntity.Window = control.FindForm().Name;
@@ -132,7 +137,7 @@ namespace VALRIVIA.Framework.UI.Forms.Control
             // Only the font family name is saved, under the form name and grid name that Load
             // looks up.
             styleEntity.FontName = control.Font.Name;
-            // Save does not check for a null Style, unlike Load.
+            // As in Load, nothing is stored when no style collection has been set.
             this.Style.Add(styleEntity);
         }
     }
