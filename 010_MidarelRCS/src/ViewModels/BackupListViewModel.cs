@@ -132,6 +132,12 @@ namespace Midarel.RCS.ViewModels
 					this.activeItem = value;
 
 					this.OnPropertyChanged(nameof(ActiveItem));
+					this.OnPropertyChanged(nameof(CanEdit));
+					this.OnPropertyChanged(nameof(CanDelete));
+					this.OnPropertyChanged(nameof(CanBackup));
+					this.OnPropertyChanged(nameof(CanSelectPrevious));
+					this.OnPropertyChanged(nameof(CanSelectNext));
+					this.OnPropertyChanged(nameof(VerticalItems));
 				}
 			}
 		}

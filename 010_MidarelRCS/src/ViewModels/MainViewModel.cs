@@ -243,12 +243,13 @@ namespace Midarel.RCS.ViewModels
         }
 
         /// <summary>
-        /// Shared by daily, monthly and history selection changes; only CanDisplay is raised, so
-        /// CanDownload bindings are not told here.
+        /// Shared by daily, monthly and history selection changes; CanDisplay and CanDownload
+        /// both depend on the selection, so both are raised.
         /// </summary>
         private void Calendar_SelectedDateChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             OnPropertyChanged("CanDisplay");
+            OnPropertyChanged("CanDownload");
         }
 
         private void ReportMasters_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

@@ -82,9 +82,7 @@ namespace Midarel.RCS.ViewModels
                     targetYear = value;
 
                     UpdateValidDate();
-                    // Raises "Target", not "TargetYear"; bindings listening for TargetYear are not
-                    // notified.
-                    this.OnPropertyChanged("Target");
+                    this.OnPropertyChanged("TargetYear");
                 }
             }
         }
