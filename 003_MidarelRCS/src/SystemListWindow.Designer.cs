@@ -1303,7 +1303,7 @@ namespace Midarel.RCS
             valueList13.Key = "Time";
             valueListItem32.DataValue = 0;
             valueListItem32.DisplayText = "時間内";
-            valueListItem33.DataValue = "1";
+            valueListItem33.DataValue = 1;
             valueListItem33.DisplayText = "時間外";
             valueList13.ValueListItems.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem32,
