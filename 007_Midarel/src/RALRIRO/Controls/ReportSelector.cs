@@ -59,8 +59,8 @@ namespace Midarel.RALRIRO.Controls {
                 return targetYear;
             }
             // The year is clamped into MinimumYear to MaximumYear, and an unchanged value raises
-            // no events. It is stored before Validating fires. If a handler cancels, the selector
-            // is not redrawn.
+            // no events. It is stored before Validating fires. If a handler cancels, the previous
+            // year is restored and the selector is not redrawn.
             set {
                 var saturatedValue =
                     CalendarUtility.Satulate(value, MinimumYear, MaximumYear);
@@ -69,12 +69,14 @@ namespace Midarel.RALRIRO.Controls {
                     return;
                 }
                 
+                var oldYear = targetYear;
                 targetYear = saturatedValue;
                 
                 // Fire the Validating event.
                 var targetYearChanging = new CancelEventArgs();
                 OnValidating(targetYearChanging);
                 if (targetYearChanging.Cancel) {
+                    targetYear = oldYear;
                     return;
                 }
                 

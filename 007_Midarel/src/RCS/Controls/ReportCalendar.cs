@@ -344,7 +344,9 @@ namespace Midarel.RCS.Controls
 				}
 
 				// The field is assigned before Validating is raised, so handlers read the new
-				// month through TargetDate. A cancel skips only Validated and the redraw.
+				// month through TargetDate. A cancel skips Validated and the redraw, and the
+				// previous month is restored.
+				var oldDate = targetDate;
 				targetDate = newDate;
 
 				var ce = new CancelEventArgs();
@@ -352,6 +354,7 @@ namespace Midarel.RCS.Controls
 
 				if (ce.Cancel)
 				{
+					targetDate = oldDate;
 					return;
 				}
 				this.OnValidated(new EventArgs());
