@@ -199,8 +199,8 @@ namespace Midarel.RCS.ViewModels
             get
             {
                 IPAddress ip = null;
-                // A null, empty or unparsable address counts as offline. Offline drives
-                // ConnectRequired and makes Register clear the schedule.
+                // A null, empty or unparsable address counts as offline. Offline makes Register
+                // clear the schedule.
                 if (IPAddress.TryParse(this.ipAddress, out ip) == false)
                 {
                     return ReportGetMethod.Offline;
@@ -1142,9 +1142,9 @@ namespace Midarel.RCS.ViewModels
         {
             get
             {
-                // This is true when the profile has no usable address and no schedule saved for
-                // the current address.
-                return this.GetMethod == ReportGetMethod.Offline && !HasSchedule;
+                // This is true when the profile has a usable address but no schedule read for the
+                // current address.
+                return this.GetMethod == ReportGetMethod.Online && !HasSchedule;
             }
         }
         #endregion
