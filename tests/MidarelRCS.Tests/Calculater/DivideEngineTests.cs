@@ -46,6 +46,24 @@ namespace MidarelRCS.Tests.Calculater
         }
 
         /// <summary>
+        /// An apportioning definition whose first row has no key is read from its second row.
+        /// </summary>
+        [Fact]
+        public void AnApportioningDefinitionWhoseFirstRowHasNoKeyIsReadFromTheSecondRow()
+        {
+            using (var set = new DivideDataSet())
+            {
+                set.Definitions["ANBUN.DEF"] = ",1,0.75\n2,2,0.5\n";
+                set.Write();
+
+                var engine = new DivideEngine(set.Folder);
+
+                Assert.Equal(2, engine.Parameter.OUT_MODE);
+                Assert.Equal(0.5f, engine.Parameter.COMP_2_KW);
+            }
+        }
+
+        /// <summary>
         /// By operation time: factor = HP × 0.75 × run time (ratings do not apply):
         /// unit 1 = 180 / 120, unit 2 = 720 / 480 (meter 1: sum 1500 shares 1420 kWh); unit 3 alone on
         /// meter 2 takes its 195 kWh.

@@ -2,7 +2,11 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using ICSharpCode.SharpZipLib.Zip;
 using Midarel;
 using Midarel.RCS;
@@ -59,6 +63,19 @@ namespace MidarelRCS.Tests.Connects
         }
 
         [Fact]
+        public void ADailyFileWhoseNameIsNoDateIsPassedOverAndTheOthersStillCome()
+        {
+            using (var job = new ControllerJob())
+            {
+                job.Controller.Write("KIOKU/DAILY/20241305.RP_", "2024/13/05\r\n");
+
+                new ControllerAdapter().DownloadFile(job.System, NoSelection(false), Progress, CancellationToken.None);
+
+                Assert.True(File.Exists(job.Data("KIOKU/DAILY/20240105.RPT")));
+            }
+        }
+
+        [Fact]
         public void DownloadingAChosenMonthFetchesOnlyThatMonthAndItsDays()
         {
             using (var job = new ControllerJob())
@@ -84,6 +101,52 @@ namespace MidarelRCS.Tests.Connects
                 new ControllerAdapter().DownloadFile(job.System, NoSelection(true), Progress, CancellationToken.None);
 
                 Assert.StartsWith("2024/01/01", File.ReadAllText(job.Data("KIOKU/M_202401.RPT")));
+            }
+        }
+
+        /// <summary>
+        /// A controller of the Ex models is told over rlogin to sync its files before the FTP
+        /// backup: the login sends the rlogin handshake and waits for the prompt, with no window
+        /// size asked for.
+        /// </summary>
+        [Fact]
+        public void BackupOfAnExControllerSyncsItOverRloginFirst()
+        {
+            using (var job = new ControllerJob())
+            {
+                job.System.SystemType = SystemTypes.PlantServerEx;
+                job.System.ServerType = ServerTypes.AdamsIIIFor;
+                job.System.ConnectionType = ConnectionMethodType.None;
+                var rlogind = new TcpListener(IPAddress.Loopback, 513);
+                rlogind.Start();
+                try
+                {
+                    var session = Task.Run(() =>
+                    {
+                        using (var client = rlogind.AcceptTcpClient())
+                        {
+                            var stream = client.GetStream();
+                            var prompt = Encoding.ASCII.GetBytes("$ ");
+                            var received = new StringBuilder();
+                            Func<char> next = () => { var b = stream.ReadByte(); if (b < 0) throw new EndOfStreamException(); return (char)b; };
+                            for (var fields = 0; fields < 4; ) { var c = next(); received.Append(c); if (c == '\0') fields++; }
+                            stream.WriteByte(0);
+                            stream.Write(prompt, 0, prompt.Length);
+                            do { received.Append(next()); } while (received[received.Length - 1] != '\r');
+                            stream.Write(prompt, 0, prompt.Length);
+                            return received.ToString();
+                        }
+                    });
+
+                    new ControllerAdapter().BackupFile(job.System, Progress, CancellationToken.None);
+
+                    Assert.Equal("\0\0rcs\0vt320/19200\0sync\r", session.Result);
+                    Assert.Single(Directory.GetFiles(Path.Combine(job.System.BackupDirectory, "BACKUP"), "*.zip"));
+                }
+                finally
+                {
+                    rlogind.Stop();
+                }
             }
         }
 

@@ -56,6 +56,29 @@ namespace MidarelRCS.Tests.Core
             Assert.False(state.IsDownloadable(At(1, 12, 6), true));
         }
 
+        /// <summary>
+        /// The recommendation notifier looks at a system every minute; a run held over by a manual
+        /// operation is left for the operation instructor to run.
+        /// </summary>
+        [Fact]
+        public void AHeldRunIsLeftToRunWhenTheNotifierLooksFirst()
+        {
+            var setting = new SystemSetting { ScheduleTime = "10:00", DownloadStartTime = "12:00", AutoDownload = true, AutoBackup = true };
+            setting.BackupSchedule.Daily.Use = true;
+            setting.BackupSchedule.Daily.StartTime = "03:00";
+            var state = new ServerStateToken(setting);
+
+            state.SetManuallyRunning(ExceptionEvaluation.NonStrict);
+            Assert.False(state.IsBackable(At(1, 3, 0), true));
+            Assert.False(state.IsDownloadable(At(1, 12, 0), true));
+            state.SetWaiting();
+
+            Assert.False(state.ShouldNotifyBackup(At(1, 3, 5)));
+            Assert.True(state.IsBackable(At(1, 3, 5), true));
+            Assert.False(state.ShouldNotifyDownload(At(1, 12, 5)));
+            Assert.True(state.IsDownloadable(At(1, 12, 5), true));
+        }
+
         [Fact]
         public void WeeklyAndMonthlyBackupRunOnTheirDayOnly()
         {

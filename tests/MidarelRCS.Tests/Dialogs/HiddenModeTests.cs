@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
@@ -9,6 +11,7 @@ using Midarel.RCS.Models.Connects;
 using Midarel.RCS.Models.Histories;
 using Midarel.RCS.Preferences;
 using Midarel.RCS.Presenter;
+using Midarel.RCS.ViewModels;
 using Midarel.RCS.Views;
 using MidarelRCS.Tests.Core;
 using Xunit;
@@ -95,6 +98,37 @@ namespace MidarelRCS.Tests.Dialogs
             }
         }
 
+        /// <summary>
+        /// Creating all reports takes the system's running state first: while an automatic run
+        /// holds the system, the creation is refused and the automatic run keeps its state.
+        /// </summary>
+        [Fact]
+        public void CreatingAllReportsIsRefusedWhileAnAutomaticRunHoldsTheSystem()
+        {
+            var system = new SystemSetting { Name = "Busy-" + Guid.NewGuid().ToString("N"), DataDirectory = Path.Combine(CoreTestEnvironment.NewFolder(), "missing") };
+            DomainContext.Parameter.SystemSettings.Add(system);
+            var state = ServerState.GetState(system);
+            state.SetAutomaticallyRunning(ServerOperation.AutomaticDownload);
+            try
+            {
+                var view = new MainViewStandIn();
+                var presenter = new MainPresenter((IMainView)view.GetTransparentProxy());
+                var viewModel = new MainViewModel();
+                viewModel.SelectedSystem = viewModel.SystemSettings.Cast<SystemSettingViewModel>().Single(s => s.Guid == system.Guid);
+                typeof(MainPresenter).GetField("viewModel", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(presenter, viewModel);
+
+                presenter.ConfirmCreeationAll();
+
+                Assert.True(state.IsAutomaticallyRunning());
+                Assert.DoesNotContain("StartCreation", view.Calls);
+            }
+            finally
+            {
+                state.SetWaiting();
+                DomainContext.Parameter.SystemSettings.Remove(system);
+            }
+        }
+
         /// <summary>Enters a password into the authentication dialog in a domain with its own configuration file.</summary>
         public class AuthenticationRunner : MarshalByRefObject
         {
@@ -117,18 +151,25 @@ namespace MidarelRCS.Tests.Dialogs
             }
         }
 
-        /// <summary>The main window as far as hidden mode uses it: Authenticate asks the dialog.</summary>
+        /// <summary>
+        /// The main window as far as hidden mode and the creation of all reports use it:
+        /// Authenticate asks the dialog, a download or creation is confirmed, and calls are noted.
+        /// </summary>
         private class MainViewStandIn : RealProxy
         {
             public MainViewStandIn() : base(typeof(IMainView)) { }
 
             public bool DebugWindowShown { get; private set; }
 
+            public List<string> Calls { get; } = new List<string>();
+
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
                 object result = null;
-                if (call.MethodName == "Authenticate") result = AuthenticationDialog.Authenticate(null);
+                Calls.Add(call.MethodName);
+                if (call.MethodName == "ConfirmDownload") result = new Confirmation<bool> { Confirmed = true };
+                else if (call.MethodName == "Authenticate") result = AuthenticationDialog.Authenticate(null);
                 else if (call.MethodName == "ShowDebugWindow") DebugWindowShown = true;
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }

@@ -24,6 +24,7 @@ namespace MidarelRCS.Tests.Dialogs
             Assert.Equal(ReportGetMethod.Offline, setting.GetMethod);
             Assert.Null(setting["IpAddress"]);
             Assert.True(register.CanRegister, setting.Error);
+            Assert.False(setting.ConnectRequired);
 
             setting.IpAddress = "192.168.1";
             Assert.Equal(Midarel.RCS.Properties.Resources.SystemSettingViewModel_IpAddress_ErrorMessage, setting["IpAddress"]);
