@@ -303,7 +303,7 @@ namespace Midarel.RCS.Presenter
 
             // Marks the system as manually running; each later path out of the run has to call
             // ResetRunningState to release it.
-            if (!this.TryRunning(this.view, MessageID.M107, false, ExceptionEvaluation.Succeeded)) //(#600) ignoreProhibitedTime=falseでコール
+            if (!this.TryRunning(this.view, MessageID.M107, false, ExceptionEvaluation.Succeeded)) // ignoreProhibitedTime=falseでコール
             {
                 return;
             }
@@ -704,7 +704,7 @@ namespace Midarel.RCS.Presenter
         /// </summary>
         public void CopyFromRemovableDrive()
         {
-            // V2.11.0 (#2039) リムーバブルコピーの実行制限を追加 >>>>>
+            // リムーバブルコピーの実行制限を追加 >>>>>
             if (!this.TryRunning(this.view, MessageID.M012))
             {
                 return;
@@ -712,7 +712,7 @@ namespace Midarel.RCS.Presenter
             // TryRunning is used here only as a gate: the state is released at once, so the copy
             // dialog itself does not hold the running flag.
             this.ResetRunningState();
-            // V2.11.0 (#2039) リムーバブルコピーの実行制限を追加 <<<<<
+            // リムーバブルコピーの実行制限を追加 <<<<<
 
             if (this.view.ShowCopySourceBrowser())
             {

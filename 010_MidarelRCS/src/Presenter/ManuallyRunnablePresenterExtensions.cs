@@ -17,7 +17,7 @@ namespace Midarel.RCS.Presenter
             // state.
             var setting = DomainContext.Parameter.GetSystemSetting(self.GetSelectedSystemGuid());     // 選択中のシステムを取得
 
-            // V2.2.0(#600) ダウンロード未設定状態では何もせず。
+            // ダウンロード未設定状態では何もせず。
             if (null == setting)
             {
                 return true;
