@@ -44,7 +44,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public InformationReplyMessage()
         {
-            MessageType = 16;
+            MessageType = (byte)Icmp.MessageTypes.InformationReply;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         {
             // The type is checked before the body is read, so bytes of another message type are
             // rejected early.
-            if (MessageType != 16)
+            if (MessageType != (byte)Icmp.MessageTypes.InformationReply)
             {
                 throw new IcmpException("The message is not an information request message.");
             }
@@ -95,8 +95,8 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// <returns>The 16-bit one's complement of the one's complement sum.</returns>
         private int CalculateChecksum()
         {
-            // Type and code form the first 16-bit word; for example type 15 with code 0 gives
-            // 0x0F00.
+            // Type and code form the first 16-bit word; for example type 16 with code 0 gives
+            // 0x1000.
             int sum = ((MessageType << 8) | Code) + Checksum;
             sum += _identifier;
             sum += _sequenceNumber;

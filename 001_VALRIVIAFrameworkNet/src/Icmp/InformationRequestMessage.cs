@@ -44,7 +44,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public InformationRequestMessage()
         {
-            MessageType = 15;
+            MessageType = (byte)Icmp.MessageTypes.InformationRequest;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         {
             // The type is checked first, so a message of another type fails before its body is
             // read.
-            if (MessageType != 15)
+            if (MessageType != (byte)Icmp.MessageTypes.InformationRequest)
             {
                 throw new IcmpException("The message is not an information reply message.");
             }

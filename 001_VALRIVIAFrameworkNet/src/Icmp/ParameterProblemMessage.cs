@@ -54,7 +54,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public ParameterProblemMessage()
         {
-            MessageType = 12;
+            MessageType = (byte)Icmp.MessageTypes.ParameterProblem;
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             : base(bytes, ref index, ref count)
         {
             // A type other than 12 is rejected before any body byte is read.
-            if (MessageType != 12)
+            if (MessageType != (byte)Icmp.MessageTypes.ParameterProblem)
             {
                 throw new IcmpException("The message is not a parameter problem message.");
             }

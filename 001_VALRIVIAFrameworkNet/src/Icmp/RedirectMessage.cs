@@ -45,7 +45,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public RedirectMessage()
         {
-            MessageType = 5;
+            MessageType = (byte)Icmp.MessageTypes.Redirect;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             : base(bytes, ref index, ref count)
         {
             // A type other than 5 is rejected before the body is read.
-            if (MessageType != 5)
+            if (MessageType != (byte)Icmp.MessageTypes.Redirect)
             {
                 throw new IcmpException("The message is not a redirect message.");
             }

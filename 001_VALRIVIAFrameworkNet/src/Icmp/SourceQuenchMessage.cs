@@ -45,7 +45,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public SourceQuenchMessage()
         {
-            MessageType = 4;
+            MessageType = (byte)Icmp.MessageTypes.SourceQuench;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             : base(bytes, ref index, ref count)
         {
             // A type other than 4 is rejected before the body is read.
-            if (MessageType != 4)
+            if (MessageType != (byte)Icmp.MessageTypes.SourceQuench)
             {
                 throw new IcmpException("The message is not a source quench message.");
             }

@@ -34,7 +34,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public TimeExceededMessage()
         {
-            MessageType = 11;
+            MessageType = (byte)Icmp.MessageTypes.TimeExceeded;
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             : base(bytes, ref index, ref count)
         {
             // A type other than 11 is rejected before the body is read.
-            if (MessageType != 11)
+            if (MessageType != (byte)Icmp.MessageTypes.TimeExceeded)
             {
                 throw new IcmpException("The message is not a time exceeded message.");
             }

@@ -73,7 +73,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public TimestampMessage()
         {
-            MessageType = 13;
+            MessageType = (byte)Icmp.MessageTypes.Timestamp;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public TimestampMessage(byte[] bytes, ref int index, ref int count)
             : base(bytes, ref index, ref count)
         {
-            if (MessageType != 13)
+            if (MessageType != (byte)Icmp.MessageTypes.Timestamp)
             {
                 throw new IcmpException("The message is not a timestamp message.");
             }

@@ -73,7 +73,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         /// </summary>
         public TimestampReplyMessage()
         {
-            MessageType = 14;
+            MessageType = (byte)Icmp.MessageTypes.TimestampReply;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace VALRIVIA.Framework.Net.Icmp
         public TimestampReplyMessage(byte[] bytes, ref int index, ref int count)
             : base(bytes, ref index, ref count)
         {
-            if (MessageType != 14)
+            if (MessageType != (byte)Icmp.MessageTypes.TimestampReply)
             {
                 throw new IcmpException("The message is not a timestamp reply message.");
             }
