@@ -57,13 +57,13 @@ namespace VALRIVIA.Framework.Net.Icmp
             // rejected early.
             if (MessageType != (byte)Icmp.MessageTypes.InformationReply)
             {
-                throw new IcmpException("The message is not an information request message.");
+                throw new IcmpException("The message is not an information reply message.");
             }
 
             // The body needs at least 4 bytes: a 16-bit identifier and a 16-bit sequence number.
             if (count < 4)
             {
-                throw new IcmpException("The information request message is too small.");
+                throw new IcmpException("The information reply message is too small.");
             }
 
             using (BinaryReader reader = new BinaryReader(new MemoryStream(bytes, index, count)))
@@ -81,7 +81,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             // the message arrived intact.
             if (CalculateChecksum() != 0)
             {
-                throw new IcmpException("The information request message checksum is invalid.");
+                throw new IcmpException("The information reply message checksum is invalid.");
             }
         }
 

@@ -57,13 +57,13 @@ namespace VALRIVIA.Framework.Net.Icmp
             // read.
             if (MessageType != (byte)Icmp.MessageTypes.InformationRequest)
             {
-                throw new IcmpException("The message is not an information reply message.");
+                throw new IcmpException("The message is not an information request message.");
             }
 
             // At least 4 bytes are required: identifier and sequence number, 2 bytes each.
             if (count < 4)
             {
-                throw new IcmpException("The information reply message is too small.");
+                throw new IcmpException("The information request message is too small.");
             }
 
             using (BinaryReader reader = new BinaryReader(new MemoryStream(bytes, index, count)))
@@ -80,7 +80,7 @@ namespace VALRIVIA.Framework.Net.Icmp
             // intact.
             if (CalculateChecksum() != 0)
             {
-                throw new IcmpException("The information reply message checksum is invalid.");
+                throw new IcmpException("The information request message checksum is invalid.");
             }
         }
 
