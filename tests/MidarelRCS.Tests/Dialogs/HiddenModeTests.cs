@@ -105,6 +105,8 @@ namespace MidarelRCS.Tests.Dialogs
         [Fact]
         public void CreatingAllReportsIsRefusedWhileAnAutomaticRunHoldsTheSystem()
         {
+            ProgramState.Prepare();
+            ProgramState.ReadDefaultSetting();
             var system = new SystemSetting { Name = "Busy-" + Guid.NewGuid().ToString("N"), DataDirectory = Path.Combine(CoreTestEnvironment.NewFolder(), "missing") };
             DomainContext.Parameter.SystemSettings.Add(system);
             var state = ServerState.GetState(system);
