@@ -1,50 +1,29 @@
-using System;
-using System.Windows.Forms;
-using Midarel.RCS.Views;
-using Midarel.RCS.Controls;
-using Midarel.RCS.Controls.Extensions;
-using Midarel.RCS.Presenter;
-using Midarel.RCS.Extensions;
-using Midarel.RCS.ViewModels;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
-using System.Diagnostics.CodeAnalysis;
+using Infragistics.Win.UltraWinGrid;
 using VALRIVIA.Framework.Util;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Midarel.RCS.Controls;
+using Midarel.RCS.Controls.Extensions;
+using Midarel.RCS.Extensions;
+using Midarel.RCS.Presenter;
+using Midarel.RCS.ViewModels;
+using Midarel.RCS.Views;
+
 namespace Midarel.RCS
 {
     /// <summary>
-    /// 各種集計子画面を扱うクラス。
+    /// 报表输出的窗口类
     /// </summary>
-    /// <remarks>
-    /// 汎用画面クラス。ViewModelから受け取った値に応じて帳票を生成する。
-    /// </remarks>
     public partial class ReportChildWindow : BaseWindow, IReportChildView
     {
-        #region フィールド
-
-        /// <summary>
-        /// プレゼンター。
-        /// </summary>
-        ReportChildPresenter presenter;
-
-        /// <summary>
-        /// ビューモデル。
-        /// </summary>
-        ReportChildViewModel viewModel;
-
-        /// <summary>合計値。</summary>
-        string totalValue;
-
-        /// <summary>小計値。</summary>
-        string subTotalValue;
-
-        #endregion
-
-        #region コントロール
-
-        private System.ComponentModel.IContainer components;
+        private ReportChildPresenter presenter;
+        private ReportChildViewModel viewModel;
+        private string totalValue;
+        private string subTotalValue;
+        private IContainer components;
         private TabControl ReportTabControl;
         private TabPage ListTabPage;
         private UltraGrid ListGrid;
@@ -132,543 +111,416 @@ namespace Midarel.RCS
         private Label Summary2RateDescriptionLabel;
         private FlowLayoutPanel ListHeaterFlowLayoutPanel;
 
-        #endregion
-
-        #region 公開メソッド
-
         /// <summary>
-        ///  初期化
+        /// 默认构造器
         /// </summary>
         public ReportChildWindow()
         {
             InitializeComponent();
         }
 
-        /// <summary>初期化</summary>
-        /// <param name="viewModel">各種集計子画面用ビューモデル</param>
+        /// <summary>
+        /// 带ViewModel的构造器
+        /// </summary>
+        /// <param name="viewModel">ViewModel</param>
         public ReportChildWindow(ReportChildViewModel viewModel)
             : this()
         {
             this.viewModel = viewModel;
         }
 
-        #endregion
-
-        #region イベントハンドラ
-
         /// <summary>
-        /// 各種集計子画面を画面を表示されるときに発生する。
+        /// Runs on Shown rather than Load so the headers and units are applied after OnLoad has
+        /// bound the grids. SetListHeader indexes columns by name, which needs the bound columns to
+        /// exist.
         /// </summary>
         private void ReportChildWindow_Shown(object sender, EventArgs e)
         {
-            // The Shown event runs after OnLoad, so the grids are already bound and their columns
-            // exist when the header captions are set. Calling these earlier would hit an empty
-            // column collection and throw on the key lookup.
             SetListHeader();
             SetSummaryHeader();
+            SetOperationTimeUnit();
             SetCurrencyUnit();
         }
 
-        /// <summary>
-        /// サイズの変更を行うときに発生する。
-        /// </summary>
         private void ReportChildWindow_SizeChanged(object sender, EventArgs e)
         {
-            // Each splitter's collapse button is stretched to the window width so it spans the
-            // whole header or footer strip. The value is reset on every resize.
-            ListHeaderSplitter.ButtonExtent = Width;
-            ListFootorSplitter.ButtonExtent = Width;
-            Summary1HeaderSplitter.ButtonExtent = Width;
-            Summary1FootorSplitter.ButtonExtent = Width;
-            Summary2HeaderSplitter.ButtonExtent = Width;
-            Summary2FootorSplitter.ButtonExtent = Width;
+            // Each splitter's button is stretched to the full window width, so this runs on every
+            // resize to keep the buttons spanning the window.
+            this.ListHeaderSplitter.ButtonExtent = this.Width;
+            this.ListFootorSplitter.ButtonExtent = this.Width;
+            this.Summary1HeaderSplitter.ButtonExtent = this.Width;
+            this.Summary1FootorSplitter.ButtonExtent = this.Width;
+            this.Summary2HeaderSplitter.ButtonExtent = this.Width;
+            this.Summary2FootorSplitter.ButtonExtent = this.Width;
         }
 
-        /// <summary>
-        /// [印刷]メニューがクリックされたときに発生する。
-        /// </summary>
         private void FilePrintToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The menu item reuses the button handler, so the menu and the tool strip print
-            // through the same presenter call.
+            // The menu item and the toolbar button share one handler, so print behaviour is
+            // defined in a single place.
             PrintToolStripButton_Click(sender, e);
         }
 
-        /// <summary>
-        /// [印刷プレビュー]メニューがクリックされたときに発生する。
-        /// </summary>
         private void FilePrintPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Same as printing: the menu item and the button share one preview path.
+            // The same sharing applies to preview: the menu item defers to the toolbar button's
+            // handler.
             PrintPreviewToolStripButton_Click(sender, e);
         }
 
-        /// <summary>
-        /// The report that the merged tool-strip buttons act on: the active child of the report
-        /// window. Mono raises no activation when a child is activated with the mouse, so the merged
-        /// buttons may still hold the handlers of another child.
-        /// </summary>
-        private ReportChildWindow ActiveReport
-        {
-            get { return (this.MdiParent != null ? this.MdiParent.ActiveMdiChild as ReportChildWindow : null) ?? this; }
-        }
-
-        /// <summary>
-        /// [印刷]ボタンがクリックされたときに発生する。
-        /// </summary>
         private void PrintToolStripButton_Click(object sender, EventArgs e)
         {
-            this.ActiveReport.presenter.Print();
+            // presenter is assigned in OnLoad, so this handler depends on the form having loaded
+            // first.
+            presenter.Print();
         }
 
-        /// <summary>
-        /// [印刷プレビュー]ボタンがクリックされたときに発生する。
-        /// </summary>
         private void PrintPreviewToolStripButton_Click(object sender, EventArgs e)
         {
-            this.ActiveReport.presenter.Preview();
+            presenter.Preview();
         }
 
-        /// <summary>
-        /// グリッドの初期化時に発生する。
-        /// </summary>
-        private void ListGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
+        private void ListGrid_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
         {
-            // Presentationレイヤの仕様には、設定方法は未定義のため
-            // Presenterで行うとEntLibの設定方法と処理が分離される
-            // Utilityで行わないとスキームのデフォルトなどを再現する処理が処理できない
-            // Presentationレイヤに処理を書く。
-            ColumnsCollection cols = ListGrid.DisplayLayout.Bands[0].Columns;
+            // The layout is read from the grid itself, and the band keeps the column names of the
+            // bound Items rows.
+            var columns = this.ListGrid.DisplayLayout.Bands[0].Columns;
+            // InitializeLayout can fire while the band has no columns, for example before Items is
+            // bound. The named lookups below would fail on an empty collection, so the method
+            // stops there.
+            if (columns.Count == 0) return;
 
-            // InitializeLayout can fire while the band has no columns yet, for example before
-            // Items is bound. Indexing a column by key on an empty collection would throw, so the
-            // handler returns early.
-            if (cols.Count == 0)
-            {
-                return;
-            }
+            // Every column's visibility comes from the report settings, one flag per column. The
+            // column keys must match the Items property names exactly.
+            columns["OperationTime"].Hidden = this.viewModel.Appearance.ListOperationTimeHidden;
+            columns["ElectricEnergy"].Hidden = this.viewModel.Appearance.ListElectricEnergyHidden;
+            columns["Ratio"].Hidden = this.viewModel.Appearance.ListRatioHidden;
+            columns["ChargeAmount"].Hidden = this.viewModel.Appearance.ListChargeAmountHidden;
+            columns["IncludingTax"].Hidden = this.viewModel.Appearance.ListIncludingTaxHidden;
+            columns["InTimeOperationTime"].Hidden = this.viewModel.Appearance.ListInTimeOperationTimeHidden;
+            columns["InTimeElectricEnergy"].Hidden = this.viewModel.Appearance.ListInTimeElectricEnergyHidden;
+            columns["InTimeRatio"].Hidden = this.viewModel.Appearance.ListInTimeRatioHidden;
+            columns["InTimeChargeAmount"].Hidden = this.viewModel.Appearance.ListInTimeChargeAmountHidden;
+            columns["InTimeIncludingTax"].Hidden = this.viewModel.Appearance.ListInTimeIncludingTaxHidden;
+            columns["OutTimeOperationTime"].Hidden = this.viewModel.Appearance.ListOutTimeOperationTimeHidden;
+            columns["OutTimeElectricEnergy"].Hidden = this.viewModel.Appearance.ListOutTimeElectricEnergyHidden;
+            columns["OutTimeRatio"].Hidden = this.viewModel.Appearance.ListOutTimeRatioHidden;
+            columns["OutTimeChargeAmount"].Hidden = this.viewModel.Appearance.ListOutTimeChargeAmountHidden;
+            columns["OutTimeIncludingTax"].Hidden = this.viewModel.Appearance.ListOutTimeIncludingTaxHidden;
 
-            // 列の表示/非表示の調整
-            cols["OperationTime"].Hidden = viewModel.Appearance.ListOperationTimeHidden;
-            cols["ElectricEnergy"].Hidden = viewModel.Appearance.ListElectricEnergyHidden;
-            cols["Ratio"].Hidden = viewModel.Appearance.ListRatioHidden;
-            cols["ChargeAmount"].Hidden = viewModel.Appearance.ListChargeAmountHidden;
-            cols["IncludingTax"].Hidden = viewModel.Appearance.ListIncludingTaxHidden;
+            // Currency formatting covers both the cells and the band's summary rows, so both
+            // collections are passed.
+            SetCurrencyFormat(columns, this.ListGrid.DisplayLayout.Bands[0].Summaries);
+            SetNullText(columns);
 
-            cols["InTimeOperationTime"].Hidden = viewModel.Appearance.ListInTimeOperationTimeHidden;
-            cols["InTimeElectricEnergy"].Hidden = viewModel.Appearance.ListInTimeElectricEnergyHidden;
-            cols["InTimeRatio"].Hidden = viewModel.Appearance.ListInTimeRatioHidden;
-            cols["InTimeChargeAmount"].Hidden = viewModel.Appearance.ListInTimeChargeAmountHidden;
-            cols["InTimeIncludingTax"].Hidden = viewModel.Appearance.ListInTimeIncludingTaxHidden;
-
-            cols["OutTimeOperationTime"].Hidden = viewModel.Appearance.ListOutTimeOperationTimeHidden;
-            cols["OutTimeElectricEnergy"].Hidden = viewModel.Appearance.ListOutTimeElectricEnergyHidden;
-            cols["OutTimeRatio"].Hidden = viewModel.Appearance.ListOutTimeRatioHidden;
-            cols["OutTimeChargeAmount"].Hidden = viewModel.Appearance.ListOutTimeChargeAmountHidden;
-            cols["OutTimeIncludingTax"].Hidden = viewModel.Appearance.ListOutTimeIncludingTaxHidden;
-
-            SetCurrencyFormat(cols, ListGrid.DisplayLayout.Bands[0].Summaries);
-            SetNullText(cols);
-
-            // The ListGrid band must define a summary keyed "Unit", or this indexer throws. Only
-            // the list grid applies this total format; the summary grids rely on the external
-            // summary value instead.
+            // The band must define a summary keyed "Unit", or this lookup fails.
             SetTotalFormat(this.ListGrid.DisplayLayout.Bands[0].Summaries["Unit"]);
         }
 
-        /// <summary>
-        /// 夜間/休日分割記録用のグリッドの初期化時に発生する。
-        /// </summary>
-        private void Summary1Grid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
+        private void ListGrid_ExternalSummaryValueRequested(object sender, Infragistics.Win.UltraWinGrid.ExternalSummaryValueEventArgs e)
         {
-            // Presentationレイヤの仕様には、設定方法は未定義のため
-            // Presenterで行うとEntLibの設定方法と処理が分離される
-            // Utilityで行わないとスキームのデフォルトなどを再現する処理が処理できない
-            // Presentationレイヤに処理を書く。
-            ColumnsCollection cols = e.Layout.Bands[0].Columns;
-            // Same guard as the list grid: skip configuration until the band has columns.
-            if (cols.Count == 0)
+            // The summary key doubles as a property name on the list total, so each summary key
+            // must match a property of ListPage.Total. The grid shows the value read from the view
+            // model rather than one it computes.
+            var value = ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, this.viewModel.ListPage.Total);
+            e.SummaryValue.SetExternalSummaryValue(value);
+        }
+
+        private void Summary1Grid_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+        {
+            // This handler takes the layout from the event args, while the list and Summary2
+            // handlers read the grid's own layout.
+            var columns = e.Layout.Bands[0].Columns;
+            // Same guard as the list grid: nothing is configured until the band has columns.
+            if (columns.Count == 0) return;
+
+            columns["OperationTime"].Hidden = this.viewModel.Appearance.Summary1OperationTimeHidden;
+            columns["ElectricEnergy"].Hidden = this.viewModel.Appearance.Summary1ElectricEnergyHidden;
+            columns["Ratio"].Hidden = this.viewModel.Appearance.Summary1RatioHidden;
+            columns["ChargeAmount"].Hidden = this.viewModel.Appearance.Summary1ChargeAmountHidden;
+            columns["IncludingTax"].Hidden = this.viewModel.Appearance.Summary1IncludingTaxHidden;
+            columns["InTimeOperationTime"].Hidden = this.viewModel.Appearance.Summary1InTimeOperationTimeHidden;
+            columns["InTimeElectricEnergy"].Hidden = this.viewModel.Appearance.Summary1InTimeElectricEnergyHidden;
+            columns["InTimeRatio"].Hidden = this.viewModel.Appearance.Summary1InTimeRatioHidden;
+            columns["InTimeChargeAmount"].Hidden = this.viewModel.Appearance.Summary1InTimeChargeAmountHidden;
+            columns["InTimeIncludingTax"].Hidden = this.viewModel.Appearance.Summary1InTimeIncludingTaxHidden;
+            columns["OutTimeOperationTime"].Hidden = this.viewModel.Appearance.Summary1OutTimeOperationTimeHidden;
+            columns["OutTimeElectricEnergy"].Hidden = this.viewModel.Appearance.Summary1OutTimeElectricEnergyHidden;
+            columns["OutTimeRatio"].Hidden = this.viewModel.Appearance.Summary1OutTimeRatioHidden;
+            columns["OutTimeChargeAmount"].Hidden = this.viewModel.Appearance.Summary1OutTimeChargeAmountHidden;
+            columns["OutTimeIncludingTax"].Hidden = this.viewModel.Appearance.Summary1OutTimeIncludingTaxHidden;
+
+            SetCurrencyFormat(columns, this.Summary1Grid.DisplayLayout.Bands[0].Summaries);
+            SetNullText(columns);
+
+            // GroupKey1 sorts through SortCanceller instead of the grid's default comparison.
+            columns["GroupKey1"].SortComparer = new SortCanceller();
+        }
+
+        private void Summary2Grid_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+        {
+            var columns = this.Summary2Grid.DisplayLayout.Bands[0].Columns;
+            // Same guard as the other grids: nothing is configured until the band has columns.
+            if (columns.Count == 0) return;
+
+            columns["OperationTime"].Hidden = this.viewModel.Appearance.Summary2OperationTimeHidden;
+            columns["ElectricEnergy"].Hidden = this.viewModel.Appearance.Summary2ElectricEnergyHidden;
+            columns["Ratio"].Hidden = this.viewModel.Appearance.Summary2RatioHidden;
+            columns["ChargeAmount"].Hidden = this.viewModel.Appearance.Summary2ChargeAmountHidden;
+            columns["IncludingTax"].Hidden = this.viewModel.Appearance.Summary2IncludingTaxHidden;
+            columns["InTimeOperationTime"].Hidden = this.viewModel.Appearance.Summary2InTimeOperationTimeHidden;
+            columns["InTimeElectricEnergy"].Hidden = this.viewModel.Appearance.Summary2InTimeElectricEnergyHidden;
+            columns["InTimeRatio"].Hidden = this.viewModel.Appearance.Summary2InTimeRatioHidden;
+            columns["InTimeChargeAmount"].Hidden = this.viewModel.Appearance.Summary2InTimeChargeAmountHidden;
+            columns["InTimeIncludingTax"].Hidden = this.viewModel.Appearance.Summary2InTimeIncludingTaxHidden;
+            columns["OutTimeOperationTime"].Hidden = this.viewModel.Appearance.Summary2OutTimeOperationTimeHidden;
+            columns["OutTimeElectricEnergy"].Hidden = this.viewModel.Appearance.Summary2OutTimeElectricEnergyHidden;
+            columns["OutTimeRatio"].Hidden = this.viewModel.Appearance.Summary2OutTimeRatioHidden;
+            columns["OutTimeChargeAmount"].Hidden = this.viewModel.Appearance.Summary2OutTimeChargeAmountHidden;
+            columns["OutTimeIncludingTax"].Hidden = this.viewModel.Appearance.Summary2OutTimeIncludingTaxHidden;
+
+            SetCurrencyFormat(columns, this.Summary2Grid.DisplayLayout.Bands[0].Summaries);
+            SetNullText(columns);
+
+            // Same GroupKey1 comparer as Summary1, so both summaries behave alike.
+            columns["GroupKey1"].SortComparer = new SortCanceller();
+        }
+
+        private void SummaryGrid_ExternalSummaryValueRequested(object sender, Infragistics.Win.UltraWinGrid.ExternalSummaryValueEventArgs e)
+        {
+            // GroupKey2 carries no figure; it shows the total or subtotal caption for its summary
+            // row.
+            if (e.SummaryValue.Key == "GroupKey2")
             {
+                // Top-level summary rows sit over group-by rows and get the grand-total caption.
+                // Summaries inside a group get the subtotal caption.
+                e.SummaryValue.SetExternalSummaryValue(e.SummaryValue.ParentRows.IsGroupByRows ? this.totalValue : this.subTotalValue);
                 return;
             }
 
-            // 列の表示/非表示の調整
-            cols["OperationTime"].Hidden = viewModel.Appearance.Summary1OperationTimeHidden;
-            cols["ElectricEnergy"].Hidden = viewModel.Appearance.Summary1ElectricEnergyHidden;
-            cols["Ratio"].Hidden = viewModel.Appearance.Summary1RatioHidden;
-            cols["ChargeAmount"].Hidden = viewModel.Appearance.Summary1ChargeAmountHidden;
-            cols["IncludingTax"].Hidden = viewModel.Appearance.Summary1IncludingTaxHidden;
-
-            cols["InTimeOperationTime"].Hidden = viewModel.Appearance.Summary1InTimeOperationTimeHidden;
-            cols["InTimeElectricEnergy"].Hidden = viewModel.Appearance.Summary1InTimeElectricEnergyHidden;
-            cols["InTimeRatio"].Hidden = viewModel.Appearance.Summary1InTimeRatioHidden;
-            cols["InTimeChargeAmount"].Hidden = viewModel.Appearance.Summary1InTimeChargeAmountHidden;
-            cols["InTimeIncludingTax"].Hidden = viewModel.Appearance.Summary1InTimeIncludingTaxHidden;
-
-            cols["OutTimeOperationTime"].Hidden = viewModel.Appearance.Summary1OutTimeOperationTimeHidden;
-            cols["OutTimeElectricEnergy"].Hidden = viewModel.Appearance.Summary1OutTimeElectricEnergyHidden;
-            cols["OutTimeRatio"].Hidden = viewModel.Appearance.Summary1OutTimeRatioHidden;
-            cols["OutTimeChargeAmount"].Hidden = viewModel.Appearance.Summary1OutTimeChargeAmountHidden;
-            cols["OutTimeIncludingTax"].Hidden = viewModel.Appearance.Summary1OutTimeIncludingTaxHidden;
-
-            SetCurrencyFormat(cols, Summary1Grid.DisplayLayout.Bands[0].Summaries);
-            SetNullText(cols);
-
-            // ソートの抑制設定
-            cols["GroupKey1"].SortComparer = new SortCanceller();
-        }
-
-        /// <summary>
-        /// 各テナント集計用のグリッドの初期化時に発生する。
-        /// </summary>
-        private void Summary2Grid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
-        {
-            // Presentationレイヤの仕様には、設定方法は未定義のため
-            // Presenterで行うとEntLibの設定方法と処理が分離される
-            // Utilityで行わないとスキームのデフォルトなどを再現する処理が処理できない
-            // Presentationレイヤに処理を書く。
-            ColumnsCollection cols = this.Summary2Grid.DisplayLayout.Bands[0].Columns;
-            // Same guard as the other grids: skip configuration until the band has columns.
-            if (cols.Count == 0)
+            // One handler serves both summary grids. Any sender other than Summary1Grid is treated
+            // as Summary2.
+            var vm = sender == this.Summary1Grid ? this.viewModel.Summary1Page : this.viewModel.Summary2Page;
+            TotalViewModel model;
+            // Rows that are group-by rows mean this is the grand-total summary, so the page-level
+            // Total is used.
+            if (e.SummaryValue.ParentRows.IsGroupByRows)
             {
-                return;
+                model = vm.Total;
+            }
+            else
+            {
+                // Inside a group, the parent is the group-by row, and its value as a string is the
+                // subtotal key. Example: a group whose value is 3 looks up SubTotal["3"]. A key
+                // with no entry in SubTotal makes the indexer throw.
+                var key = ((UltraGridGroupByRow)e.SummaryValue.ParentRows.ParentRow).Value.ToString();
+                model = vm.SubTotal[key];
             }
 
-            // 列の表示/非表示の調整
-            cols["OperationTime"].Hidden = viewModel.Appearance.Summary2OperationTimeHidden;
-            cols["ElectricEnergy"].Hidden = viewModel.Appearance.Summary2ElectricEnergyHidden;
-            cols["Ratio"].Hidden = viewModel.Appearance.Summary2RatioHidden;
-            cols["ChargeAmount"].Hidden = viewModel.Appearance.Summary2ChargeAmountHidden;
-            cols["IncludingTax"].Hidden = viewModel.Appearance.Summary2IncludingTaxHidden;
-
-            cols["InTimeOperationTime"].Hidden = viewModel.Appearance.Summary2InTimeOperationTimeHidden;
-            cols["InTimeElectricEnergy"].Hidden = viewModel.Appearance.Summary2InTimeElectricEnergyHidden;
-            cols["InTimeRatio"].Hidden = viewModel.Appearance.Summary2InTimeRatioHidden;
-            cols["InTimeChargeAmount"].Hidden = viewModel.Appearance.Summary2InTimeChargeAmountHidden;
-            cols["InTimeIncludingTax"].Hidden = viewModel.Appearance.Summary2InTimeIncludingTaxHidden;
-
-            cols["OutTimeOperationTime"].Hidden = viewModel.Appearance.Summary2OutTimeOperationTimeHidden;
-            cols["OutTimeElectricEnergy"].Hidden = viewModel.Appearance.Summary2OutTimeElectricEnergyHidden;
-            cols["OutTimeRatio"].Hidden = viewModel.Appearance.Summary2OutTimeRatioHidden;
-            cols["OutTimeChargeAmount"].Hidden = viewModel.Appearance.Summary2OutTimeChargeAmountHidden;
-            cols["OutTimeIncludingTax"].Hidden = viewModel.Appearance.Summary2OutTimeIncludingTaxHidden;
-
-            SetCurrencyFormat(cols, Summary2Grid.DisplayLayout.Bands[0].Summaries);
-            SetNullText(cols);
-
-            // ソートの抑制設定
-            cols["GroupKey1"].SortComparer = new SortCanceller();
+            // As in the list grid, the summary key is read as a property name on the chosen total
+            // model.
+            var value = ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, model);
+            e.SummaryValue.SetExternalSummaryValue(value);
         }
+        #region Private Methods
 
         /// <summary>
-        /// 外部集計値要求時に発生する。
+        /// 当窗口被加载时发生
         /// </summary>
-        /// <remarks>
-        /// グループ化された集計行に表示する値を提供する。
-        /// </remarks>
-        private void SummaryGrid_ExternalSummaryValueRequested(object sender, ExternalSummaryValueEventArgs e)
-        {
-            if (e.SummaryValue.Key != "GroupKey2")
-            {
-                // The figures are the view model's own totals: the page total under the group-by
-                // rows, a group's subtotal inside it (keyed by the group's value). The summary key
-                // names the property of the total.
-                var page = sender == this.Summary1Grid ? viewModel.Summary1Page : viewModel.Summary2Page;
-                var total = e.SummaryValue.ParentRows.IsGroupByRows
-                    ? page.Total
-                    : page.SubTotal[((UltraGridGroupByRow)e.SummaryValue.ParentRows.ParentRow).Value.ToString()];
-                e.SummaryValue.SetExternalSummaryValue(ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, total));
-                return;
-            }
-
-            // A summary whose parent rows are group-by rows gets the total caption (M502). A
-            // summary on an ordinary row collection gets the subtotal caption (M503).
-            // Both strings are filled by StoreTotalValue in OnLoad. If this event fires before
-            // OnLoad, the label shows null.
-            e.SummaryValue.SetExternalSummaryValue(
-                e.SummaryValue.ParentRows.IsGroupByRows ? totalValue : subTotalValue);
-        }
-
-        /// <summary>
-        /// The list's totals are the view model's own (ListPage.Total), read by the summary key.
-        /// </summary>
-        private void ListGrid_ExternalSummaryValueRequested(object sender, ExternalSummaryValueEventArgs e)
-        {
-            e.SummaryValue.SetExternalSummaryValue(ReflectionUtils.GetPropertyValue(e.SummaryValue.Key, viewModel.ListPage.Total));
-        }
-
-        /// <summary>
-        /// 画面の初期化時にの前に発生する。
-        /// </summary>
+        /// <param name="e">EventArgs</param>
         protected override void OnLoad(EventArgs e)
         {
+            // The base load runs first, so MessageManager and the base form state are ready before
+            // the presenter and bindings use them.
             base.OnLoad(e);
-            // The presenter is created before the bindings are wired. The presenter is built from
-            // viewModel, so the window must be constructed with the ReportChildViewModel overload.
-            // The parameterless constructor leaves viewModel null, and the binding and layout code
-            // here dereferences it.
-            this.InitializePresenter();
-            this.InitializeBinding();
-            // This must run during OnLoad, before the grids are painted, because the
-            // ExternalSummaryValueRequested handler reads these two fields whenever a summary row
-            // is drawn.
+            // The presenter must exist before binding, because it is built from the same view
+            // model that the bindings read.
+            InitializePresenter();
+            InitializeBinding();
+            // The total and subtotal captions are fetched once here, and every summary request
+            // then reuses the cached strings.
             StoreTotalValue();
 
-            // Generatorから各種集計では使用しない場合はShowメソッド実行する前にVisibelを設定してください
+            // Both strips are hidden after loading. Their items keep their CanPrint bindings.
             this.MasterMenuStrip.Visible = this.MasterToolStrip.Visible = false;
         }
-
-        #endregion
-
-        #region 初期化
-
         /// <summary>
-        /// プレゼンターの初期化を行う。
+        /// 初始化Presenter
         /// </summary>
-        /// <remarks>
-        /// インスタンス化・依存性の注入・初期化を行う。
-        /// </remarks>
-        void InitializePresenter()
+        private void InitializePresenter()
         {
-            this.presenter = new ReportChildPresenter(this, viewModel);
+            // The presenter gets this view and the view model passed to the constructor. With the
+            // parameterless constructor, viewModel stays null.
+            this.presenter = new ReportChildPresenter(this, this.viewModel);
             this.presenter.Initialize();
         }
-
-        #endregion
-
-        #region バインディング
-
         /// <summary>
-        /// 各コントロールのバインドを行う。
+        /// 初始化窗体绑定
         /// </summary>
-        /// <remarks>
-        /// ビューモデルからのデータバインドを行う。
-        /// </remarks>
-        void InitializeBinding()
+        private void InitializeBinding()
         {
-            this.InitializeMasterBinding();
-            this.InitializeListBinding();
-            this.InitializeSummary1Binding();
-            this.InitializeSummary2Binding();
+            // The master source is bound first, because the list and summary sources below use it
+            // as their data source.
+            InitializeMasterBinding();
+            InitializeListBinding();
+            InitializeSummary1Binding();
+            InitializeSummary2Binding();
         }
 
         /// <summary>
-        /// マスターのバインディングの初期化を行う。
+        /// 初始化主表数据绑定
         /// </summary>
-        void InitializeMasterBinding()
+        private void InitializeMasterBinding()
         {
-            BindingSource bind = this.MasterBindingSource;
+            var bindingSource = this.MasterBindingSource;
 
-            // The window caption follows the view model's Title and updates as soon as the
-            // property changes.
-            this.DataBindings.Add("Text", bind, "Title", false,
-                DataSourceUpdateMode.OnPropertyChanged);
+            // The window title follows Title as it changes, with no formatting applied.
+            this.DataBindings.Add("Text", bindingSource, "Title", false, DataSourceUpdateMode.OnPropertyChanged);
 
-            // Formatting is disabled on these bindings, so CanPrint must already be a bool. All
-            // four print and preview entry points enable and disable together.
-            FilePrintToolStripMenuItem.DataBindings.Add("Enabled", bind, "CanPrint", false);
-            FilePrintPreviewToolStripMenuItem.DataBindings.Add("Enabled", bind, "CanPrint", false);
-
-            PrintToolStripButton.DataBindings.Add("Enabled", bind, "CanPrint", false);
-            PrintPreviewToolStripButton.DataBindings.Add("Enabled", bind, "CanPrint", false);
+            // One CanPrint flag enables or disables all four print and preview entries together.
+            this.FilePrintToolStripMenuItem.DataBindings.Add("Enabled", bindingSource, "CanPrint", false);
+            this.FilePrintPreviewToolStripMenuItem.DataBindings.Add("Enabled", bindingSource, "CanPrint", false);
+            this.PrintToolStripButton.DataBindings.Add("Enabled", bindingSource, "CanPrint", false);
+            this.PrintPreviewToolStripButton.DataBindings.Add("Enabled", bindingSource, "CanPrint", false);
         }
 
         /// <summary>
-        ///　リスト情報ページのバインディングの初期化を行う。
+        /// 初始化List数据绑定
         /// </summary>
-        void InitializeListBinding()
+        private void InitializeListBinding()
         {
-            BindingSource bind = this.ListBindingSource;
+            var bindingSource = this.ListBindingSource;
 
-            // Each page's binding source is chained to the master source through a DataMember. The
-            // page follows whatever object the master currently holds, and ListPage must be a
-            // property on it.
+            // Chaining to the master with a DataMember makes this source follow the master's
+            // current ListPage.
             this.ListBindingSource.DataSource = this.MasterBindingSource;
             this.ListBindingSource.DataMember = "ListPage";
 
-            // The message text acts as a format string applied to ReportName. Energy and rate
-            // reports each have their own title label, and only one is shown, chosen by IsEnergy
-            // or IsRate.
-            this.ListEnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M504));
-            this.ListRateReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M512));
-            this.ListEnergyReportTitleLabel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListRateReportTitleLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListBuildingNameLabel.DataBindings.Add("Text", bind, "BuildingName"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListBeginDateLabel.DataBindings.Add("Text", bind, "BeginDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListEndDateLabel.DataBindings.Add("Text", bind, "EndDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListCreatedDateLabel.DataBindings.Add("Text", bind, "CreateDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            // Items is bound with hideNewColumns and hideNewBands set to true. Columns and bands
-            // that the designer layout does not define stay hidden.
-            this.ListGrid.SetDataBinding(bind, "Items", true, true);
-            this.ListInTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "InTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M507));
-            this.ListOutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "OutTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M508));
-            // The format message is chosen once, at binding time, from IsEnergy. If IsEnergy
-            // changes later, the label keeps the first format.
-            this.ListOutCrankLabel.DataBindings.AddFormatBinding("Text", bind, "OutCrank"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(viewModel.ListPage.IsEnergy ? MessageID.M516 : MessageID.M509));
-            this.ListInTimeOutCrankLabel.DataBindings.AddFormatBinding("Text", bind, "InTimeOutCrank"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(viewModel.ListPage.IsEnergy ? MessageID.M517 : MessageID.M510));
-            this.ListOutTimeOutCrankLabel.DataBindings.AddFormatBinding("Text", bind, "OutTimeOutCrank"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(viewModel.ListPage.IsEnergy ? MessageID.M518 : MessageID.M511));
-            // The total panel appears only for energy reports, and the rate description only for
-            // rate reports.
-            this.ListTotalFlowLayoutPanel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.ListRateDescriptionLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            // The heater panel's visibility follows VisibleOutCrank, independently of the report
-            // kind.
-            this.ListHeaterFlowLayoutPanel.DataBindings.Add("Visible", bind, "VisibleOutCrank"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
+            // Both title labels bind ReportName, each with its own message as a format. IsEnergy
+            // and IsRate below decide which one is visible.
+            ListEnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M504));
+            ListRateReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M512));
+            ListEnergyReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            ListRateReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
+            ListBuildingNameLabel.DataBindings.Add("Text", bindingSource, "BuildingName", true, DataSourceUpdateMode.OnPropertyChanged);
+            // Dates are bound with formatting enabled, so the default binding conversion turns
+            // them into label text.
+            ListBeginDateLabel.DataBindings.Add("Text", bindingSource, "BeginDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            ListEndDateLabel.DataBindings.Add("Text", bindingSource, "EndDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            ListCreatedDateLabel.DataBindings.Add("Text", bindingSource, "CreateDate", true, DataSourceUpdateMode.OnPropertyChanged);
+
+            // The grid binds to ListPage.Items, and this binding raises InitializeLayout, which
+            // applies the column settings.
+            this.ListGrid.SetDataBinding(bindingSource, "Items", true, true);
+            ListInTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "InTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M507));
+            ListOutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "OutTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M508));
+
+            // The message for each crank label is chosen once here from IsEnergy. A later change
+            // to IsEnergy updates the visibility bindings but not these formats.
+            ListOutCrankLabel.DataBindings.AddFormatBinding("Text", bindingSource, "OutCrank", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(this.viewModel.ListPage.IsEnergy ? MessageID.M516 : MessageID.M509));
+            ListInTimeOutCrankLabel.DataBindings.AddFormatBinding("Text", bindingSource, "InTimeOutCrank", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(this.viewModel.ListPage.IsEnergy ? MessageID.M517 : MessageID.M510));
+            ListOutTimeOutCrankLabel.DataBindings.AddFormatBinding("Text", bindingSource, "OutTimeOutCrank", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(this.viewModel.ListPage.IsEnergy ? MessageID.M518 : MessageID.M511));
+
+            // In an energy report the totals panel shows; in a rate report the rate description
+            // shows instead.
+            this.ListTotalFlowLayoutPanel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.ListRateDescriptionLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
+            // The heater panel's visibility follows its own VisibleOutCrank flag, not the energy
+            // or rate flag.
+            this.ListHeaterFlowLayoutPanel.DataBindings.Add("Visible", bindingSource, "VisibleOutCrank", false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         /// <summary>
-        ///　夜間/休日分割情報ページのバインディングの初期化を行う。
+        /// 初始化Summary1数据绑定
         /// </summary>
-        void InitializeSummary1Binding()
+        private void InitializeSummary1Binding()
         {
-            BindingSource bind = this.Summary1BindingSource;
+            var bindingSource = this.Summary1BindingSource;
 
+            // Summary1 chains to the master the same way, through the Summary1Page member.
             this.Summary1BindingSource.DataSource = this.MasterBindingSource;
-            // Summary1 binds to the Summary1Page member of the same master object. It uses the
-            // same unit-price formats (M507, M508) as the list page, with its own title messages.
             this.Summary1BindingSource.DataMember = "Summary1Page";
 
-            this.Summary1EnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M505));
-            this.Summary1RateReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M513));
-            this.Summary1EnergyReportTitleLabel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1RateReportTitleLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1BuildingNameLabel.DataBindings.Add("Text", bind, "BuildingName"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1BeginDateLabel.DataBindings.Add("Text", bind, "BeginDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1EndDateLabel.DataBindings.Add("Text", bind, "EndDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1CreatedDateLabel.DataBindings.Add("Text", bind, "CreateDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1Grid.SetDataBinding(bind, "Items", true, true);
-            this.Summary1InTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "InTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M507));
-            this.Summary1OutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "OutTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M508));
-            this.Summary1TotalFlowLayoutPanel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary1RateDescriptionLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1EnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M505));
+            Summary1RateReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M513));
+            Summary1EnergyReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1RateReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1BuildingNameLabel.DataBindings.Add("Text", bindingSource, "BuildingName", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1BeginDateLabel.DataBindings.Add("Text", bindingSource, "BeginDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1EndDateLabel.DataBindings.Add("Text", bindingSource, "EndDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary1CreatedDateLabel.DataBindings.Add("Text", bindingSource, "CreateDate", true, DataSourceUpdateMode.OnPropertyChanged);
+
+            // Binding Items raises Summary1Grid_InitializeLayout, which applies the column and
+            // sort settings.
+            this.Summary1Grid.SetDataBinding(bindingSource, "Items", true, true);
+            Summary1InTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "InTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M507));
+            Summary1OutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "OutTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M508));
+
+            this.Summary1TotalFlowLayoutPanel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.Summary1RateDescriptionLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         /// <summary>
-        ///　各テナント集計情報ページのバインディングの初期化を行う。
+        /// 初始化Summary2数据绑定
         /// </summary>
-        void InitializeSummary2Binding()
+        private void InitializeSummary2Binding()
         {
-            BindingSource bind = this.Summary2BindingSource;
+            var bindingSource = this.Summary2BindingSource;
 
+            // Summary2 chains to the master through the Summary2Page member.
             this.Summary2BindingSource.DataSource = this.MasterBindingSource;
-            // Summary2 binds to Summary2Page and mirrors the Summary1 wiring, with its own title
-            // messages (M506, M514).
             this.Summary2BindingSource.DataMember = "Summary2Page";
 
-            this.Summary2EnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M506));
-            this.Summary2RateReportTitleLabel.DataBindings.AddFormatBinding("Text", bind, "ReportName"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M514));
-            this.Summary2EnergyReportTitleLabel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2RateReportTitleLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2BuildingNameLabel.DataBindings.Add("Text", bind, "BuildingName"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2BeginDateLabel.DataBindings.Add("Text", bind, "BeginDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2EndDateLabel.DataBindings.Add("Text", bind, "EndDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2CreatedDateLabel.DataBindings.Add("Text", bind, "CreateDate"
-                , true, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2Grid.SetDataBinding(bind, "Items", true, true);
-            this.Summary2InTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "InTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M507));
-            this.Summary2OutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bind, "OutTimeUnitPrice"
-                , true, DataSourceUpdateMode.OnPropertyChanged, null, base.MessageManager.GetMessage(MessageID.M508));
-            this.Summary2TotalFlowLayoutPanel.DataBindings.Add("Visible", bind, "IsEnergy"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
-            this.Summary2RateDescriptionLabel.DataBindings.Add("Visible", bind, "IsRate"
-                , false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2EnergyReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M506));
+            Summary2RateReportTitleLabel.DataBindings.AddFormatBinding("Text", bindingSource, "ReportName", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M514));
+            Summary2EnergyReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2RateReportTitleLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2BuildingNameLabel.DataBindings.Add("Text", bindingSource, "BuildingName", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2BeginDateLabel.DataBindings.Add("Text", bindingSource, "BeginDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2EndDateLabel.DataBindings.Add("Text", bindingSource, "EndDate", true, DataSourceUpdateMode.OnPropertyChanged);
+            Summary2CreatedDateLabel.DataBindings.Add("Text", bindingSource, "CreateDate", true, DataSourceUpdateMode.OnPropertyChanged);
+
+            // Binding Items raises Summary2Grid_InitializeLayout, which applies the column and
+            // sort settings.
+            this.Summary2Grid.SetDataBinding(bindingSource, "Items", true, true);
+            Summary2InTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "InTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M507));
+            Summary2OutTimeUnitPriceLabel.DataBindings.AddFormatBinding("Text", bindingSource, "OutTimeUnitPrice", true, DataSourceUpdateMode.OnPropertyChanged, null, this.MessageManager.GetMessage(MessageID.M508));
+
+            this.Summary2TotalFlowLayoutPanel.DataBindings.Add("Visible", bindingSource, "IsEnergy", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.Summary2RateDescriptionLabel.DataBindings.Add("Visible", bindingSource, "IsRate", false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
-        /// <summary>リスト情報ページのうち非データ連結でバインディングを行うフッタ項目の初期化を行う。</summary>
-        void InitializeListFooter()
+        private void InitializeListFooter()
         {
-            // The caption is set as plain text rather than through a binding, so it reflects
-            // IsEnergy only at the moment this method runs.
-            this.ListOutCrankCaptionLabel.Text = base.MessageManager.GetMessage(viewModel.ListPage.IsEnergy ? MessageID.M515 : MessageID.M519);
+            // The caption message depends on whether the list page is an energy report.
+            this.ListOutCrankCaptionLabel.Text = this.MessageManager.GetMessage(this.viewModel.ListPage.IsEnergy ? MessageID.M515 : MessageID.M519);
         }
 
-        #endregion
-
-        #region ヘッダー
-        /// <summary>
-        /// 外部集計要求時に使用する値を保存しておく。
-        /// </summary>
-        void StoreTotalValue()
+        private void StoreTotalValue()
         {
-            // These are the captions shown on group-by total rows and on subtotal rows,
-            // respectively.
-            totalValue = MessageManager.GetMessage(MessageID.M502);
-            subTotalValue = MessageManager.GetMessage(MessageID.M503);
+            // M502 is the grand-total caption and M503 the subtotal caption, as read by
+            // SummaryGrid_ExternalSummaryValueRequested.
+            this.totalValue = this.MessageManager.GetMessage(MessageID.M502);
+            this.subTotalValue = this.MessageManager.GetMessage(MessageID.M503);
         }
 
-        /// <summary>
-        /// ヘッダーにリスト情報ページの集計日付区分を設定する。
-        /// </summary>
-        void SetListHeader()
+        private void SetListHeader()
         {
-            ColumnsCollection cols = this.ListGrid.DisplayLayout.Bands[0].Columns;
-
-            // The Floor, Tenant and Area captions come from the view model. These columns must
-            // exist in the list band, or the lookup throws.
-            cols["Floor"].Header.Caption = viewModel.ListPage.Header.FloorName;
-            cols["Tenant"].Header.Caption = viewModel.ListPage.Header.TenantName;
-            cols["Area"].Header.Caption = viewModel.ListPage.Header.AreaName;
+            var columns = this.ListGrid.DisplayLayout.Bands[0].Columns;
+            // The floor, tenant and area captions come from the page header instead of the
+            // designer, so they follow the report's settings.
+            columns["Floor"].Header.Caption = this.viewModel.ListPage.Header.FloorName;
+            columns["Tenant"].Header.Caption = this.viewModel.ListPage.Header.TenantName;
+            columns["Area"].Header.Caption = this.viewModel.ListPage.Header.AreaName;
         }
 
-        /// <summary>
-        /// ヘッダーに夜間/休日分割情報ページと各テナント集計の集計日付区分を設定する。
-        /// </summary>
-        void SetSummaryHeader()
+        private void SetSummaryHeader()
         {
-            // Both summary grids share one caption routine. Each grid must have GroupKey1 and
-            // GroupKey2 columns.
-            SetSummaryHeader(this.Summary1Grid, viewModel.Summary1Page);
-            SetSummaryHeader(this.Summary2Grid, viewModel.Summary2Page);
+            // Each summary grid takes its captions from its own page.
+            SetSummaryHeader(this.Summary1Grid, this.viewModel.Summary1Page);
+            SetSummaryHeader(this.Summary2Grid, this.viewModel.Summary2Page);
         }
 
-        /// <summary>
-        /// 夜間/休日分割情報ページと各テナント集計の集計日付区分を設定する。
-        /// </summary>
-        void SetSummaryHeader(UltraGrid grid, SummaryPageViewModel page)
-        {
-            ColumnsCollection cols = grid.DisplayLayout.Bands[0].Columns;
-
-            // These are the captions for the two grouping columns. GroupKey2 is also the key the
-            // external summary handler responds to.
-            cols["GroupKey1"].Header.Caption = page.Header.GroupName1;
-            cols["GroupKey2"].Header.Caption = page.Header.GroupName2;
-        }
         #endregion
     }
 }

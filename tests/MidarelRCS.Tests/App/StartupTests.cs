@@ -127,7 +127,7 @@ namespace MidarelRCS.Tests.App
         {
             var testFolder = ApplicationUtility.GetApplicationPath();
             var configuration = Path.GetFileName(Path.GetDirectoryName(testFolder.TrimEnd(Path.DirectorySeparatorChar)));
-            var exe = Path.GetFullPath(Path.Combine(testFolder, "..", "..", "..", "..", "..", "010_MidarelRCS", "bin", configuration, "net48", "Midarel.RCS.exe"));
+            var exe = Path.GetFullPath(Path.Combine(testFolder, "..", "..", "..", "..", "..", "Midarel.RCS", "bin", configuration, "net48", "Midarel.RCS.exe"));
             Assert.True(File.Exists(exe), exe);
 
             // The instance lock lives in the temporary folder: a folder of this test's own keeps a
