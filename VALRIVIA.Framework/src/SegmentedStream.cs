@@ -79,12 +79,8 @@ namespace VALRIVIA.Framework.Net
 
         public override void Close() 
 		{ 
-			if (this._buffer.Length > 0)
-			{
-				this.OnSegmented(this._buffer, 0, this._buffer.Length, true, this.Encoding, SocketFlags.None);
-				this.CoreStream.Write(this._buffer, 0, this._buffer.Length);
-				this._buffer = new byte[0];
-			}
+			// The held write tail is sent first, as Flush does.
+			this.Flush();
 			this.CoreStream.Close();
 			this._memory = new MemoryStream();
 		}
