@@ -43,9 +43,9 @@ namespace VALRIVIA.Framework.Net
 		public IAsyncResult BeginExecute(string server, string username, string command, string clientUsername, int serverPort, object state)
 		{
 			ExecuteDelegate exec = new ExecuteDelegate(Execute);
-			// The delegate and the caller's state are passed together as the async state so the
-			// callback can end the call and report the caller's state.
-			return exec.BeginInvoke(server, username, command, clientUsername, serverPort, AsyncCallbackExecute, new object[] { exec, state });
+			// The caller's state is passed as the async state; the callback takes the delegate
+			// from the AsyncResult and calls EndInvoke.
+			return exec.BeginInvoke(server, username, command, clientUsername, serverPort, AsyncCallbackExecute, state);
 		}
 
 		public Segment Execute(string server, string username, string command)
@@ -95,9 +95,8 @@ namespace VALRIVIA.Framework.Net
 
 		private void AsyncCallbackExecute(IAsyncResult ar)
 		{
-			object[] pair = (object[])ar.AsyncState;
-			ExecuteDelegate delg = (ExecuteDelegate)pair[0];
-			Segment value = default(Segment);
+			ExecuteDelegate delg = (ExecuteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
+			Segment value = null;
 			Exception error = null;
 			try
 			{
@@ -107,8 +106,7 @@ namespace VALRIVIA.Framework.Net
 			{
 				error = ex;
 			}
-			// This is the caller's state, which BeginExecute stores beside the delegate.
-			object state = pair[1];
+			object state = ar.AsyncState;
 
 			EndExecuteEventHandler handler = EndExecute;
 			if (handler != null)
