@@ -1357,13 +1357,22 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackDelete(IAsyncResult ar)
 		{
 			DeleteDelegate d = (DeleteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			// EndInvoke rethrows any exception from Delete on the thread-pool callback thread.
-			// Handlers are raised only after a successful run.
-			FtpFile[] value = d.EndInvoke(ar);
+			// An exception from Delete is caught on the thread-pool callback thread, where it would
+			// end the process, and is handed to the handlers in the event arguments.
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = d.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endDelete != null)
-				_endDelete.Invoke(this, new FileEventArgs(value, state));
+				_endDelete.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 
 		// -----------------------------------------------------------------------------
@@ -1385,11 +1394,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 			GetFileDelegate d = (GetFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			// Single-file results are wrapped in a one-element array so every transfer event
 			// carries the same FileEventArgs shape.
-			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = new FtpFile[] { d.EndInvoke(ar) };
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
-				_endGet.Invoke(this, new FileEventArgs(value, state));
+				_endGet.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 		// -----------------------------------------------------------------------------
 		/// <summary>
@@ -1407,11 +1425,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackGetStream(IAsyncResult ar)
 		{
 			GetStreamDelegate d = (GetStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = new FtpFile[] { d.EndInvoke(ar) };
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
-				_endGet.Invoke(this, new FileEventArgs(value, state));
+				_endGet.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 		// -----------------------------------------------------------------------------
 		/// <summary>
@@ -1431,11 +1458,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackGetMulti(IAsyncResult ar)
 		{
 			GetMultiDelagate d = (GetMultiDelagate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = d.EndInvoke(ar);
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = d.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
-				_endGet.Invoke(this, new FileEventArgs(value, state));
+				_endGet.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 
 		// -----------------------------------------------------------------------------
@@ -1454,11 +1490,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackInvoke(IAsyncResult ar)
 		{
 			InvokeDelegate d = (InvokeDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			Invoke value = d.EndInvoke(ar);
+			Invoke value = new Invoke();
+			Exception exception = null;
+			try
+			{
+				value = d.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endInvoke != null)
-				_endInvoke.Invoke(this, new InvokeEventArgs(value.Request, value.Response, state));
+				_endInvoke.Invoke(this, new InvokeEventArgs(value.Request, value.Response, state, exception));
 		}
 
 		// -----------------------------------------------------------------------------
@@ -1477,11 +1522,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackList(IAsyncResult ar)
 		{
 			ListDelegate d = (ListDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			Listing value = d.EndInvoke(ar);
+			Listing value = null;
+			Exception exception = null;
+			try
+			{
+				value = d.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endList != null)
-				_endList.Invoke(this, new ListEventArgs(value, state));
+				_endList.Invoke(this, new ListEventArgs(value, state, exception));
 		}
 
 		// -----------------------------------------------------------------------------
@@ -1502,11 +1556,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutMulli(IAsyncResult ar)
 		{
 			PutMultiDelegate d = (PutMultiDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = d.EndInvoke(ar);
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = d.EndInvoke(ar);
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
-				_endPut.Invoke(this, new FileEventArgs(value, state));
+				_endPut.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 
 		// -----------------------------------------------------------------------------
@@ -1525,11 +1588,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutFile(IAsyncResult ar)
 		{
 			PutFileDelegate d = (PutFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = new FtpFile[] { d.EndInvoke(ar) };
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
-				_endPut.Invoke(this, new FileEventArgs(value, state));
+				_endPut.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 		// -----------------------------------------------------------------------------
 		/// <summary>
@@ -1547,11 +1619,20 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutStream(IAsyncResult ar)
 		{
 			PutStreamDelegate d = (PutStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[] { d.EndInvoke(ar) };
+			FtpFile[] value = new FtpFile[0];
+			Exception exception = null;
+			try
+			{
+				value = new FtpFile[] { d.EndInvoke(ar) };
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+			}
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
-				_endPut.Invoke(this, new FileEventArgs(value, state));
+				_endPut.Invoke(this, new FileEventArgs(value, state, exception));
 		}
 
 

@@ -40,5 +40,24 @@ namespace MidarelRCS.Tests.Framework
                 Assert.StartsWith("530", error.Message);
             }
         }
+
+        [Fact]
+        public void AFailedDownloadStartedInTheBackgroundIsReportedThroughItsEvent()
+        {
+            using (var controller = new ControllerStandIn())
+            {
+                var client = new FtpClient { Server = "127.0.0.1", Username = ControllerStandIn.User, Password = ControllerStandIn.Password, Passive = true };
+                var ended = new System.Threading.ManualResetEvent(false);
+                FileEventArgs result = null;
+                client.EndGet += (sender, e) => { result = e; ended.Set(); };
+
+                client.BeginGet("KIOKU/MISSING.RPT", Path.Combine(controller.Folder, "missing.RPT"), "state");
+
+                Assert.True(ended.WaitOne(30000));
+                Assert.NotNull(result.Exception);
+                Assert.Equal("state", result.State);
+                client.Close();
+            }
+        }
     }
 }
