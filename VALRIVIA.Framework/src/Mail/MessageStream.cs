@@ -511,7 +511,7 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// <param name="fileName">Destination for the stored email.</param>
 		public void Store(string fileName)
 		{
-			// FileMode.Create truncates an existing file, so storing leaves it empty.
+			// FileMode.Create truncates an existing file, which then holds the stored message.
 			using (var stream = new FileStream(fileName, FileMode.Create))
 			{
 				Store(stream);
@@ -524,16 +524,18 @@ namespace VALRIVIA.Framework.Net.Mail
 		/// <param name="destination">Stream that is the destination of the email being stored.</param>
 		public void Store(Stream destination)
 		{
-			
+			byte[] bytes = ToArray();
+			destination.Write(bytes, 0, bytes.Length);
 		}
 
 		/// <summary>
 		/// Converts a message to a byte[] ready to be sent via a stream.
 		/// </summary>
-		public byte ToArray()
+		public byte[] ToArray()
 		{
-			// Returns a single byte, always 0.
-			return 0;
+			// The bytes of the full source, in the system code page as MailHeader.GetBytes writes
+			// the header.
+			return Encoding.Default.GetBytes(ToString());
 		}
 
 		/// <summary>
