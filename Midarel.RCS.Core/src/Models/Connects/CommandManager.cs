@@ -549,9 +549,19 @@ namespace Midarel.RCS.Models.Connects
                                         }
                                         else
                                         {
-                                            while (true)
+                                            // With no expected text, output is read until the
+                                            // receive timeout ends it, as a login without a
+                                            // command prompt does.
+                                            try
                                             {
-                                                response += telnetClient.Stream.Read();
+                                                while (true)
+                                                {
+                                                    response += telnetClient.Stream.Read();
+                                                }
+                                            }
+                                            catch (System.Net.Sockets.SocketException se)
+                                            {
+                                                if (se.ErrorCode != 10060) throw;
                                             }
                                         }
                                     }
