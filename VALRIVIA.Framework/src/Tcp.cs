@@ -415,9 +415,8 @@ namespace VALRIVIA.Framework.Net
         public virtual IAsyncResult BeginConnect(string server, int serverPort, string client, int clientPortMin, int clientPortMax, object state)
         {
             ConnectDelegate dlg = new ConnectDelegate(Connect);
-            // Connect runs on a thread-pool thread. OnConnect never calls EndInvoke, so a connect
-            // failure is not reported to the caller, and the Connect event fires with empty
-            // arguments whether the connect succeeded or failed.
+            // Connect runs on a thread-pool thread. OnConnect ends it and raises the Connect event
+            // with the caller's state and any connect failure.
             return dlg.BeginInvoke(server, serverPort, client, clientPortMin, clientPortMax, new AsyncCallback(this.OnConnect), state);
         }
 
@@ -427,17 +426,27 @@ namespace VALRIVIA.Framework.Net
         /// <param name="ar">非同期操作の状態を表す <see cref="IAsyncResult"/>。</param>
         private void OnConnect(IAsyncResult ar)
         {
+            ConnectDelegate dlg = (ConnectDelegate)((AsyncResult)ar).AsyncDelegate;
+            Exception exception = null;
+            try
+            {
+                dlg.EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                exception = ex;
+            }
             if (_connect != null)
             {
                 if (_synchronizingObject != null)
                 {
                     // When a synchronizing object is set, handlers are marshaled to its thread
                     // asynchronously.
-                    _synchronizingObject.BeginInvoke(_connect, new object[] { this, new ExceptionEventArgs() });
+                    _synchronizingObject.BeginInvoke(_connect, new object[] { this, new ExceptionEventArgs(ar.AsyncState, exception) });
                 }
                 else
                 {
-                    _connect(this, new ExceptionEventArgs());
+                    _connect(this, new ExceptionEventArgs(ar.AsyncState, exception));
                 }
             }
         }
