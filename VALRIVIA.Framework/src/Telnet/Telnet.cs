@@ -154,6 +154,12 @@ namespace VALRIVIA.Framework.Net.Telnet
 			Connect(server, 23);
 		}
 
+		public override void Connect(string server, int serverPort, string client, int clientPortMin, int clientPortMax)
+		{
+			base.Connect(server, serverPort, client, clientPortMin, clientPortMax);
+			ConnectedChangedEx(this, EventArgs.Empty);
+		}
+
 		public Segment Login(string server, string username, string password, string commandPrompt)
 		{
 			return Login(server, username, "gin:", password, "word:", commandPrompt);

@@ -478,7 +478,7 @@ namespace VALRIVIA.Framework.Net.Telnet
 						responseOption.SetState(OptionState.On);
 
 						// Notify the client that state has changed.
-						if (responseCommand == Command.Do)
+						if (responseCommand == Command.Will)
 							OnServerOptionChanged(new OptionEventArgs(responseOption));
 						else
 							OnClientOptionChanged(new OptionEventArgs(responseOption));
@@ -508,7 +508,7 @@ namespace VALRIVIA.Framework.Net.Telnet
 								break;
 						}
 
-						if (responseCommand == Command.Do)
+						if (responseCommand == Command.Will)
 							OnServerOptionChanged(new OptionEventArgs(responseOption));
 						else
 							OnClientOptionChanged(new OptionEventArgs(responseOption));
@@ -562,10 +562,10 @@ namespace VALRIVIA.Framework.Net.Telnet
 						switch (responseCommand)
 						{
 							case Command.Dont:
-								OnServerOptionChanged(new OptionEventArgs(responseOption));
+								OnClientOptionChanged(new OptionEventArgs(responseOption));
 								break;
 							case Command.Wont:
-								OnClientOptionChanged(new OptionEventArgs(responseOption));
+								OnServerOptionChanged(new OptionEventArgs(responseOption));
 								break;
 						}
 					}
