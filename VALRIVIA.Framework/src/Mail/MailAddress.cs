@@ -122,11 +122,10 @@ namespace VALRIVIA.Framework.Net.Mail
 			var toCheck = (MailAddress)obj;
 
 			// Domain compares first, so sorting groups addresses by domain. The comparison is
-			// culture-sensitive and case-sensitive, with the argument first, which inverts the
-			// usual CompareTo sign.
-			int check = string.Compare(toCheck.Domain, Domain);
+			// culture-sensitive and case-sensitive.
+			int check = string.Compare(Domain, toCheck.Domain);
 			if (check == 0)
-				check = string.Compare(toCheck.User, User);
+				check = string.Compare(User, toCheck.User);
 
 			return check;
 		}
