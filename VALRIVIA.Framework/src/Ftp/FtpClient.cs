@@ -1338,6 +1338,24 @@ namespace VALRIVIA.Framework.Net.Ftp
 
 		#region Event
 
+		/// <summary>
+		///   Ends an asynchronous operation on its thread-pool callback thread. An exception, which
+		///   rethrown there would end the process, is handed back for the event arguments, with the
+		///   given value in place of the result.</summary>
+		private static T EndAsync<T>(Func<T> end, T failed, out Exception exception)
+		{
+			exception = null;
+			try
+			{
+				return end();
+			}
+			catch (Exception ex)
+			{
+				exception = ex;
+				return failed;
+			}
+		}
+
 		// -----------------------------------------------------------------------------
 		/// <summary>
 		///   ファイルを削除するメソッドを使用して作成される非同期運用を開始します。</summary>
@@ -1357,18 +1375,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackDelete(IAsyncResult ar)
 		{
 			DeleteDelegate d = (DeleteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			// An exception from Delete is caught on the thread-pool callback thread, where it would
-			// end the process, and is handed to the handlers in the event arguments.
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = d.EndInvoke(ar);
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => d.EndInvoke(ar), new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endDelete != null)
@@ -1394,16 +1402,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 			GetFileDelegate d = (GetFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
 			// Single-file results are wrapped in a one-element array so every transfer event
 			// carries the same FileEventArgs shape.
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = new FtpFile[] { d.EndInvoke(ar) };
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => new FtpFile[] { d.EndInvoke(ar) }, new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
@@ -1425,16 +1425,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackGetStream(IAsyncResult ar)
 		{
 			GetStreamDelegate d = (GetStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = new FtpFile[] { d.EndInvoke(ar) };
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => new FtpFile[] { d.EndInvoke(ar) }, new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
@@ -1458,16 +1450,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackGetMulti(IAsyncResult ar)
 		{
 			GetMultiDelagate d = (GetMultiDelagate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = d.EndInvoke(ar);
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => d.EndInvoke(ar), new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endGet != null)
@@ -1490,16 +1474,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackInvoke(IAsyncResult ar)
 		{
 			InvokeDelegate d = (InvokeDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			Invoke value = new Invoke();
-			Exception exception = null;
-			try
-			{
-				value = d.EndInvoke(ar);
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			Invoke value = EndAsync(() => d.EndInvoke(ar), new Invoke(), out exception);
 			object state = ar.AsyncState;
 
 			if (_endInvoke != null)
@@ -1522,16 +1498,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackList(IAsyncResult ar)
 		{
 			ListDelegate d = (ListDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			Listing value = null;
-			Exception exception = null;
-			try
-			{
-				value = d.EndInvoke(ar);
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			Listing value = EndAsync(() => d.EndInvoke(ar), (Listing)null, out exception);
 			object state = ar.AsyncState;
 
 			if (_endList != null)
@@ -1556,16 +1524,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutMulli(IAsyncResult ar)
 		{
 			PutMultiDelegate d = (PutMultiDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = d.EndInvoke(ar);
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => d.EndInvoke(ar), new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
@@ -1588,16 +1548,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutFile(IAsyncResult ar)
 		{
 			PutFileDelegate d = (PutFileDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = new FtpFile[] { d.EndInvoke(ar) };
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => new FtpFile[] { d.EndInvoke(ar) }, new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
@@ -1619,16 +1571,8 @@ namespace VALRIVIA.Framework.Net.Ftp
 		private void AsyncCallbackPutStream(IAsyncResult ar)
 		{
 			PutStreamDelegate d = (PutStreamDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-			FtpFile[] value = new FtpFile[0];
-			Exception exception = null;
-			try
-			{
-				value = new FtpFile[] { d.EndInvoke(ar) };
-			}
-			catch (Exception ex)
-			{
-				exception = ex;
-			}
+			Exception exception;
+			FtpFile[] value = EndAsync(() => new FtpFile[] { d.EndInvoke(ar) }, new FtpFile[0], out exception);
 			object state = ar.AsyncState;
 
 			if (_endPut != null)
